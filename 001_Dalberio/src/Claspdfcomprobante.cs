@@ -13,7 +13,6 @@ namespace Dalberio
     using System.IO;
     using System.Reflection;
     using System.Windows.Forms;
-    using TributaLib;
     using TributaLib.text;
     using TributaLib.text.pdf;
 

@@ -14,7 +14,6 @@ using TributaLib.text.pdf;
 using TributaLib.text;
 using System.IO;
 using System.Reflection;
-using TributaLib;
 
 namespace Dalberio
 {

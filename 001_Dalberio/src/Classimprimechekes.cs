@@ -13,7 +13,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Printing;
-using tributalib;
 using System.Web;
 
 namespace Dalberio

@@ -15,7 +15,6 @@ namespace Dalberio {
     using TributaLib.text;
 
     using System.Reflection;
-    using TributaLib.text.xml;
 
     internal class ClasspdfcorrecionW2CC {
         /// <summary>

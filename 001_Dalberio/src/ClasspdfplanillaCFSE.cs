@@ -10,14 +10,9 @@
 using System;
 using TributaLib.text;
 using TributaLib.text.pdf;
-using TributaLib.text.html;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing;
-using CYVORIAHardware;
-using TributaLib;
-using Eile2008;
-using Digitalsigner;
 
 namespace Dalberio
 {

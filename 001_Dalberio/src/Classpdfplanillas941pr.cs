@@ -13,7 +13,6 @@ using System.Reflection;
 using System.Resources;
 using TributaLib.text;
 using TributaLib.text.pdf;
-using TributaLib.text.pdf.parser;
 
 namespace Dalberio
 {

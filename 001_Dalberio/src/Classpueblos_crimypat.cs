@@ -5,7 +5,6 @@
  */
 using System.Data.Odbc;
 using System.Windows.Forms;
-using tributalib;
 using System.Collections;
 
 

@@ -16,7 +16,7 @@ namespace Dalberio
     /// <summary>
     /// Only a container for the Pueblos enum; it has no fields or methods of its own.
     /// </summary>
-    public class Classpueblos_crimypat
+    public partial class Classpueblos_crimypat
     {
         /// <summary>
         /// The 79 municipality names are in alphabetical order with explicit values 0 through 78,

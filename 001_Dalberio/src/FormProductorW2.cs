@@ -10,7 +10,6 @@
  */
 using System;
 using System.Windows.Forms;
-using tributalib; 
 using System.Collections.Generic;
 
 namespace Dalberio

@@ -13,7 +13,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using tributalib;
 
 namespace Dalberio
 {

@@ -10,7 +10,6 @@ using System;
 using System.Drawing;  
 using System.Drawing.Printing;  
 using System.Windows.Forms;  
-using tributalib;
 
 namespace Dalberio
 {  

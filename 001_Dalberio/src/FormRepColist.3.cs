@@ -18,8 +18,6 @@ using System.Drawing.Printing;
 using System.Net.Sockets;
 using System.Timers;
 using System.Windows.Forms;
-using tributalib;
-using QuasSys;
 using System.Net.Mail;
 
 namespace Dalberio

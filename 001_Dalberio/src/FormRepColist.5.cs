@@ -11,7 +11,6 @@
 using System;
 using System.Drawing;
 
-using tributalib;
 using System.Windows.Forms;
 using System.Collections;
 

@@ -14,7 +14,6 @@ namespace Dalberio
     using System.Collections;
     using System.Drawing;
     using System.Windows.Forms;
-    using Tributalib;
 
     public partial class FormRepColist : System.Windows.Forms.Form
     {

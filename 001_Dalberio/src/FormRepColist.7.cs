@@ -12,9 +12,6 @@ using System.Web.Services;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using CuI;
-using TruLib;
-using tributalib;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 

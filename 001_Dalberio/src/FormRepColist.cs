@@ -18,7 +18,6 @@ using System.Drawing.Printing;
 
 using System.Data.SqlClient;
 using System.Collections.Generic;
-using Tributalib.CLASES;
 
 
 namespace Dalberio

@@ -1,0 +1,96 @@
+// Test helpers: a data folder of its own for each test, records written in the store's format
+// (one '^'-joined line a file), and a closer for the modal windows a job opens.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Dalberio.Tests
+{
+    internal static class Semilla
+    {
+        public static string Carpeta()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dalb" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>Writes a record at carpeta/ruta ("EMP_1/DATAEMP/1").</summary>
+        public static void Record(string carpeta, string ruta, params string[] campos)
+        {
+            string archivo = Path.Combine(carpeta, ruta);
+            Directory.CreateDirectory(Path.GetDirectoryName(archivo));
+            File.WriteAllText(archivo, string.Join("^", campos.Select(x => x ?? "")));
+        }
+
+        /// <summary>A record of n slots with the given slot values.</summary>
+        public static string[] Slots(int n, params object[] pares)
+        {
+            string[] r = Enumerable.Repeat("", n).ToArray();
+            for (int i = 0; i + 1 < pares.Length; i += 2)
+            {
+                r[(int)pares[i]] = pares[i + 1].ToString();
+            }
+            return r;
+        }
+
+        /// <summary>Registers a company and writes its record.</summary>
+        public static void Compania(string carpeta, string id, string[] data)
+        {
+            Record(carpeta, "DATACO/" + id + ".noc", id);
+            Record(carpeta, id + "/DATA/" + id + "Compandata.tbt", data);
+        }
+
+        /// <summary>The main window on a data folder, the company picked and output to a folder of its own.</summary>
+        public static FormPrincipal Principal(string carpeta, string companyid, string ano)
+        {
+            FormPrincipal fp = new FormPrincipal(carpeta);
+            fp.EscogeCompania(companyid);
+            fp.Ano = ano;
+            fp.Salida = Path.Combine(carpeta, "SALIDA") + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(fp.Salida);
+            return fp;
+        }
+    }
+
+    internal static class Dialogos
+    {
+        /// <summary>
+        /// Runs the action and closes every modal window that opens meanwhile (a MessageBox, a
+        /// yes/no question left at its default); returns their titles and types.
+        /// </summary>
+        public static List<string> Cierra(Action accion)
+        {
+            List<string> vistos = new List<string>();
+            Timer t = new Timer();
+            t.Interval = 150;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f.Modal)
+                    {
+                        vistos.Add(f.GetType().Name + ":" + f.Text);
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            try
+            {
+                accion();
+            }
+            finally
+            {
+                t.Stop();
+                t.Dispose();
+            }
+            return vistos;
+        }
+    }
+}
