@@ -58,6 +58,23 @@ namespace Dalberio.Tests
         }
     }
 
+    internal static class Pdf
+    {
+        /// <summary>The text of a PDF, read back with pdftotext.</summary>
+        public static string Texto(string archivo)
+        {
+            System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo("pdftotext", "-layout \"" + archivo + "\" -");
+            psi.UseShellExecute = false;
+            psi.RedirectStandardOutput = true;
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(psi))
+            {
+                string texto = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return texto;
+            }
+        }
+    }
+
     internal static class Dialogos
     {
         /// <summary>
