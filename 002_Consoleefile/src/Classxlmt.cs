@@ -1010,18 +1010,22 @@ namespace Consoleefile
                     xmlWriter.WriteElementString("FUTAStateCd", CompanyData1[1] + CompanyData1[2]);
 
                 if(CompanyData1[27] == "1")
-                {xmlWriter.WriteElementString("MultiStateInd", "X");
+                {xmlWriter.WriteStartElement("MultiStateInd");
                     xmlWriter.WriteAttributeString("referenceDocumentId", anejoA940prid);
                     xmlWriter.WriteAttributeString("referenceDocumentName", "IRS940ScheduleA");
+                    xmlWriter.WriteString("X");
+                    xmlWriter.WriteEndElement();
                 
                 }
 
                 if (CompanyData1[28] == "1")
                 {
-                    xmlWriter.WriteElementString("CreditReductionStateInd", "X");
+                    xmlWriter.WriteStartElement("CreditReductionStateInd");
 
                     xmlWriter.WriteAttributeString("referenceDocumentId", anejoA940prid);
                     xmlWriter.WriteAttributeString("referenceDocumentName", "IRS940ScheduleA");
+                    xmlWriter.WriteString("X");
+                    xmlWriter.WriteEndElement();
                 
                 }
              
@@ -1850,7 +1854,7 @@ namespace Consoleefile
                     if (CompanyData1[sum + 43] == "1")
                         xmlWriter.WriteElementString("SemiweeklyScheduleDepositorInd", "Y");
 
-                    
+                    xmlWriter.WriteEndElement();
 
                 }
 
