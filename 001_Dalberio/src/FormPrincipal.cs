@@ -61,7 +61,7 @@ namespace Dalberio
             menuOtros = new ToolStripMenuItem("Otros");
             comboCompania = new ToolStripComboBox("comboCompania");
             comboCompania.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboCompania.Width = 220;
+            comboCompania.Width = 160;
             comboCompania.SelectedIndexChanged += new EventHandler(comboCompania_SelectedIndexChanged);
             textAno = new ToolStripTextBox("textAno");
             textAno.Text = Ano;
