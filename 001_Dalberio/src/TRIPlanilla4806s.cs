@@ -1240,13 +1240,15 @@ namespace Dalberio {
                     xtem++;
                 }
                 // The month boxes are written only after every employee has been processed. The
-                // quarter total then follows from suma499, in AUTO mode only.
+                // quarter total then follows from suma499, in AUTO mode only, and junta499 stores
+                // the boxes in the quarter's block.
                 textBox74.Text = c.FormatNumeroComayCent( totalinbonificabletrim.ToString(), 5 );
                 textBox77.Text = c.FormatNumeroComayCent( totalinbonificabletrim2.ToString(), 5 );
                 textBox80.Text = c.FormatNumeroComayCent( totalinbonificabletrim3.ToString(), 5 );
                 if( autocalcular499 == true ) {
                     suma499();
                 }
+                junta499( true );
             } catch( Exception e ) {
                 // trampa records the exception message, while the user sees only the generic error
                 // box.
@@ -1357,9 +1359,30 @@ namespace Dalberio {
             }
         }
         /// <summary>
-        /// Choosing a quarter does nothing by itself. Totals change only when button4 is pressed.
+        /// Choosing a quarter shows its stored block. Totals are recalculated only when button4 is
+        /// pressed.
         /// </summary>
         private void comboBox5_SelectedIndexChanged( object sender, EventArgs e ) {
+            junta499( false );
+        }
+        /// <summary>
+        /// Joins the boxes and the block of the quarter chosen in comboBox5 (its label slot is
+        /// SelectedIndex * 200), in the block slots Classpdfplanillas.Cplanillas499 prints: the
+        /// month totals at 53, 97 and 137, the quarter total at 1, and comboBox6 to comboBox8 as
+        /// the oval numbers 1 to 4 at 160 to 162. With alblock the boxes go into datas499 (in memory
+        /// only; guarda499 writes it at close), otherwise the block fills the boxes.
+        /// </summary>
+        private void junta499( bool alblock ) {
+            int k = comboBox5.SelectedIndex * 200;
+            TextBox[] cajas = { textBox74, textBox77, textBox80, textBox83 };
+            int[] slots = { 53, 97, 137, 1 };
+            ComboBox[] listas = { comboBox6, comboBox7, comboBox8 };
+            for( int i = 0; k >= 0 && i < cajas.Length; i++ ) {
+                if( alblock ) { datas499[k + slots[i]] = cajas[i].Text; } else { cajas[i].Text = datas499[k + slots[i]]; }
+            }
+            for( int i = 0; k >= 0 && i < listas.Length; i++ ) {
+                if( alblock ) { datas499[k + 160 + i] = ( listas[i].SelectedIndex + 1 ).ToString(); } else { listas[i].SelectedIndex = c.tranformacadeainte( datas499[k + 160 + i] ) - 1; }
+            }
         }
         /// <summary>
         /// Shows a wait form and pumps messages with DoEvents so it paints before the calculation
@@ -1390,11 +1413,13 @@ namespace Dalberio {
             guarda499();
         }
         /// <summary>
+        /// A click stores the boxes into the chosen quarter's block, like CALCULAR. The other
         /// pictureBox2 handlers only change its border. It shows Fixed3D while clicked or hovered
         /// and no border when the mouse leaves or is released.
         /// </summary>
         private void pictureBox2_Click( object sender, EventArgs e ) {
             pictureBox2.BorderStyle = BorderStyle.Fixed3D;
+            junta499( true );
         }
         private void pictureBox2_MouseHover( object sender, EventArgs e ) {
             pictureBox2.BorderStyle = BorderStyle.Fixed3D;
