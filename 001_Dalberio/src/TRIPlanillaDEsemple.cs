@@ -1829,9 +1829,9 @@ namespace Dalberio
                                         mastuff3 += a1cd1;
                                     }
                                 }
-                                // When m1 plus m2 stays under 9000, the whole of m2 is taxable in
+                                // When m1 plus m2 stays within 9000, the whole of m2 is taxable in
                                 // column B.
-                                if (ce22 < 0)
+                                if (ce22 <= 0)
                                 {
                                     if (!domest)
                                     {
@@ -1861,9 +1861,9 @@ namespace Dalberio
                                         mastuff2 += a2ese;
                                     }
                                 }
-                                // Under the column A cap all of m2 counts, again only for
+                                // Up to the column A cap all of m2 counts, again only for
                                 // employees without EImplytip.
-                                if (ce22 < 0 && !EImplytip)
+                                if (ce22 <= 0 && !EImplytip)
                                 {
                                     if (!domest)
                                     {
@@ -1929,9 +1929,9 @@ namespace Dalberio
                                         mastuff3 += a1cd1;
                                     }
                                 }
-                                // When the year total through September stays under 9000, all of
+                                // When the year total through September stays within 9000, all of
                                 // m3 counts in column B.
-                                if (ce22 < 0)
+                                if (ce22 <= 0)
                                 {
                                     if (!domest)
                                     {
@@ -1963,7 +1963,7 @@ namespace Dalberio
                                         mastuff2 += a2ese;
                                     }
                                 }
-                                if (ce22 < 0 && !EImplytip)
+                                if (ce22 <= 0 && !EImplytip)
                                 {
                                     if (!domest)
                                     {
@@ -1988,7 +1988,7 @@ namespace Dalberio
                                 ce22 = 0;
                             }
                             // Fourth quarter: same rule. It takes the cap left after m1, m2 and
-                            // m3, or all of m4 while the year total stays under the cap.
+                            // m3, or all of m4 while the year total stays within the cap.
                             if (trimestre == 4)
                             {
                                 ce22 = m1;
@@ -2029,7 +2029,7 @@ namespace Dalberio
                                         mastuff3 += a1cd1;
                                     }
                                 }
-                                if (ce22 < 0)
+                                if (ce22 <= 0)
                                 {
                                     if (!domest)
                                     {
@@ -2063,7 +2063,7 @@ namespace Dalberio
                                         mastuff2 += a2ese;
                                     }
                                 }
-                                if (ce22 < 0 && !EImplytip)
+                                if (ce22 <= 0 && !EImplytip)
                                 {
                                     if (!domest)
                                     {
