@@ -63,7 +63,7 @@ namespace Dalberio
 
                 // Spaces in the company id become underscores; the same conversion is repeated at
                 // every read, so all lookups use one key.
-                ArrayList listaempleados = cc.CargalistaEmpleados(Companyid.Replace(" ", "_"), Servidor);
+                string[] listaempleados = cc.CargalistaEmpleados(Companyid.Replace(" ", "_"), Servidor);
                 // Each id in this list is the key for both the employee record and the pay record
                 // below.
                 foreach (string kua in listaempleados)
