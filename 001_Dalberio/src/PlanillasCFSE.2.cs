@@ -515,6 +515,7 @@ namespace Dalberio
             textBox286.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox287.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             numerodeempleados[13] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 0);
+            suma();
         }
 
         /// <summary>
@@ -638,6 +639,7 @@ namespace Dalberio
             textBox316.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox317.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             numerodeempleados[19] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 0);
+            suma();
         }
 
         
@@ -660,6 +662,7 @@ namespace Dalberio
             textBox321.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox322.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             numerodeempleados[20] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 5);
+            suma();
         }
 
         
@@ -684,6 +687,7 @@ namespace Dalberio
             textBox326.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox327.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             numerodeempleados[21] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 5);
+            suma();
         }
 
 
