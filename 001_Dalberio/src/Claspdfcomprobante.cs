@@ -1918,9 +1918,9 @@ namespace Dalberio
                 float pageWidth = width;
                 float pageHeight = height;
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
-                // The output file is named Comp4806b.pdf; FileMode.Create replaces any file of
+                // The output file is named Comp4806c.pdf; FileMode.Create replaces any file of
                 // that name in the folder.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806b.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806c.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 for (index = 0; index < datas.Length; index++)

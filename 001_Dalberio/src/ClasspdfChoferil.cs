@@ -1200,6 +1200,7 @@ namespace Dalberio
                 if (datasalidasyactivado == false)
                 {
                     Cubo.SetFontAndSize(ntt, 140);
+                    Cubo.Esenatextoalineado(2, "VOID", width1 - 20, height1 - 352, 0);
                 }
 
                 Cubo.SetFontAndSize(ntt, 6);
@@ -2288,6 +2289,7 @@ namespace Dalberio
                             if (datasalidasyactivado == false)
                             {
                                 Cubo.SetFontAndSize(ntt, 140);
+                                Cubo.Esenatextoalineado(2, "VOID", width1 - 20, height1 - 352, 0);
                             }
 
                             Cubo.SetFontAndSize(ntt, 6);
@@ -2858,6 +2860,7 @@ namespace Dalberio
                         if (datasalidasyactivado == false)
                         {
                             Cubo.SetFontAndSize(ntt, 140);
+                            Cubo.Esenatextoalineado(2, "VOID", width1 - 20, height1 - 352, 0);
                         }
 
                         Cubo.EndText();

@@ -32,6 +32,7 @@ namespace TributaLib.text.pdf
 
         public static PdfWriter GetInstance(Document document, Stream os)
         {
+            document.Salida = os;
             return new PdfWriter(iTextSharp.text.pdf.PdfWriter.GetInstance(document, os));
         }
 
@@ -40,8 +41,10 @@ namespace TributaLib.text.pdf
         /// </summary>
         public PdfContentByte DirectContent
         {
-            get { return new PdfContentByte(writer.DirectContent); }
+            get { return contenido ?? (contenido = new PdfContentByte(writer.DirectContent)); }
         }
+
+        private PdfContentByte contenido;
 
         public PdfImportedPage GetImportedPage(PdfReader reader, int pageNumber)
         {
@@ -99,9 +102,29 @@ namespace TributaLib.text.pdf
 
         public void SetFontAndSize(BaseFont bf, float size) { cb.SetFontAndSize(bf.Inner, size); }
 
-        public void BeginText() { cb.BeginText(); }
+        /// <summary>
+        /// Some generators begin a text block that is already open, or end one that is not; the
+        /// port refuses both, so those extra calls are dropped.
+        /// </summary>
+        public void BeginText()
+        {
+            if (!enTexto)
+            {
+                cb.BeginText();
+                enTexto = true;
+            }
+        }
 
-        public void EndText() { cb.EndText(); }
+        public void EndText()
+        {
+            if (enTexto)
+            {
+                cb.EndText();
+                enTexto = false;
+            }
+        }
+
+        private bool enTexto;
 
         public void AddTemplate(PdfImportedPage page, float x, float y)
         {

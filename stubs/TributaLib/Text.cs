@@ -41,10 +41,31 @@ namespace TributaLib.text
 
     public class Document : iTextSharp.text.Document
     {
+        /// <summary>
+        /// The file the writer writes to. The port's writer flushes it on Close but leaves it
+        /// open, so the same form could not be written again while the program runs.
+        /// </summary>
+        internal System.IO.Stream Salida;
+
         public Document(Rectangle pageSize, float marginLeft, float marginRight, float marginTop,
             float marginBottom)
             : base(pageSize, marginLeft, marginRight, marginTop, marginBottom)
         {
+        }
+
+        public override void Close()
+        {
+            try
+            {
+                base.Close();
+            }
+            finally
+            {
+                if (Salida != null)
+                {
+                    Salida.Dispose();
+                }
+            }
         }
 
         public bool Add(Image image) { return base.Add(image.Inner); }
