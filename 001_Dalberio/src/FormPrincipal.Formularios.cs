@@ -104,7 +104,7 @@ namespace Dalberio
             foreach (string tp in cc.Cargalista3ceros(Servidor, Cid_))
             {
                 string[] tercero = cc.BinRecordLector3ceros(tp.Replace(" ", "_"), Servidor, Cid_);
-                if (tercero == null || tercero.Length < 6)
+                if (tercero == null)
                 {
                     continue;
                 }
