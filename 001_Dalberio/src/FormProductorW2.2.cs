@@ -86,8 +86,7 @@ namespace Dalberio
                 }
                 // 900 slots of three spaces make a blank company block. With checkBox262 checked,
                 // this block replaces CompanyData and Companyid is cleared, so the statement
-                // carries no employer details. Both fields keep the blanked values after this
-                // method returns.
+                // carries no employer details. Both are put back once the statement is written.
                 string[] datosporimprimr = new string[900];
                 for (int i = 0; i < datosporimprimr.Length; i++)
                 {
@@ -172,6 +171,8 @@ namespace Dalberio
                         MessageBox.Show("Error = Es posible que el acrobat reader\n tenga el anejo " + compr.pdf_generado + " abierto, \n verificar y intentar de nuevo.??");
                     }
                 }
+                CompanyData = Compdate;
+                Companyid = Compid;
             }
             catch (Exception a)
             {
@@ -602,6 +603,8 @@ namespace Dalberio
                     {
                         MessageBox.Show("Error = Es posible que el acrobat reader\n tenga el anejo " + compr.pdf_generado + " abierto, \n verificar y intentar de nuevo.??");
                     }
+                    CompanyData = Compdate;
+                    Companyid = Compid;
                 }
                 formulario_favor_espes.parar();
             }

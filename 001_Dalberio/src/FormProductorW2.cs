@@ -913,16 +913,17 @@ namespace Dalberio
                             textBox29.Text = cadenadinamica[pointercadena + 23].ToString();
                             textBox24.Text = cadenadinamica[pointercadena + 24].ToString();
                             textBox25.Text = cadenadinamica[pointercadena + 25].ToString();
-                            // A stored "1" checks the box; any other value leaves it as it was.
-                            if (cadenadinamica[pointercadena + 26].ToString() == "1") checkBox26.Checked = true;
-                            if (cadenadinamica[pointercadena + 27].ToString() == "1") checkBox27.Checked = true;
+                            // A stored "1" checks the box; any other value clears it.
+                            checkBox26.Checked = cadenadinamica[pointercadena + 26].ToString() == "1";
+                            checkBox27.Checked = cadenadinamica[pointercadena + 27].ToString() == "1";
                             textBox33.Text = cadenadinamica[pointercadena + 33].ToString();
-                            if (cadenadinamica[pointercadena + 34].ToString() == "1") checkBox34.Checked = true;
-                            if (cadenadinamica[pointercadena + 35].ToString() == "1") checkBox35.Checked = true;
-                            if (cadenadinamica[pointercadena + 36].ToString() == "1") checkBox36.Checked = true;
+                            checkBox34.Checked = cadenadinamica[pointercadena + 34].ToString() == "1";
+                            checkBox35.Checked = cadenadinamica[pointercadena + 35].ToString() == "1";
+                            checkBox36.Checked = cadenadinamica[pointercadena + 36].ToString() == "1";
                             // Offset 37 maps back to the group: "2" checks both checkBox5 and
                             // checkBox8, "3" checks checkBox9 and "4" checks checkBox10. Each of
-                            // these also checks checkBox37.
+                            // these also checks checkBox37. The group is cleared first.
+                            checkBox37.Checked = checkBox5.Checked = checkBox8.Checked = checkBox9.Checked = checkBox10.Checked = false;
                             if (cadenadinamica[pointercadena + 37].ToString() == "1") checkBox37.Checked = true;
                             if (cadenadinamica[pointercadena + 37].ToString() == "2") { checkBox5.Checked = true; checkBox37.Checked = true; }
                             if (cadenadinamica[pointercadena + 37].ToString() == "2") { checkBox8.Checked = true; checkBox37.Checked = true; }
@@ -941,13 +942,14 @@ namespace Dalberio
                             textBox34.Text = cadenadinamica[pointercadena + 43].ToString();
                             textBox37.Text = cadenadinamica[pointercadena + 44].ToString();
                             textBox391.Text = cadenadinamica[pointercadena + 45].ToString();
-                            if (cadenadinamica[pointercadena + 46].ToString() == "1") checkBox1.Checked = true;
+                            checkBox1.Checked = cadenadinamica[pointercadena + 46].ToString() == "1";
 
                             textBox51.Text = cadenadinamica[pointercadena + 51].ToString();
 
                             textBox28.Text = cadenadinamica[pointercadena + 53].ToString();
                             textBox41.Text = cadenadinamica[pointercadena + 54].ToString();
                             textBox55.Text = cadenadinamica[pointercadena + 55].ToString();
+                            textBox56.Text = cadenadinamica[pointercadena + 56].ToString();
                             textBox57.Text = cadenadinamica[pointercadena + 57].ToString();
                             textBox58.Text = cadenadinamica[pointercadena + 58].ToString();
                             textBox59.Text = cadenadinamica[pointercadena + 59].ToString();
@@ -964,9 +966,7 @@ namespace Dalberio
                             textBox65.Text = cadenadinamica[pointercadena + 65].ToString();
                             textBox66.Text = cadenadinamica[pointercadena + 66].ToString();
                             textBox67.Text = cadenadinamica[pointercadena + 67].ToString();
-                            if (cadenadinamica[pointercadena + 68].ToString() == "1") checkBox68.Checked = true;
-                            // checkBox70 is the only box that is also cleared when the stored
-                            // value is not "1".
+                            checkBox68.Checked = cadenadinamica[pointercadena + 68].ToString() == "1";
                             if (cadenadinamica[pointercadena + 70].ToString() == "1") checkBox70.Checked = true;
                             else checkBox70.Checked = false;
                             textBox71.Text = cadenadinamica[pointercadena + 71].ToString();
