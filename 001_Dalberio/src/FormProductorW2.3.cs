@@ -75,7 +75,7 @@ namespace Dalberio
         /// The next control number: the first number of the range given in ESXTRASCONMPRO that no
         /// record holds at offset 38; with no range given, one past the highest number held.
         /// </summary>
-        private string elnumcontrol(ArrayList lista)
+        protected internal string elnumcontrol(ArrayList lista)
         {
             ArrayList usados = new ArrayList();
             long mayor = 0;
@@ -108,7 +108,7 @@ namespace Dalberio
         /// True when the control number in textBox38 is already held by another record (one with
         /// another social security number).
         /// </summary>
-        private bool chekeonumerodecontrolrep()
+        protected internal bool chekeonumerodecontrolrep()
         {
             string numero = c.formatear_Numerocontrol(textBox38.Text);
             if (numero == "") return false;

@@ -159,11 +159,11 @@ namespace Dalberio
             this.checkBox4 = new System.Windows.Forms.CheckBox();
             this.checkBox277 = new System.Windows.Forms.CheckBox();
             this.checkBox2 = new System.Windows.Forms.CheckBox();
+            this.checkBox28 = new System.Windows.Forms.CheckBox();
             this.checkBox6 = new System.Windows.Forms.CheckBox();
             this.checkBox19 = new System.Windows.Forms.CheckBox();
             this.checkBox21 = new System.Windows.Forms.CheckBox();
             this.checkBox262 = new System.Windows.Forms.CheckBox();
-            this.checkBox28 = new System.Windows.Forms.CheckBox();
             this.button9 = new System.Windows.Forms.Button();
             this.button8 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
@@ -185,14 +185,14 @@ namespace Dalberio
             // label6
             // 
             this.label6.AutoSize = true;
-            this.label6.Location = new System.Drawing.Point(10, 73);
+            this.label6.Location = new System.Drawing.Point(10, 53);
             this.label6.Name = "label6";
             this.label6.TabIndex = 1;
             this.label6.Text = "SEGURO SOCIAL";
             // 
             // textBox1
             // 
-            this.textBox1.Location = new System.Drawing.Point(160, 70);
+            this.textBox1.Location = new System.Drawing.Point(145, 50);
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(110, 20);
             this.textBox1.TabIndex = 2;
@@ -202,14 +202,14 @@ namespace Dalberio
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(10, 97);
+            this.label7.Location = new System.Drawing.Point(10, 77);
             this.label7.Name = "label7";
             this.label7.TabIndex = 3;
             this.label7.Text = "NOMBRE";
             // 
             // textBox18
             // 
-            this.textBox18.Location = new System.Drawing.Point(160, 94);
+            this.textBox18.Location = new System.Drawing.Point(145, 74);
             this.textBox18.Name = "textBox18";
             this.textBox18.Size = new System.Drawing.Size(150, 20);
             this.textBox18.TabIndex = 4;
@@ -217,14 +217,14 @@ namespace Dalberio
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(10, 121);
+            this.label8.Location = new System.Drawing.Point(10, 101);
             this.label8.Name = "label8";
             this.label8.TabIndex = 5;
             this.label8.Text = "INICIAL";
             // 
             // textBox24
             // 
-            this.textBox24.Location = new System.Drawing.Point(160, 118);
+            this.textBox24.Location = new System.Drawing.Point(145, 98);
             this.textBox24.Name = "textBox24";
             this.textBox24.Size = new System.Drawing.Size(40, 20);
             this.textBox24.TabIndex = 6;
@@ -232,14 +232,14 @@ namespace Dalberio
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(10, 145);
+            this.label9.Location = new System.Drawing.Point(10, 125);
             this.label9.Name = "label9";
             this.label9.TabIndex = 7;
             this.label9.Text = "APELLIDOS";
             // 
             // textBox39
             // 
-            this.textBox39.Location = new System.Drawing.Point(160, 142);
+            this.textBox39.Location = new System.Drawing.Point(145, 122);
             this.textBox39.Name = "textBox39";
             this.textBox39.Size = new System.Drawing.Size(150, 20);
             this.textBox39.TabIndex = 8;
@@ -247,14 +247,14 @@ namespace Dalberio
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(10, 169);
+            this.label10.Location = new System.Drawing.Point(10, 149);
             this.label10.Name = "label10";
             this.label10.TabIndex = 9;
             this.label10.Text = "DIRECCION 1";
             // 
             // textBox16
             // 
-            this.textBox16.Location = new System.Drawing.Point(160, 166);
+            this.textBox16.Location = new System.Drawing.Point(145, 146);
             this.textBox16.Name = "textBox16";
             this.textBox16.Size = new System.Drawing.Size(150, 20);
             this.textBox16.TabIndex = 10;
@@ -262,14 +262,14 @@ namespace Dalberio
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(10, 193);
+            this.label11.Location = new System.Drawing.Point(10, 173);
             this.label11.Name = "label11";
             this.label11.TabIndex = 11;
             this.label11.Text = "DIRECCION 2";
             // 
             // textBox17
             // 
-            this.textBox17.Location = new System.Drawing.Point(160, 190);
+            this.textBox17.Location = new System.Drawing.Point(145, 170);
             this.textBox17.Name = "textBox17";
             this.textBox17.Size = new System.Drawing.Size(150, 20);
             this.textBox17.TabIndex = 12;
@@ -277,14 +277,14 @@ namespace Dalberio
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(10, 217);
+            this.label12.Location = new System.Drawing.Point(10, 197);
             this.label12.Name = "label12";
             this.label12.TabIndex = 13;
             this.label12.Text = "CIUDAD";
             // 
             // textBox19
             // 
-            this.textBox19.Location = new System.Drawing.Point(160, 214);
+            this.textBox19.Location = new System.Drawing.Point(145, 194);
             this.textBox19.Name = "textBox19";
             this.textBox19.Size = new System.Drawing.Size(150, 20);
             this.textBox19.TabIndex = 14;
@@ -292,14 +292,14 @@ namespace Dalberio
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(10, 241);
+            this.label13.Location = new System.Drawing.Point(10, 221);
             this.label13.Name = "label13";
             this.label13.TabIndex = 15;
             this.label13.Text = "ESTADO";
             // 
             // textBox25
             // 
-            this.textBox25.Location = new System.Drawing.Point(160, 238);
+            this.textBox25.Location = new System.Drawing.Point(145, 218);
             this.textBox25.Name = "textBox25";
             this.textBox25.Size = new System.Drawing.Size(40, 20);
             this.textBox25.TabIndex = 16;
@@ -307,14 +307,14 @@ namespace Dalberio
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(10, 265);
+            this.label14.Location = new System.Drawing.Point(10, 245);
             this.label14.Name = "label14";
             this.label14.TabIndex = 17;
             this.label14.Text = "ZIP";
             // 
             // textBox22
             // 
-            this.textBox22.Location = new System.Drawing.Point(160, 262);
+            this.textBox22.Location = new System.Drawing.Point(145, 242);
             this.textBox22.Name = "textBox22";
             this.textBox22.Size = new System.Drawing.Size(60, 20);
             this.textBox22.TabIndex = 18;
@@ -322,14 +322,14 @@ namespace Dalberio
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(10, 289);
+            this.label15.Location = new System.Drawing.Point(10, 269);
             this.label15.Name = "label15";
             this.label15.TabIndex = 19;
             this.label15.Text = "ZIP+4";
             // 
             // textBox29
             // 
-            this.textBox29.Location = new System.Drawing.Point(160, 286);
+            this.textBox29.Location = new System.Drawing.Point(145, 266);
             this.textBox29.Name = "textBox29";
             this.textBox29.Size = new System.Drawing.Size(50, 20);
             this.textBox29.TabIndex = 20;
@@ -337,14 +337,14 @@ namespace Dalberio
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(10, 313);
+            this.label16.Location = new System.Drawing.Point(10, 293);
             this.label16.Name = "label16";
             this.label16.TabIndex = 21;
             this.label16.Text = "NUM. CONTROL";
             // 
             // textBox38
             // 
-            this.textBox38.Location = new System.Drawing.Point(160, 310);
+            this.textBox38.Location = new System.Drawing.Point(145, 290);
             this.textBox38.Name = "textBox38";
             this.textBox38.Size = new System.Drawing.Size(90, 20);
             this.textBox38.TabIndex = 22;
@@ -355,14 +355,14 @@ namespace Dalberio
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(10, 337);
+            this.label17.Location = new System.Drawing.Point(10, 317);
             this.label17.Name = "label17";
             this.label17.TabIndex = 23;
             this.label17.Text = "TEXTO (67)";
             // 
             // textBox67
             // 
-            this.textBox67.Location = new System.Drawing.Point(160, 334);
+            this.textBox67.Location = new System.Drawing.Point(145, 314);
             this.textBox67.Name = "textBox67";
             this.textBox67.Size = new System.Drawing.Size(150, 20);
             this.textBox67.TabIndex = 24;
@@ -370,14 +370,14 @@ namespace Dalberio
             // label18
             // 
             this.label18.AutoSize = true;
-            this.label18.Location = new System.Drawing.Point(10, 361);
+            this.label18.Location = new System.Drawing.Point(10, 341);
             this.label18.Name = "label18";
             this.label18.TabIndex = 25;
             this.label18.Text = "(71)";
             // 
             // textBox71
             // 
-            this.textBox71.Location = new System.Drawing.Point(160, 358);
+            this.textBox71.Location = new System.Drawing.Point(145, 338);
             this.textBox71.Name = "textBox71";
             this.textBox71.Size = new System.Drawing.Size(150, 20);
             this.textBox71.TabIndex = 26;
@@ -385,14 +385,14 @@ namespace Dalberio
             // label19
             // 
             this.label19.AutoSize = true;
-            this.label19.Location = new System.Drawing.Point(10, 385);
+            this.label19.Location = new System.Drawing.Point(10, 365);
             this.label19.Name = "label19";
             this.label19.TabIndex = 27;
             this.label19.Text = "(72)";
             // 
             // textBox72
             // 
-            this.textBox72.Location = new System.Drawing.Point(160, 382);
+            this.textBox72.Location = new System.Drawing.Point(145, 362);
             this.textBox72.Name = "textBox72";
             this.textBox72.Size = new System.Drawing.Size(150, 20);
             this.textBox72.TabIndex = 28;
@@ -400,14 +400,14 @@ namespace Dalberio
             // label20
             // 
             this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(10, 409);
+            this.label20.Location = new System.Drawing.Point(10, 389);
             this.label20.Name = "label20";
             this.label20.TabIndex = 29;
             this.label20.Text = "(53)";
             // 
             // textBox28
             // 
-            this.textBox28.Location = new System.Drawing.Point(160, 406);
+            this.textBox28.Location = new System.Drawing.Point(145, 386);
             this.textBox28.Name = "textBox28";
             this.textBox28.Size = new System.Drawing.Size(100, 20);
             this.textBox28.TabIndex = 30;
@@ -417,14 +417,14 @@ namespace Dalberio
             // label21
             // 
             this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(10, 433);
+            this.label21.Location = new System.Drawing.Point(10, 413);
             this.label21.Name = "label21";
             this.label21.TabIndex = 31;
             this.label21.Text = "DONATIVOS (54)";
             // 
             // textBox41
             // 
-            this.textBox41.Location = new System.Drawing.Point(160, 430);
+            this.textBox41.Location = new System.Drawing.Point(145, 410);
             this.textBox41.Name = "textBox41";
             this.textBox41.Size = new System.Drawing.Size(100, 20);
             this.textBox41.TabIndex = 32;
@@ -434,14 +434,14 @@ namespace Dalberio
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(330, 73);
+            this.label22.Location = new System.Drawing.Point(305, 53);
             this.label22.Name = "label22";
             this.label22.TabIndex = 33;
             this.label22.Text = "SUELDOS";
             // 
             // textBox2
             // 
-            this.textBox2.Location = new System.Drawing.Point(480, 70);
+            this.textBox2.Location = new System.Drawing.Point(440, 50);
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(100, 20);
             this.textBox2.TabIndex = 34;
@@ -451,14 +451,14 @@ namespace Dalberio
             // label23
             // 
             this.label23.AutoSize = true;
-            this.label23.Location = new System.Drawing.Point(330, 97);
+            this.label23.Location = new System.Drawing.Point(305, 77);
             this.label23.Name = "label23";
             this.label23.TabIndex = 35;
             this.label23.Text = "COMISIONES";
             // 
             // textBox3
             // 
-            this.textBox3.Location = new System.Drawing.Point(480, 94);
+            this.textBox3.Location = new System.Drawing.Point(440, 74);
             this.textBox3.Name = "textBox3";
             this.textBox3.Size = new System.Drawing.Size(100, 20);
             this.textBox3.TabIndex = 36;
@@ -468,14 +468,14 @@ namespace Dalberio
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(330, 121);
+            this.label24.Location = new System.Drawing.Point(305, 101);
             this.label24.Name = "label24";
             this.label24.TabIndex = 37;
             this.label24.Text = "CONCESIONES";
             // 
             // textBox4
             // 
-            this.textBox4.Location = new System.Drawing.Point(480, 118);
+            this.textBox4.Location = new System.Drawing.Point(440, 98);
             this.textBox4.Name = "textBox4";
             this.textBox4.Size = new System.Drawing.Size(100, 20);
             this.textBox4.TabIndex = 38;
@@ -485,14 +485,14 @@ namespace Dalberio
             // label25
             // 
             this.label25.AutoSize = true;
-            this.label25.Location = new System.Drawing.Point(330, 145);
+            this.label25.Location = new System.Drawing.Point(305, 125);
             this.label25.Name = "label25";
             this.label25.TabIndex = 39;
             this.label25.Text = "PROPINAS";
             // 
             // textBox5
             // 
-            this.textBox5.Location = new System.Drawing.Point(480, 142);
+            this.textBox5.Location = new System.Drawing.Point(440, 122);
             this.textBox5.Name = "textBox5";
             this.textBox5.Size = new System.Drawing.Size(100, 20);
             this.textBox5.TabIndex = 40;
@@ -502,14 +502,14 @@ namespace Dalberio
             // label26
             // 
             this.label26.AutoSize = true;
-            this.label26.Location = new System.Drawing.Point(330, 169);
+            this.label26.Location = new System.Drawing.Point(305, 149);
             this.label26.Name = "label26";
             this.label26.TabIndex = 41;
             this.label26.Text = "TOTAL";
             // 
             // textBox51
             // 
-            this.textBox51.Location = new System.Drawing.Point(480, 166);
+            this.textBox51.Location = new System.Drawing.Point(440, 146);
             this.textBox51.Name = "textBox51";
             this.textBox51.Size = new System.Drawing.Size(100, 20);
             this.textBox51.TabIndex = 42;
@@ -519,14 +519,14 @@ namespace Dalberio
             // label27
             // 
             this.label27.AutoSize = true;
-            this.label27.Location = new System.Drawing.Point(330, 193);
+            this.label27.Location = new System.Drawing.Point(305, 173);
             this.label27.Name = "label27";
             this.label27.TabIndex = 43;
             this.label27.Text = "GASTOS REEMBOLSADOS";
             // 
             // textBox6
             // 
-            this.textBox6.Location = new System.Drawing.Point(480, 190);
+            this.textBox6.Location = new System.Drawing.Point(440, 170);
             this.textBox6.Name = "textBox6";
             this.textBox6.Size = new System.Drawing.Size(100, 20);
             this.textBox6.TabIndex = 44;
@@ -536,14 +536,14 @@ namespace Dalberio
             // label28
             // 
             this.label28.AutoSize = true;
-            this.label28.Location = new System.Drawing.Point(330, 217);
+            this.label28.Location = new System.Drawing.Point(305, 197);
             this.label28.Name = "label28";
             this.label28.TabIndex = 45;
             this.label28.Text = "CONTRIBUCION RETENIDA";
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(480, 214);
+            this.textBox7.Location = new System.Drawing.Point(440, 194);
             this.textBox7.Name = "textBox7";
             this.textBox7.Size = new System.Drawing.Size(100, 20);
             this.textBox7.TabIndex = 46;
@@ -553,14 +553,14 @@ namespace Dalberio
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(330, 241);
+            this.label29.Location = new System.Drawing.Point(305, 221);
             this.label29.Name = "label29";
             this.label29.TabIndex = 47;
             this.label29.Text = "FONDO DE RETIRO";
             // 
             // textBox8
             // 
-            this.textBox8.Location = new System.Drawing.Point(480, 238);
+            this.textBox8.Location = new System.Drawing.Point(440, 218);
             this.textBox8.Name = "textBox8";
             this.textBox8.Size = new System.Drawing.Size(100, 20);
             this.textBox8.TabIndex = 48;
@@ -570,14 +570,14 @@ namespace Dalberio
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(330, 265);
+            this.label30.Location = new System.Drawing.Point(305, 245);
             this.label30.Name = "label30";
             this.label30.TabIndex = 49;
             this.label30.Text = "APORTACIONES CODA";
             // 
             // textBox9
             // 
-            this.textBox9.Location = new System.Drawing.Point(480, 262);
+            this.textBox9.Location = new System.Drawing.Point(440, 242);
             this.textBox9.Name = "textBox9";
             this.textBox9.Size = new System.Drawing.Size(100, 20);
             this.textBox9.TabIndex = 50;
@@ -587,14 +587,14 @@ namespace Dalberio
             // label31
             // 
             this.label31.AutoSize = true;
-            this.label31.Location = new System.Drawing.Point(330, 289);
+            this.label31.Location = new System.Drawing.Point(305, 269);
             this.label31.Name = "label31";
             this.label31.TabIndex = 51;
             this.label31.Text = "SALARIOS EXENTOS";
             // 
             // textBox10
             // 
-            this.textBox10.Location = new System.Drawing.Point(480, 286);
+            this.textBox10.Location = new System.Drawing.Point(440, 266);
             this.textBox10.Name = "textBox10";
             this.textBox10.Size = new System.Drawing.Size(100, 20);
             this.textBox10.TabIndex = 52;
@@ -603,7 +603,7 @@ namespace Dalberio
             // 
             // textBox59
             // 
-            this.textBox59.Location = new System.Drawing.Point(585, 286);
+            this.textBox59.Location = new System.Drawing.Point(545, 266);
             this.textBox59.Name = "textBox59";
             this.textBox59.Size = new System.Drawing.Size(30, 20);
             this.textBox59.TabIndex = 53;
@@ -613,21 +613,21 @@ namespace Dalberio
             // label32
             // 
             this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(330, 313);
+            this.label32.Location = new System.Drawing.Point(305, 293);
             this.label32.Name = "label32";
             this.label32.TabIndex = 54;
             this.label32.Text = "EXENTO (57)";
             // 
             // textBox57
             // 
-            this.textBox57.Location = new System.Drawing.Point(480, 310);
+            this.textBox57.Location = new System.Drawing.Point(440, 290);
             this.textBox57.Name = "textBox57";
             this.textBox57.Size = new System.Drawing.Size(100, 20);
             this.textBox57.TabIndex = 55;
             // 
             // textBox58
             // 
-            this.textBox58.Location = new System.Drawing.Point(585, 310);
+            this.textBox58.Location = new System.Drawing.Point(545, 290);
             this.textBox58.Name = "textBox58";
             this.textBox58.Size = new System.Drawing.Size(30, 20);
             this.textBox58.TabIndex = 56;
@@ -637,21 +637,21 @@ namespace Dalberio
             // label33
             // 
             this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(330, 337);
+            this.label33.Location = new System.Drawing.Point(305, 317);
             this.label33.Name = "label33";
             this.label33.TabIndex = 57;
             this.label33.Text = "EXENTO (66)";
             // 
             // textBox66
             // 
-            this.textBox66.Location = new System.Drawing.Point(480, 334);
+            this.textBox66.Location = new System.Drawing.Point(440, 314);
             this.textBox66.Name = "textBox66";
             this.textBox66.Size = new System.Drawing.Size(100, 20);
             this.textBox66.TabIndex = 58;
             // 
             // textBox65
             // 
-            this.textBox65.Location = new System.Drawing.Point(585, 334);
+            this.textBox65.Location = new System.Drawing.Point(545, 314);
             this.textBox65.Name = "textBox65";
             this.textBox65.Size = new System.Drawing.Size(30, 20);
             this.textBox65.TabIndex = 59;
@@ -659,14 +659,14 @@ namespace Dalberio
             // label34
             // 
             this.label34.AutoSize = true;
-            this.label34.Location = new System.Drawing.Point(330, 361);
+            this.label34.Location = new System.Drawing.Point(305, 341);
             this.label34.Name = "label34";
             this.label34.TabIndex = 60;
             this.label34.Text = "APORTACION (55)";
             // 
             // textBox55
             // 
-            this.textBox55.Location = new System.Drawing.Point(480, 358);
+            this.textBox55.Location = new System.Drawing.Point(440, 338);
             this.textBox55.Name = "textBox55";
             this.textBox55.Size = new System.Drawing.Size(100, 20);
             this.textBox55.TabIndex = 61;
@@ -676,14 +676,14 @@ namespace Dalberio
             // label35
             // 
             this.label35.AutoSize = true;
-            this.label35.Location = new System.Drawing.Point(650, 73);
+            this.label35.Location = new System.Drawing.Point(600, 53);
             this.label35.Name = "label35";
             this.label35.TabIndex = 62;
             this.label35.Text = "SALARIOS SEGURO SOCIAL";
             // 
             // textBox33
             // 
-            this.textBox33.Location = new System.Drawing.Point(800, 70);
+            this.textBox33.Location = new System.Drawing.Point(735, 50);
             this.textBox33.Name = "textBox33";
             this.textBox33.Size = new System.Drawing.Size(100, 20);
             this.textBox33.TabIndex = 63;
@@ -694,14 +694,14 @@ namespace Dalberio
             // label36
             // 
             this.label36.AutoSize = true;
-            this.label36.Location = new System.Drawing.Point(650, 97);
+            this.label36.Location = new System.Drawing.Point(600, 77);
             this.label36.Name = "label36";
             this.label36.TabIndex = 64;
             this.label36.Text = "SEGURO SOCIAL RETENIDO";
             // 
             // textBox11
             // 
-            this.textBox11.Location = new System.Drawing.Point(800, 94);
+            this.textBox11.Location = new System.Drawing.Point(735, 74);
             this.textBox11.Name = "textBox11";
             this.textBox11.Size = new System.Drawing.Size(100, 20);
             this.textBox11.TabIndex = 65;
@@ -711,14 +711,14 @@ namespace Dalberio
             // label37
             // 
             this.label37.AutoSize = true;
-            this.label37.Location = new System.Drawing.Point(650, 121);
+            this.label37.Location = new System.Drawing.Point(600, 101);
             this.label37.Name = "label37";
             this.label37.TabIndex = 66;
             this.label37.Text = "SALARIOS MEDICARE";
             // 
             // textBox21
             // 
-            this.textBox21.Location = new System.Drawing.Point(800, 118);
+            this.textBox21.Location = new System.Drawing.Point(735, 98);
             this.textBox21.Name = "textBox21";
             this.textBox21.Size = new System.Drawing.Size(100, 20);
             this.textBox21.TabIndex = 67;
@@ -728,14 +728,14 @@ namespace Dalberio
             // label38
             // 
             this.label38.AutoSize = true;
-            this.label38.Location = new System.Drawing.Point(650, 145);
+            this.label38.Location = new System.Drawing.Point(600, 125);
             this.label38.Name = "label38";
             this.label38.TabIndex = 68;
             this.label38.Text = "MEDICARE RETENIDO";
             // 
             // textBox12
             // 
-            this.textBox12.Location = new System.Drawing.Point(800, 142);
+            this.textBox12.Location = new System.Drawing.Point(735, 122);
             this.textBox12.Name = "textBox12";
             this.textBox12.Size = new System.Drawing.Size(100, 20);
             this.textBox12.TabIndex = 69;
@@ -745,14 +745,14 @@ namespace Dalberio
             // label39
             // 
             this.label39.AutoSize = true;
-            this.label39.Location = new System.Drawing.Point(650, 169);
+            this.label39.Location = new System.Drawing.Point(600, 149);
             this.label39.Name = "label39";
             this.label39.TabIndex = 70;
             this.label39.Text = "PROPINAS SEGURO SOCIAL";
             // 
             // textBox13
             // 
-            this.textBox13.Location = new System.Drawing.Point(800, 166);
+            this.textBox13.Location = new System.Drawing.Point(735, 146);
             this.textBox13.Name = "textBox13";
             this.textBox13.Size = new System.Drawing.Size(100, 20);
             this.textBox13.TabIndex = 71;
@@ -762,14 +762,14 @@ namespace Dalberio
             // label40
             // 
             this.label40.AutoSize = true;
-            this.label40.Location = new System.Drawing.Point(650, 193);
+            this.label40.Location = new System.Drawing.Point(600, 173);
             this.label40.Name = "label40";
             this.label40.TabIndex = 72;
             this.label40.Text = "S.S. NO RETENIDO PROP.";
             // 
             // textBox14
             // 
-            this.textBox14.Location = new System.Drawing.Point(800, 190);
+            this.textBox14.Location = new System.Drawing.Point(735, 170);
             this.textBox14.Name = "textBox14";
             this.textBox14.Size = new System.Drawing.Size(100, 20);
             this.textBox14.TabIndex = 73;
@@ -779,14 +779,14 @@ namespace Dalberio
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(650, 217);
+            this.label41.Location = new System.Drawing.Point(600, 197);
             this.label41.Name = "label41";
             this.label41.TabIndex = 74;
             this.label41.Text = "MEDICARE NO RET. PROP.";
             // 
             // textBox15
             // 
-            this.textBox15.Location = new System.Drawing.Point(800, 214);
+            this.textBox15.Location = new System.Drawing.Point(735, 194);
             this.textBox15.Name = "textBox15";
             this.textBox15.Size = new System.Drawing.Size(100, 20);
             this.textBox15.TabIndex = 75;
@@ -796,14 +796,14 @@ namespace Dalberio
             // label42
             // 
             this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(650, 241);
+            this.label42.Location = new System.Drawing.Point(600, 221);
             this.label42.Name = "label42";
             this.label42.TabIndex = 76;
             this.label42.Text = "(43)";
             // 
             // textBox34
             // 
-            this.textBox34.Location = new System.Drawing.Point(800, 238);
+            this.textBox34.Location = new System.Drawing.Point(735, 218);
             this.textBox34.Name = "textBox34";
             this.textBox34.Size = new System.Drawing.Size(100, 20);
             this.textBox34.TabIndex = 77;
@@ -813,14 +813,14 @@ namespace Dalberio
             // label43
             // 
             this.label43.AutoSize = true;
-            this.label43.Location = new System.Drawing.Point(650, 265);
+            this.label43.Location = new System.Drawing.Point(600, 245);
             this.label43.Name = "label43";
             this.label43.TabIndex = 78;
             this.label43.Text = "(44)";
             // 
             // textBox37
             // 
-            this.textBox37.Location = new System.Drawing.Point(800, 262);
+            this.textBox37.Location = new System.Drawing.Point(735, 242);
             this.textBox37.Name = "textBox37";
             this.textBox37.Size = new System.Drawing.Size(100, 20);
             this.textBox37.TabIndex = 79;
@@ -830,14 +830,14 @@ namespace Dalberio
             // label44
             // 
             this.label44.AutoSize = true;
-            this.label44.Location = new System.Drawing.Point(650, 289);
+            this.label44.Location = new System.Drawing.Point(600, 269);
             this.label44.Name = "label44";
             this.label44.TabIndex = 80;
             this.label44.Text = "(45)";
             // 
             // textBox391
             // 
-            this.textBox391.Location = new System.Drawing.Point(800, 286);
+            this.textBox391.Location = new System.Drawing.Point(735, 266);
             this.textBox391.Name = "textBox391";
             this.textBox391.Size = new System.Drawing.Size(100, 20);
             this.textBox391.TabIndex = 81;
@@ -847,14 +847,14 @@ namespace Dalberio
             // label45
             // 
             this.label45.AutoSize = true;
-            this.label45.Location = new System.Drawing.Point(650, 313);
+            this.label45.Location = new System.Drawing.Point(600, 293);
             this.label45.Name = "label45";
             this.label45.TabIndex = 82;
             this.label45.Text = "(42)";
             // 
             // textBox31
             // 
-            this.textBox31.Location = new System.Drawing.Point(800, 310);
+            this.textBox31.Location = new System.Drawing.Point(735, 290);
             this.textBox31.Name = "textBox31";
             this.textBox31.Size = new System.Drawing.Size(100, 20);
             this.textBox31.TabIndex = 83;
@@ -864,14 +864,14 @@ namespace Dalberio
             // label46
             // 
             this.label46.AutoSize = true;
-            this.label46.Location = new System.Drawing.Point(650, 337);
+            this.label46.Location = new System.Drawing.Point(600, 317);
             this.label46.Name = "label46";
             this.label46.TabIndex = 84;
             this.label46.Text = "OTRO";
             // 
             // textBox32
             // 
-            this.textBox32.Location = new System.Drawing.Point(800, 334);
+            this.textBox32.Location = new System.Drawing.Point(735, 314);
             this.textBox32.Name = "textBox32";
             this.textBox32.Size = new System.Drawing.Size(100, 20);
             this.textBox32.TabIndex = 85;
@@ -881,14 +881,14 @@ namespace Dalberio
             // label47
             // 
             this.label47.AutoSize = true;
-            this.label47.Location = new System.Drawing.Point(650, 361);
+            this.label47.Location = new System.Drawing.Point(600, 341);
             this.label47.Name = "label47";
             this.label47.TabIndex = 86;
             this.label47.Text = "OTRO";
             // 
             // textBox40
             // 
-            this.textBox40.Location = new System.Drawing.Point(800, 358);
+            this.textBox40.Location = new System.Drawing.Point(735, 338);
             this.textBox40.Name = "textBox40";
             this.textBox40.Size = new System.Drawing.Size(100, 20);
             this.textBox40.TabIndex = 87;
@@ -898,14 +898,14 @@ namespace Dalberio
             // label48
             // 
             this.label48.AutoSize = true;
-            this.label48.Location = new System.Drawing.Point(650, 385);
+            this.label48.Location = new System.Drawing.Point(600, 365);
             this.label48.Name = "label48";
             this.label48.TabIndex = 88;
             this.label48.Text = "OTRO";
             // 
             // textBox42
             // 
-            this.textBox42.Location = new System.Drawing.Point(800, 382);
+            this.textBox42.Location = new System.Drawing.Point(735, 362);
             this.textBox42.Name = "textBox42";
             this.textBox42.Size = new System.Drawing.Size(100, 20);
             this.textBox42.TabIndex = 89;
@@ -915,7 +915,7 @@ namespace Dalberio
             // linkLabel1
             // 
             this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Location = new System.Drawing.Point(255, 313);
+            this.linkLabel1.Location = new System.Drawing.Point(240, 293);
             this.linkLabel1.Name = "linkLabel1";
             this.linkLabel1.TabIndex = 90;
             this.linkLabel1.TabStop = true;
@@ -925,7 +925,7 @@ namespace Dalberio
             // checkBox26
             // 
             this.checkBox26.AutoSize = true;
-            this.checkBox26.Location = new System.Drawing.Point(330, 406);
+            this.checkBox26.Location = new System.Drawing.Point(10, 438);
             this.checkBox26.Name = "checkBox26";
             this.checkBox26.TabIndex = 91;
             this.checkBox26.Text = "(26)";
@@ -934,7 +934,7 @@ namespace Dalberio
             // checkBox27
             // 
             this.checkBox27.AutoSize = true;
-            this.checkBox27.Location = new System.Drawing.Point(390, 406);
+            this.checkBox27.Location = new System.Drawing.Point(70, 438);
             this.checkBox27.Name = "checkBox27";
             this.checkBox27.TabIndex = 92;
             this.checkBox27.Text = "(27)";
@@ -943,7 +943,7 @@ namespace Dalberio
             // checkBox34
             // 
             this.checkBox34.AutoSize = true;
-            this.checkBox34.Location = new System.Drawing.Point(450, 406);
+            this.checkBox34.Location = new System.Drawing.Point(130, 438);
             this.checkBox34.Name = "checkBox34";
             this.checkBox34.TabIndex = 93;
             this.checkBox34.Text = "(34)";
@@ -952,7 +952,7 @@ namespace Dalberio
             // checkBox35
             // 
             this.checkBox35.AutoSize = true;
-            this.checkBox35.Location = new System.Drawing.Point(510, 406);
+            this.checkBox35.Location = new System.Drawing.Point(190, 438);
             this.checkBox35.Name = "checkBox35";
             this.checkBox35.TabIndex = 94;
             this.checkBox35.Text = "(35)";
@@ -961,7 +961,7 @@ namespace Dalberio
             // checkBox36
             // 
             this.checkBox36.AutoSize = true;
-            this.checkBox36.Location = new System.Drawing.Point(570, 406);
+            this.checkBox36.Location = new System.Drawing.Point(250, 438);
             this.checkBox36.Name = "checkBox36";
             this.checkBox36.TabIndex = 95;
             this.checkBox36.Text = "(36)";
@@ -970,7 +970,7 @@ namespace Dalberio
             // checkBox68
             // 
             this.checkBox68.AutoSize = true;
-            this.checkBox68.Location = new System.Drawing.Point(630, 406);
+            this.checkBox68.Location = new System.Drawing.Point(310, 438);
             this.checkBox68.Name = "checkBox68";
             this.checkBox68.TabIndex = 96;
             this.checkBox68.Text = "(68)";
@@ -979,7 +979,7 @@ namespace Dalberio
             // checkBox70
             // 
             this.checkBox70.AutoSize = true;
-            this.checkBox70.Location = new System.Drawing.Point(690, 406);
+            this.checkBox70.Location = new System.Drawing.Point(370, 438);
             this.checkBox70.Name = "checkBox70";
             this.checkBox70.TabIndex = 97;
             this.checkBox70.Text = "(70)";
@@ -988,7 +988,7 @@ namespace Dalberio
             // checkBox37
             // 
             this.checkBox37.AutoSize = true;
-            this.checkBox37.Location = new System.Drawing.Point(750, 406);
+            this.checkBox37.Location = new System.Drawing.Point(430, 438);
             this.checkBox37.Name = "checkBox37";
             this.checkBox37.TabIndex = 98;
             this.checkBox37.Text = "CODIGO (37)";
@@ -997,7 +997,7 @@ namespace Dalberio
             // checkBox5
             // 
             this.checkBox5.AutoSize = true;
-            this.checkBox5.Location = new System.Drawing.Point(850, 406);
+            this.checkBox5.Location = new System.Drawing.Point(530, 438);
             this.checkBox5.Name = "checkBox5";
             this.checkBox5.TabIndex = 99;
             this.checkBox5.Text = "1";
@@ -1006,7 +1006,7 @@ namespace Dalberio
             // checkBox8
             // 
             this.checkBox8.AutoSize = true;
-            this.checkBox8.Location = new System.Drawing.Point(885, 406);
+            this.checkBox8.Location = new System.Drawing.Point(565, 438);
             this.checkBox8.Name = "checkBox8";
             this.checkBox8.TabIndex = 100;
             this.checkBox8.Text = "2";
@@ -1015,7 +1015,7 @@ namespace Dalberio
             // checkBox9
             // 
             this.checkBox9.AutoSize = true;
-            this.checkBox9.Location = new System.Drawing.Point(920, 406);
+            this.checkBox9.Location = new System.Drawing.Point(600, 438);
             this.checkBox9.Name = "checkBox9";
             this.checkBox9.TabIndex = 101;
             this.checkBox9.Text = "3";
@@ -1024,7 +1024,7 @@ namespace Dalberio
             // checkBox10
             // 
             this.checkBox10.AutoSize = true;
-            this.checkBox10.Location = new System.Drawing.Point(955, 406);
+            this.checkBox10.Location = new System.Drawing.Point(635, 438);
             this.checkBox10.Name = "checkBox10";
             this.checkBox10.TabIndex = 102;
             this.checkBox10.Text = "4";
@@ -1033,14 +1033,14 @@ namespace Dalberio
             // label49
             // 
             this.label49.AutoSize = true;
-            this.label49.Location = new System.Drawing.Point(10, 481);
+            this.label49.Location = new System.Drawing.Point(10, 467);
             this.label49.Name = "label49";
             this.label49.TabIndex = 103;
             this.label49.Text = "CONFIRMACION RADICACION";
             // 
             // textBox56
             // 
-            this.textBox56.Location = new System.Drawing.Point(160, 478);
+            this.textBox56.Location = new System.Drawing.Point(145, 464);
             this.textBox56.Name = "textBox56";
             this.textBox56.Size = new System.Drawing.Size(150, 20);
             this.textBox56.TabIndex = 104;
@@ -1049,14 +1049,14 @@ namespace Dalberio
             // label50
             // 
             this.label50.AutoSize = true;
-            this.label50.Location = new System.Drawing.Point(330, 481);
+            this.label50.Location = new System.Drawing.Point(305, 467);
             this.label50.Name = "label50";
             this.label50.TabIndex = 105;
             this.label50.Text = "WFID";
             // 
             // textBox45
             // 
-            this.textBox45.Location = new System.Drawing.Point(380, 478);
+            this.textBox45.Location = new System.Drawing.Point(345, 464);
             this.textBox45.Name = "textBox45";
             this.textBox45.Size = new System.Drawing.Size(80, 20);
             this.textBox45.TabIndex = 106;
@@ -1064,7 +1064,7 @@ namespace Dalberio
             // checkBox1
             // 
             this.checkBox1.AutoSize = true;
-            this.checkBox1.Location = new System.Drawing.Point(480, 478);
+            this.checkBox1.Location = new System.Drawing.Point(440, 464);
             this.checkBox1.Name = "checkBox1";
             this.checkBox1.TabIndex = 107;
             this.checkBox1.Text = "INDEPENDIENTE";
@@ -1074,7 +1074,7 @@ namespace Dalberio
             // checkBox7
             // 
             this.checkBox7.AutoSize = true;
-            this.checkBox7.Location = new System.Drawing.Point(600, 478);
+            this.checkBox7.Location = new System.Drawing.Point(560, 464);
             this.checkBox7.Name = "checkBox7";
             this.checkBox7.TabIndex = 108;
             this.checkBox7.Text = "RESOMETIDO";
@@ -1083,7 +1083,7 @@ namespace Dalberio
             // checkBox4
             // 
             this.checkBox4.AutoSize = true;
-            this.checkBox4.Location = new System.Drawing.Point(720, 478);
+            this.checkBox4.Location = new System.Drawing.Point(680, 464);
             this.checkBox4.Name = "checkBox4";
             this.checkBox4.TabIndex = 109;
             this.checkBox4.Text = "OPCION (4)";
@@ -1092,7 +1092,7 @@ namespace Dalberio
             // checkBox277
             // 
             this.checkBox277.AutoSize = true;
-            this.checkBox277.Location = new System.Drawing.Point(10, 506);
+            this.checkBox277.Location = new System.Drawing.Point(10, 492);
             this.checkBox277.Name = "checkBox277";
             this.checkBox277.TabIndex = 110;
             this.checkBox277.Text = "COPIA FEDERAL";
@@ -1101,27 +1101,36 @@ namespace Dalberio
             // checkBox2
             // 
             this.checkBox2.AutoSize = true;
-            this.checkBox2.Location = new System.Drawing.Point(141, 506);
+            this.checkBox2.Location = new System.Drawing.Point(131, 492);
             this.checkBox2.Name = "checkBox2";
             this.checkBox2.TabIndex = 111;
             this.checkBox2.Text = "COPIA ESTATAL";
             this.checkBox2.UseVisualStyleBackColor = true;
             // 
+            // checkBox28
+            // 
+            this.checkBox28.AutoSize = true;
+            this.checkBox28.Location = new System.Drawing.Point(252, 492);
+            this.checkBox28.Name = "checkBox28";
+            this.checkBox28.TabIndex = 112;
+            this.checkBox28.Text = "INSTRUCCIONES";
+            this.checkBox28.UseVisualStyleBackColor = true;
+            // 
             // checkBox6
             // 
             this.checkBox6.AutoSize = true;
-            this.checkBox6.Location = new System.Drawing.Point(272, 506);
+            this.checkBox6.Location = new System.Drawing.Point(373, 492);
             this.checkBox6.Name = "checkBox6";
-            this.checkBox6.TabIndex = 112;
+            this.checkBox6.TabIndex = 113;
             this.checkBox6.Text = "NOMBRE Y APELLIDOS JUNTOS";
             this.checkBox6.UseVisualStyleBackColor = true;
             // 
             // checkBox19
             // 
             this.checkBox19.AutoSize = true;
-            this.checkBox19.Location = new System.Drawing.Point(487, 506);
+            this.checkBox19.Location = new System.Drawing.Point(10, 516);
             this.checkBox19.Name = "checkBox19";
-            this.checkBox19.TabIndex = 113;
+            this.checkBox19.TabIndex = 114;
             this.checkBox19.Text = "ESCOGER FOLDER";
             this.checkBox19.UseVisualStyleBackColor = true;
             this.checkBox19.Checked = true;
@@ -1129,35 +1138,26 @@ namespace Dalberio
             // checkBox21
             // 
             this.checkBox21.AutoSize = true;
-            this.checkBox21.Location = new System.Drawing.Point(625, 506);
+            this.checkBox21.Location = new System.Drawing.Point(138, 516);
             this.checkBox21.Name = "checkBox21";
-            this.checkBox21.TabIndex = 114;
+            this.checkBox21.TabIndex = 115;
             this.checkBox21.Text = "ABRIR SIN IMPRIMIR";
             this.checkBox21.UseVisualStyleBackColor = true;
             // 
             // checkBox262
             // 
             this.checkBox262.AutoSize = true;
-            this.checkBox262.Location = new System.Drawing.Point(791, 506);
+            this.checkBox262.Location = new System.Drawing.Point(294, 516);
             this.checkBox262.Name = "checkBox262";
-            this.checkBox262.TabIndex = 115;
+            this.checkBox262.TabIndex = 116;
             this.checkBox262.Text = "PATRONO EN BLANCO";
             this.checkBox262.UseVisualStyleBackColor = true;
             // 
-            // checkBox28
-            // 
-            this.checkBox28.AutoSize = true;
-            this.checkBox28.Location = new System.Drawing.Point(950, 506);
-            this.checkBox28.Name = "checkBox28";
-            this.checkBox28.TabIndex = 116;
-            this.checkBox28.Text = "INSTRUCCIONES";
-            this.checkBox28.UseVisualStyleBackColor = true;
-            // 
             // button9
             // 
-            this.button9.Location = new System.Drawing.Point(10, 550);
+            this.button9.Location = new System.Drawing.Point(10, 548);
             this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(105, 28);
+            this.button9.Size = new System.Drawing.Size(110, 28);
             this.button9.TabIndex = 117;
             this.button9.Text = "NUEVO";
             this.button9.UseVisualStyleBackColor = true;
@@ -1165,9 +1165,9 @@ namespace Dalberio
             // 
             // button8
             // 
-            this.button8.Location = new System.Drawing.Point(120, 550);
+            this.button8.Location = new System.Drawing.Point(125, 548);
             this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(105, 28);
+            this.button8.Size = new System.Drawing.Size(110, 28);
             this.button8.TabIndex = 118;
             this.button8.Text = "GUARDAR";
             this.button8.UseVisualStyleBackColor = true;
@@ -1175,9 +1175,9 @@ namespace Dalberio
             // 
             // button6
             // 
-            this.button6.Location = new System.Drawing.Point(120, 550);
+            this.button6.Location = new System.Drawing.Point(125, 548);
             this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(105, 28);
+            this.button6.Size = new System.Drawing.Size(110, 28);
             this.button6.TabIndex = 119;
             this.button6.Text = "LISTO";
             this.button6.UseVisualStyleBackColor = true;
@@ -1186,9 +1186,9 @@ namespace Dalberio
             // 
             // button7
             // 
-            this.button7.Location = new System.Drawing.Point(230, 550);
+            this.button7.Location = new System.Drawing.Point(240, 548);
             this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(105, 28);
+            this.button7.Size = new System.Drawing.Size(110, 28);
             this.button7.TabIndex = 120;
             this.button7.Text = "BORRAR";
             this.button7.UseVisualStyleBackColor = true;
@@ -1196,9 +1196,9 @@ namespace Dalberio
             // 
             // button5
             // 
-            this.button5.Location = new System.Drawing.Point(340, 550);
+            this.button5.Location = new System.Drawing.Point(355, 548);
             this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(105, 28);
+            this.button5.Size = new System.Drawing.Size(110, 28);
             this.button5.TabIndex = 121;
             this.button5.Text = "IMPRIMIR";
             this.button5.UseVisualStyleBackColor = true;
@@ -1206,9 +1206,9 @@ namespace Dalberio
             // 
             // button4
             // 
-            this.button4.Location = new System.Drawing.Point(450, 550);
+            this.button4.Location = new System.Drawing.Point(470, 548);
             this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(105, 28);
+            this.button4.Size = new System.Drawing.Size(110, 28);
             this.button4.TabIndex = 122;
             this.button4.Text = "IMPRIMIR TODOS";
             this.button4.UseVisualStyleBackColor = true;
@@ -1216,9 +1216,9 @@ namespace Dalberio
             // 
             // button3
             // 
-            this.button3.Location = new System.Drawing.Point(560, 550);
+            this.button3.Location = new System.Drawing.Point(585, 548);
             this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(105, 28);
+            this.button3.Size = new System.Drawing.Size(110, 28);
             this.button3.TabIndex = 123;
             this.button3.Text = "ARCHIVO FEDERAL";
             this.button3.UseVisualStyleBackColor = true;
@@ -1226,9 +1226,9 @@ namespace Dalberio
             // 
             // button2
             // 
-            this.button2.Location = new System.Drawing.Point(670, 550);
+            this.button2.Location = new System.Drawing.Point(700, 548);
             this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(105, 28);
+            this.button2.Size = new System.Drawing.Size(110, 28);
             this.button2.TabIndex = 124;
             this.button2.Text = "EXPORTAR HACIENDA";
             this.button2.UseVisualStyleBackColor = true;
@@ -1302,7 +1302,7 @@ namespace Dalberio
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
-            this.ClientSize = new System.Drawing.Size(980, 620);
+            this.ClientSize = new System.Drawing.Size(900, 600);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.label7);
@@ -1414,11 +1414,11 @@ namespace Dalberio
             this.Controls.Add(this.checkBox4);
             this.Controls.Add(this.checkBox277);
             this.Controls.Add(this.checkBox2);
+            this.Controls.Add(this.checkBox28);
             this.Controls.Add(this.checkBox6);
             this.Controls.Add(this.checkBox19);
             this.Controls.Add(this.checkBox21);
             this.Controls.Add(this.checkBox262);
-            this.Controls.Add(this.checkBox28);
             this.Controls.Add(this.button9);
             this.Controls.Add(this.button8);
             this.Controls.Add(this.button6);
@@ -1554,11 +1554,11 @@ namespace Dalberio
         internal System.Windows.Forms.CheckBox checkBox4;
         internal System.Windows.Forms.CheckBox checkBox277;
         internal System.Windows.Forms.CheckBox checkBox2;
+        internal System.Windows.Forms.CheckBox checkBox28;
         internal System.Windows.Forms.CheckBox checkBox6;
         internal System.Windows.Forms.CheckBox checkBox19;
         internal System.Windows.Forms.CheckBox checkBox21;
         internal System.Windows.Forms.CheckBox checkBox262;
-        internal System.Windows.Forms.CheckBox checkBox28;
         internal System.Windows.Forms.Button button9;
         internal System.Windows.Forms.Button button8;
         internal System.Windows.Forms.Button button6;
