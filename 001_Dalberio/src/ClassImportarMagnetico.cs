@@ -113,8 +113,8 @@ namespace Dalberio
                             empieso = 12; cantidaddechar = 1; substring2 = data10[i].Substring(empieso, cantidaddechar);//field 1-estado
                             // Offsets are zero-based. For example, offset 30 with length 9 covers
                             // the 31st to 39th characters of the line.
-                            empieso = 30; cantidaddechar = 9; datasn[12] = data10[i].Substring(empieso, cantidaddechar);//field2-numero patonal
-                            empieso = 39; cantidaddechar = 30; datasn[37] = data10[i].Substring(empieso, cantidaddechar);//field2-nombre compañia
+                            empieso = 30; cantidaddechar = 9; datasne[12] = data10[i].Substring(empieso, cantidaddechar);//field2-numero patonal
+                            empieso = 39; cantidaddechar = 30; datasne[37] = data10[i].Substring(empieso, cantidaddechar);//field2-nombre compañia
                             empieso = 69; cantidaddechar = 35; datasn[1] = data10[i].Substring(empieso, cantidaddechar);//field3-addres
                             empieso = 104; cantidaddechar = 35; datasn[5] = data10[i].Substring(empieso, cantidaddechar);//field3-addres
                             empieso = 139; cantidaddechar = 13; datasn[35] = data10[i].Substring(empieso, cantidaddechar);//field4-city
@@ -222,7 +222,7 @@ namespace Dalberio
                             empieso = 140; cantidaddechar = 13; datasn[35] = data10[i].Substring(empieso, cantidaddechar);//field4-city
                             empieso = 162; cantidaddechar = 2; datasn[7] = data10[i].Substring(empieso, cantidaddechar);//fileld 5-state
                             empieso = 164; cantidaddechar = 5; datasn[8] = data10[i].Substring(empieso, cantidaddechar);//field6-zipcode
-                            empieso = 170; cantidaddechar = 4; datasn[49] = data10[i].Substring(empieso, cantidaddechar);//field7-
+                            empieso = 169; cantidaddechar = 4; datasn[49] = data10[i].Substring(empieso, cantidaddechar);//field7-
 
 
 
@@ -331,6 +331,7 @@ namespace Dalberio
                                         // records, and also trims them. When the nine characters
                                         // at offset 9 equal this employee's SSN, the hire date at
                                         // offset 347 is read.
+                                        datasne[10] = "";
                                         for (int k = j; k < data10.Length; k++)//ciclo para verifica si exixte RS dentro del mismo RE
                                         {
                                             data10[k] = data10[k].TrimStart('\n', ' ');
@@ -441,57 +442,57 @@ namespace Dalberio
                 for (int i = 0; i < contenidos.Length; i++)
                 {
                     string[] datosapartys = contenidos[i].Split(',');
-                    // A row is skipped entirely when the selected column is empty.
-                    if (datosapartys[i] != "")
+                    // A row is skipped entirely when its first column, the company name, is empty.
+                    if (datosapartys[0] != "")
                     {
-                        datasn[37] = datosapartys[i];//field2-nombre comOÑIA
-                        datasn[100] = datosapartys[i];//field2-correccion
-                        datasn[12] = datosapartys[i];//field2-numero patronal
-                        datasn[1] = datosapartys[i];//field3-addres
-                        datasn[2] = datosapartys[i];//field3-addres
-                        datasn[35] = datosapartys[i];//field4-city
-                        datasn[3] = datosapartys[i];//fileld 5-state
-                        datasn[4] = datosapartys[i];//field6-zipcode
-                        datasn[48] = datosapartys[i];//field7-Ext
+                        datasn[37] = datosapartys[0];//field2-nombre comOÑIA
+                        datasn[100] = datosapartys[1];//field2-correccion
+                        datasn[12] = datosapartys[2];//field2-numero patronal
+                        datasn[1] = datosapartys[3];//field3-addres
+                        datasn[2] = datosapartys[4];//field3-addres
+                        datasn[35] = datosapartys[5];//field4-city
+                        datasn[3] = datosapartys[6];//fileld 5-state
+                        datasn[4] = datosapartys[7];//field6-zipcode
+                        datasn[48] = datosapartys[8];//field7-Ext
 
 
-                        datasn[5] = datosapartys[i];//field8-numerode tele
-                        datasn[6] = datosapartys[i];//field8-numerode fax
-                        datasn[36] = datosapartys[i];//field9-nombre conatcto
+                        datasn[5] = datosapartys[9];//field8-numerode tele
+                        datasn[6] = datosapartys[10];//field8-numerode fax
+                        datasn[36] = datosapartys[11];//field9-nombre conatcto
 
 
-                        datasn[7] = datosapartys[i];
-                        datasn[8] = datosapartys[i];
-                        datasn[49] = datosapartys[i];
+                        datasn[7] = datosapartys[12];
+                        datasn[8] = datosapartys[13];
+                        datasn[49] = datosapartys[14];
 
 
-                        datasn[9] = datosapartys[i];
-                        datasn[10] = datosapartys[i];
-                        datasn[11] = datosapartys[i];
+                        datasn[9] = datosapartys[15];
+                        datasn[10] = datosapartys[16];
+                        datasn[11] = datosapartys[17];
 
 
-                        datasn[13] = datosapartys[i];
-                        datasn[14] = datosapartys[i];
-                        datasn[15] = datosapartys[i];
+                        datasn[13] = datosapartys[18];
+                        datasn[14] = datosapartys[19];
+                        datasn[15] = datosapartys[20];
 
-                        datasn[16] = datosapartys[i];
-                        datasn[17] = datosapartys[i];
-                        datasn[18] = datosapartys[i];
-
-
-                        datasn[52] = datosapartys[i];
-                        datasn[53] = datosapartys[i];
-                        datasn[55] = datosapartys[i];
-
-                        datasn[60] = datosapartys[i];
+                        datasn[16] = datosapartys[21];
+                        datasn[17] = datosapartys[22];
+                        datasn[18] = datosapartys[23];
 
 
-                        datasn[66] = datosapartys[i];
-                        datasn[67] = datosapartys[i];
-                        datasn[68] = datosapartys[i];
-                        datasn[69] = datosapartys[i];//field8-numerofafa
-                        datasn[70] = datosapartys[i];//field9-correoeelct
-                        datasn[71] = datosapartys[i];//field10-sitewebsite
+                        datasn[52] = datosapartys[24];
+                        datasn[53] = datosapartys[25];
+                        datasn[55] = datosapartys[26];
+
+                        datasn[60] = datosapartys[27];
+
+
+                        datasn[66] = datosapartys[28];
+                        datasn[67] = datosapartys[29];
+                        datasn[68] = datosapartys[30];
+                        datasn[69] = datosapartys[31];//field8-numerofafa
+                        datasn[70] = datosapartys[32];//field9-correoeelct
+                        datasn[71] = datosapartys[33];//field10-sitewebsite
 
 
                         FRComPanies fbody = new FRComPanies();
@@ -515,16 +516,16 @@ namespace Dalberio
 
 
 
-                        datasne[13] = datosapartys[i];//field2-SSN NUMERO
-                        datasne[1] = datosapartys[i];//field3-
-                        datasne[35] = datosapartys[i];//field4-cuidad
-                        datasne[2] = datosapartys[i];//field5- addres
-                        datasne[3] = datosapartys[i];//field6-first name
-                        datasne[4] = datosapartys[i];///field6- segundo nombre
-                        datasne[5] = datosapartys[i];//field6 tercer nombre
-                        datasne[6] = datosapartys[i];//fileld 5-state
-                        datasne[7] = datosapartys[i];//field6-zipcode
-                        datasne[60] = datosapartys[i];//field7-ya
+                        datasne[13] = datosapartys[34];//field2-SSN NUMERO
+                        datasne[1] = datosapartys[35];//field3-
+                        datasne[35] = datosapartys[36];//field4-cuidad
+                        datasne[2] = datosapartys[37];//field5- addres
+                        datasne[3] = datosapartys[38];//field6-first name
+                        datasne[4] = datosapartys[39];///field6- segundo nombre
+                        datasne[5] = datosapartys[40];//field6 tercer nombre
+                        datasne[6] = datosapartys[41];//fileld 5-state
+                        datasne[7] = datosapartys[42];//field6-zipcode
+                        datasne[60] = datosapartys[43];//field7-ya
 
                         frEMPLOYEES fbodyEmployee = new frEMPLOYEES();
                         fbodyEmployee.Servidor = Servidor;

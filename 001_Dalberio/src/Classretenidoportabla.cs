@@ -400,13 +400,13 @@ namespace Dalberio
                     }
                     // Continuity at 480.8: the 7% band gives 33.656 − 12.1 = 21.556 and the 14%
                     // band gives 67.312 − 45.8 = 21.512, within a few cents of each other.
-                    if ((resultado > 480.8) && (resultado < 798.1))
+                    if ((resultado >= 480.8) && (resultado < 798.1))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 45.8
                         ;
                     }
-                    if ((resultado > 798.1) && (resultado < 1182.7))
+                    if ((resultado >= 798.1) && (resultado < 1182.7))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 133.6
@@ -435,13 +435,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 24.2;
                     }
-                    if ((resultado > 961.5) && (resultado < 1596.2))
+                    if ((resultado >= 961.5) && (resultado < 1596.2))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 91.5
                         ;
                     }
-                    if ((resultado > 1596.2) && (resultado < 2365.4))
+                    if ((resultado >= 1596.2) && (resultado < 2365.4))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 267.1
@@ -468,13 +468,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 26.3;
                     }
-                    if ((resultado > 1041.7) && (resultado < 1729.2))
+                    if ((resultado >= 1041.7) && (resultado < 1729.2))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 99.2
                         ;
                     }
-                    if ((resultado > 1729.2) && (resultado < 2562.5))
+                    if ((resultado >= 1729.2) && (resultado < 2562.5))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 289.4
@@ -501,13 +501,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 52.5;
                     }
-                    if ((resultado > 2083.3) && (resultado < 3458.3))
+                    if ((resultado >= 2083.3) && (resultado < 3458.3))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 198.3
                         ;
                     }
-                    if ((resultado > 3458.3) && (resultado < 5125))
+                    if ((resultado >= 3458.3) && (resultado < 5125))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 578.7
@@ -535,13 +535,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 157.5;
                     }
-                    if ((resultado > 6250) && (resultado < 10375))
+                    if ((resultado >= 6250) && (resultado < 10375))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 595
                         ;
                     }
-                    if ((resultado > 10375) && (resultado < 15375))
+                    if ((resultado >= 10375) && (resultado < 15375))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 1736.3
@@ -568,13 +568,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 315;
                     }
-                    if ((resultado > 12500) && (resultado < 20750))
+                    if ((resultado >= 12500) && (resultado < 20750))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 1190
                         ;
                     }
-                    if ((resultado > 20750) && (resultado < 30750))
+                    if ((resultado >= 20750) && (resultado < 30750))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 3472.5
@@ -601,13 +601,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 630;
                     }
-                    if ((resultado > 25000) && (resultado < 41500))
+                    if ((resultado >= 25000) && (resultado < 41500))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 2380
                         ;
                     }
-                    if ((resultado > 41500) && (resultado < 61500))
+                    if ((resultado >= 41500) && (resultado < 61500))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 6945
@@ -633,13 +633,13 @@ namespace Dalberio
                         porcentaapagar = (resultado) * ((7.0) / 100.0);
                         porcentaapagar -= 2.5;
                     }
-                    if ((resultado > 100) && (resultado < 166))
+                    if ((resultado >= 100) && (resultado < 166))
                     {
                         porcentaapagar = (resultado) * ((14.0) / 100.0);
                         porcentaapagar -= 9.5
                         ;
                     }
-                    if ((resultado > 166) && (resultado < 246))
+                    if ((resultado >= 166) && (resultado < 246))
                     {
                         porcentaapagar = (resultado) * ((25.0) / 100.0);
                         porcentaapagar -= 27.8
