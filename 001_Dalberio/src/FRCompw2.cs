@@ -8,7 +8,6 @@
  */
 using System;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -34,7 +33,7 @@ namespace Dalberio
         private string[] registro;
         private string[] entrada = RegistroEditor.Rellena(null, 57);
         private int inicio = -1;
-        private Control[] cajas;
+        internal Control[] cajas;
         private int[] slots = { 1, 2, 33, 47, 39, 3, 4, 5, 7, 11, 12, 19, 56 };
 
         public FRCompw2()
@@ -133,9 +132,9 @@ namespace Dalberio
         }
 
         /// <summary>
-        /// Prints the entry's check and stub on printDocument1, through controlador when one is given.
+        /// The entry's check and stub, ready to print on printDocument1.
         /// </summary>
-        internal Classimprimechekes ImprimeCheque(PrintController controlador)
+        internal Classimprimechekes Cheque()
         {
             RegistroEditor.Toma(cajas, slots, entrada);
             string[] emp = RegistroEditor.Rellena(cc.BinRecordLectorIEmpleado(ID_empleado, Servidor, Cid_), 100);
@@ -174,11 +173,6 @@ namespace Dalberio
             ch.Ares12 = emp[3];
             ch.Ares13 = cheque[9];
             ch.posicioncheke = 1;
-            if (controlador != null)
-            {
-                ch.printDocument1.PrintController = controlador;
-            }
-            ch.printDocument1.Print();
             return ch;
         }
 
@@ -199,7 +193,14 @@ namespace Dalberio
 
         private void cheque_Click(object sender, EventArgs e)
         {
-            ImprimeCheque(null);
+            try
+            {
+                Cheque().printDocument1.Print();
+            }
+            catch (Exception ex)
+            {
+                c.trampa(ex.Message);
+            }
         }
 
         private void guardar_Click(object sender, EventArgs e)

@@ -33,6 +33,14 @@ namespace Dalberio
             comboBox2 = (ComboBox)cajas[0]; textBox1 = (TextBox)cajas[2]; textBox2 = (TextBox)cajas[3]; comboBox3 = (ComboBox)cajas[4];
             textBox3 = (TextBox)cajas[5]; textBox4 = (TextBox)cajas[6]; textBox5 = (TextBox)cajas[7]; textBox6 = (TextBox)cajas[8];
             textBox7 = (TextBox)cajas[9]; comboBox4 = (ComboBox)cajas[10]; textBox9 = (TextBox)cajas[11]; textBox12 = (TextBox)cajas[12];
+            Load += new EventHandler(FRterceros_Load);
+        }
+
+        /// <summary>
+        /// The town list, when the form is shown (imports keep the file's text).
+        /// </summary>
+        private void FRterceros_Load(object sender, EventArgs e)
+        {
             foreach (string pueblo in new ClassProfecioeslistas().Codigomun)
             {
                 if (pueblo != null)

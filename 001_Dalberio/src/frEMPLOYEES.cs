@@ -40,6 +40,14 @@ namespace Dalberio
             comboBox3 = (ComboBox)cajas[5]; textBox4 = (TextBox)cajas[6]; textBox5 = (TextBox)cajas[7]; textBox6 = (TextBox)cajas[8];
             textBox7 = (TextBox)cajas[9]; comboBox4 = (ComboBox)cajas[10]; textBox17 = (TextBox)cajas[11]; textBox19 = (TextBox)cajas[12];
             textBox25.ReadOnly = true;
+            Load += new EventHandler(frEMPLOYEES_Load);
+        }
+
+        /// <summary>
+        /// The town list, when the form is shown (imports keep the file's text).
+        /// </summary>
+        private void frEMPLOYEES_Load(object sender, EventArgs e)
+        {
             foreach (string pueblo in new ClassProfecioeslistas().Codigomun)
             {
                 if (pueblo != null)
