@@ -26,17 +26,15 @@ namespace Dalberio
         public void Launch()
         {
             string archivo = argumentos.Trim();
+            string imprime = "";
             if (archivo.StartsWith("/p "))
             {
+                imprime = "/p ";
                 archivo = archivo.Substring(3).Trim();
             }
-            ProcessStartInfo psi = new ProcessStartInfo(programa, archivo == "" ? "" : "\"" + archivo + "\"");
+            ProcessStartInfo psi = new ProcessStartInfo(programa, archivo == "" ? "" : imprime + "\"" + archivo + "\"");
             psi.UseShellExecute = usashell;
             psi.WorkingDirectory = directorio;
-            if (argumentos.Trim().StartsWith("/p "))
-            {
-                psi.Arguments = "/p " + psi.Arguments;
-            }
             try
             {
                 Process.Start(psi);
@@ -47,8 +45,9 @@ namespace Dalberio
                 {
                     Process.Start(new ProcessStartInfo(archivo) { UseShellExecute = true });
                 }
-                catch (Exception)
+                catch (Exception e)
                 {
+                    new aCautom().trampa(1, e.Message);
                 }
             }
         }
