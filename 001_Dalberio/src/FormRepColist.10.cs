@@ -239,6 +239,7 @@ namespace Dalberio
                         buttonPw.Top = buttonP.Top;
                         buttonPw.Left = buttonP.Left + 5 + buttonP.Width;
                         button1.Click += new System.EventHandler(Lista486aEven);
+                        buttonW.Click += (s, e) => Lista486a();
 
                         int MasY = 25;
                         heighty = heighty + MasY;
@@ -946,8 +947,8 @@ namespace Dalberio
                 /// <summary>
                 /// Creates buttonW, buttonP, buttonPw and printPreviewControl1 after
                 /// InitializeComponent, styles them, hides them and adds them to the form, so
-                /// Lista486Aprereqisito can place them later. Of these, only buttonP gets a Click
-                /// handler here, buttonP_Click.
+                /// Lista486Aprereqisito can place them later. buttonP gets buttonP_Click and buttonPw
+                /// buttonPv_Click; the setups wire buttonW.
                 /// </summary>
                 public FormRepColist()
                 {
@@ -989,6 +990,7 @@ namespace Dalberio
                         buttonPw.Top = buttonW.Top;
                         buttonPw.Visible = false;
                         buttonPw.Width = 80;
+                        buttonPw.Click += new System.EventHandler(buttonPv_Click);
 
                         button2.BackColor = Color.Cyan;
                         button1.BackColor = Color.Pink;

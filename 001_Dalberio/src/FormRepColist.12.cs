@@ -177,7 +177,7 @@ namespace Dalberio
                 button1.Click += Listaopciondeincao;
                 buttonP.Top = buttonW.Top;
                 buttonP.Left = buttonW.Left + 10 + buttonW.Width;
-                buttonP.Visible = true;
+                buttonP.Visible = buttonPw.Visible = true;
                 buttonP.Width = 75;
                 buttonPw.Top = buttonP.Top;
                 buttonPw.Left = buttonP.Left + 10 + buttonP.Width;
@@ -283,12 +283,12 @@ namespace Dalberio
                 // setting.
                 double limiteIncapasidad = 9000;
                 double p1 = 0, p2 = 0, p3 = 0, p4 = 0, ar;
-                desepleo = 0;
-                incapasidad = 0;
+                totaldesepleo = totalincapasidad = currentquarterCumulativoDesempleo = 0;
+                currentquarterCumulativoIncapasidad = currentquarterCumulativoIncapasidad1 = 0;
+                empleadonumero1mes = empleadonumero2mes = empleadonumero3mes = 0;
+                cadenadinamica4.Clear();
 
-                // Per-run values are zeroed here. totalincapasidad, totaldesepleo, the cumulative
-                // quarter totals and the month counters are only ever added to in this method, so
-                // they carry over from earlier runs.
+                // Per-run values are zeroed here, so a second run does not add onto the first.
                 totalprevios = 0;
                 total = 0;
                 totalcompleto = 0;
@@ -855,11 +855,9 @@ namespace Dalberio
                                         gesr12 += temporal2;
                                     }
                                 }
-                                // Still under the limit after both quarters, so all of quarter 2
-                                // is disability-taxable. When the sum equals the limit exactly,
-                                // neither this branch nor the one above runs, and nothing is
-                                // added.
-                                if (total < 0)
+                                // Still under or at the limit after both quarters, so all of
+                                // quarter 2 is disability-taxable.
+                                if (total <= 0)
                                 {
                                     if (!choferiloparcialdomes)
                                     {
@@ -894,7 +892,7 @@ namespace Dalberio
                                     }
                                 }
 
-                                if (total < 0 && !tempporal)
+                                if (total <= 0 && !tempporal)
                                 {
                                     if (!choferiloparcialdomes)
                                     {
@@ -989,7 +987,7 @@ namespace Dalberio
                                     }
                                 }
                                 // Still under the limit: all of quarter 3 is disability-taxable.
-                                if (total < 0)
+                                if (total <= 0)
                                 {
                                     if (!choferiloparcialdomes)
                                     {
@@ -1029,7 +1027,7 @@ namespace Dalberio
                                 // Temporary staff are left out. Domestic/driver staff add to the
                                 // company total only with choferildbloque, as in the other
                                 // quarters.
-                                if (total < 0 && !tempporal)
+                                if (total <= 0 && !tempporal)
                                 {
                                     if (!choferiloparcialdomes)
                                     {
@@ -1120,7 +1118,7 @@ namespace Dalberio
                                 }
                                 // Still under the disability limit after all four quarters:
                                 // quarter 4 is fully taxable.
-                                if (total < 0)
+                                if (total <= 0)
                                 {
                                     if (!choferiloparcialdomes)
                                     {
@@ -1158,7 +1156,7 @@ namespace Dalberio
                                     }
                                 }
 
-                                if (total < 0 && !tempporal)
+                                if (total <= 0 && !tempporal)
                                 {
                                     if (!choferiloparcialdomes)
                                     {

@@ -690,6 +690,13 @@ namespace Dalberio
 						tttt = listView1.Items[i].SubItems[n].Text;
 						ev.Graphics.DrawString(tttt, f6, new SolidBrush(Color.Black), x, y, sfb);
 					}
+					n=15;
+					if (listView1.Items[i].SubItems.Count > n)
+					{
+						x = x + mayortocolumn15 + 2;
+						tttt = listView1.Items[i].SubItems[n].Text;
+						ev.Graphics.DrawString(tttt, f6, new SolidBrush(Color.Black), x, y, sfb);
+					}
 					n=16;
 					if (listView1.Items[i].SubItems.Count >n)
 					{
@@ -708,6 +715,13 @@ namespace Dalberio
 					if (listView1.Items[i].SubItems.Count > n)
 					{
 						x = x + mayortocolumn18 + 2;
+						tttt = listView1.Items[i].SubItems[n].Text;
+						ev.Graphics.DrawString(tttt, f6, new SolidBrush(Color.Black), x, y, sfb);
+					}
+					n=19;
+					if (listView1.Items[i].SubItems.Count > n)
+					{
+						x = x + mayortocolumn19 + 2;
 						tttt = listView1.Items[i].SubItems[n].Text;
 						ev.Graphics.DrawString(tttt, f6, new SolidBrush(Color.Black), x, y, sfb);
 					}
@@ -800,7 +814,7 @@ namespace Dalberio
 				buttonW.Visible=true;
 				buttonP.Top=buttonW.Top;
 				buttonP.Left=buttonW.Left+10+buttonW.Width;
-				buttonP.Visible=true;
+				buttonP.Visible=buttonPw.Visible=true;
 				buttonPw.Top=buttonP.Top;
 				buttonPw.Left=buttonP.Left+10+buttonP.Width;
 
@@ -979,7 +993,7 @@ namespace Dalberio
 				buttonW.Visible=true;
 				buttonP.Top=buttonW.Top;
 				buttonP.Left=buttonW.Left+10+buttonW.Width;
-				buttonP.Visible=true;
+				buttonP.Visible=buttonPw.Visible=true;
 				buttonPw.Top=buttonP.Top;
 				buttonPw.Left=buttonP.Left+10+buttonP.Width;
 				// AutoSize lets the check box grow to fit its text. It is placed 2 units after

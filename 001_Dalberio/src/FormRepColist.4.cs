@@ -622,7 +622,7 @@ namespace Dalberio
             buttonW.Width=75;
             buttonP.Top=buttonW.Top;
             buttonP.Left=buttonW.Left+5+buttonW.Width;
-            buttonP.Visible=true;
+            buttonP.Visible=buttonPw.Visible=true;
             buttonP.Width=75;
             buttonPw.Top=buttonP.Top;
             buttonPw.Left=buttonP.Left+5+buttonP.Width;

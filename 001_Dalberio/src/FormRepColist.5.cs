@@ -240,7 +240,7 @@ namespace Dalberio
                                 {
                                     try
                                     {
-
+                                        Q1 = 0;
                                         string ano1 = "";
                                         int anoi = c.tranformacadeainte(Ano);
                                         anoi--;
@@ -258,9 +258,8 @@ namespace Dalberio
                                             T18 += c.tranformacadeadouble(BinW2[Indw2 + 51]);
                                             T18 += c.tranformacadeadouble(BinW2[Indw2 + 52]);
 
-                                            // Q1 restarts from the offset-2 amount only when
-                                            // Bind[11] is "1"; otherwise the other flagged amounts
-                                            // are added onto whatever Q1 already holds.
+                                            // Q1 starts at 0 for each record and takes the
+                                            // amounts that Bind flags.
                                             if (Bind[11] == "1")
                                             {
                                                 Q1 = c.tranformacadeadouble(BinW2[Indw2 + 2]);
@@ -391,7 +390,7 @@ namespace Dalberio
                             // Decides whether the employee gets the LEY FLEXIBILIDAD LABORAL extra
                             // in T19.
                             bool banderaadicional = false;
-                            if (Bind[17] != "1")
+                            if (Bind != null && Bind[17] != "1")
                             {
                                 banderaadicional = true;
                             }
@@ -586,6 +585,7 @@ namespace Dalberio
 
 
                                 reporte.Add(c.FormatNumeroComayCent(T19.ToString(), 5));
+                                Totales[32] += T19;
 
 
 
@@ -625,9 +625,8 @@ namespace Dalberio
 
                     reporte.Add(c.FormatNumeroComayCent(Totales[30].ToString(), 5));
                     reporte.Add(c.FormatNumeroComayCent(Totales[31].ToString(), 5));
-                    // The extra column shows T19 as it stands after the loop, which is the last
-                    // processed employee's value.
-                    reporte.Add(c.FormatNumeroComayCent(T19.ToString(), 5));
+                    // The extra column shows the sum of every listed employee's T19.
+                    reporte.Add(c.FormatNumeroComayCent(Totales[32].ToString(), 5));
 
 
 
@@ -817,7 +816,7 @@ namespace Dalberio
 
             buttonP.Top = buttonW.Top;
             buttonP.Left = buttonW.Left + 5 + buttonW.Width;
-            buttonP.Visible = true;
+            buttonP.Visible = buttonPw.Visible = true;
             buttonP.Width = 75;
 
             buttonPw.Top = buttonP.Top;

@@ -653,7 +653,7 @@ namespace Dalberio
 
             buttonP.Top = button2.Top;
             buttonP.Left = buttonW.Left + 10 + buttonW.Width;
-            buttonP.Visible = true;
+            buttonP.Visible = buttonPw.Visible = true;
 
             // buttonPw gets a position here, but its visibility is not changed.
             buttonPw.Top = buttonP.Top;
@@ -900,6 +900,7 @@ namespace Dalberio
                // The handler is attached with +=, so running this setup twice would open the
                // options dialog twice per click.
                button1.Click += new EventHandler(Lista486bevento);
+               buttonW.Click += (s, e) => Lista486b();
 
 
                int resto = 25;

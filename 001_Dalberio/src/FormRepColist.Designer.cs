@@ -185,7 +185,7 @@ namespace Dalberio
 
             this.buttonP.Top = this.buttonW.Top;
             this.buttonP.Left = this.buttonW.Left + 10 + this.buttonW.Width;
-            this.buttonP.Visible = true;
+            this.buttonP.Visible = this.buttonPw.Visible = true;
             this.buttonPw.Top = this.buttonP.Top;
             this.buttonPw.Left = this.buttonP.Left + 10 + this.buttonP.Width;
 
@@ -320,7 +320,6 @@ namespace Dalberio
 
                 foreach (string i in this.cc.CargalistaEmpleados(this.Companyid.Replace(" ", "_"), this.Servidor))
                 {
-                    this.espleadoseditar.Add(i);
 
                     bool siare = true;
 
@@ -448,6 +447,7 @@ namespace Dalberio
                         }
 
                         sw = !sw;
+                        this.espleadoseditar.Add(i);
                         listView1.Items.Add(item);
                     }
 
@@ -521,7 +521,7 @@ namespace Dalberio
 
             this.buttonP.Top = this.buttonW.Top;
             this.buttonP.Left = this.buttonW.Left + 5 + this.buttonW.Width;
-            this.buttonP.Visible = true;
+            this.buttonP.Visible = this.buttonPw.Visible = true;
             this.buttonP.Width = 75;
 
             this.buttonPw.Top = this.buttonP.Top;

@@ -197,6 +197,7 @@ namespace Dalberio
                 buttonW.Top = button2.Top;
                 buttonW.Visible = true;
                 buttonW.Click += new System.EventHandler(Lista486SPevento);
+                button1.Click += new System.EventHandler(evetolistaterc);
                 buttonW.Width = 75;
                 int j22 = 25;
 
@@ -637,7 +638,7 @@ namespace Dalberio
 
                 buttonP.Top = buttonW.Top;
                 buttonP.Left = buttonW.Left + 10 + buttonW.Width;
-                buttonP.Visible = true;
+                buttonP.Visible = buttonPw.Visible = true;
 
                 buttonPw.Top = buttonP.Top;
                 buttonPw.Left = buttonP.Left + 10 + buttonP.Width;
@@ -953,6 +954,7 @@ namespace Dalberio
                 // drawn by pd_PrintPage and not by the other handler.
                 printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 impresosya = 0;
+                printDocument1.PrintPage -= new PrintPageEventHandler(pd_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(pd_PrintPage);
                 // Unolanscapedosregu 1 selects landscape and 2 selects portrait; any other value
                 // keeps the page orientation already set.
@@ -984,7 +986,7 @@ namespace Dalberio
         /// <summary>
         /// Undoes the preview. It hides the preview control and shows the list and the first three
         /// buttons again. It sets the four labels back to their saved visibility, and shows the
-        /// date pickers only if the preview had hidden them. buttonP and buttonPw stay hidden.
+        /// date pickers only if the preview had hidden them, and the print and preview buttons.
         /// </summary>
         private void printPreviewControl1_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -997,6 +999,7 @@ namespace Dalberio
                 button1.Visible = true;
                 button2.Visible = true;
                 buttonW.Visible = true;
+                buttonP.Visible = buttonPw.Visible = true;
 
                 label7.Visible = semandcke17;
 
@@ -1031,6 +1034,7 @@ namespace Dalberio
                 Numerodepaginas = 0;
                 printDocument1.PrintPage -= new PrintPageEventHandler(printDocument1_PrintPage);
                 impresosya = 0;
+                printDocument1.PrintPage -= new PrintPageEventHandler(pd_PrintPage);
                 printDocument1.PrintPage += new PrintPageEventHandler(pd_PrintPage);
                 printDocument1.DefaultPageSettings.Landscape = true;
                 printDocument1.PrinterSettings.Collate = true;
