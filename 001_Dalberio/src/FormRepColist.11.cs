@@ -549,6 +549,47 @@ namespace Dalberio
 		}
 
 		/// <summary>
+		/// Writes the window title, the column headers and the rows that fit on one landscape page
+		/// as a PDF named after the report into Direcion_Generar_pdf, through Pdfescritor; the path
+		/// is left in pdf_generado. Columns keep the proportions of their widths on screen.
+		/// </summary>
+		protected internal void Exportapdf()
+		{
+			Pdfescritor pe = new Pdfescritor();
+			pe.Direcion_Generar_pdf = Direcion_Generar_pdf;
+			pe.NOMBRE_ARCHIVO = "Reporte" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".pdf";
+			pe.AnchoPagina = 792;
+			pe.LargoPagina = 612;
+			pe.fontSize = 6;
+			if (pe.EmpiiesaPaginapdf() != 0)
+			{
+				return;
+			}
+			pe.EmpiiesaTexto();
+			pe.PegaTextio(pe.limpiadorcaracteres(this.Text), 20, 585, Pdfescritor.alineamiento.texto, 0);
+			float ancho = 0;
+			foreach (ColumnHeader ch in listView1.Columns)
+			{
+				ancho += ch.Width;
+			}
+			float escala = ancho > 0 ? 752 / ancho : 1;
+			float y = 570;
+			for (int i = -1; i < listView1.Items.Count && y > 20; i++, y -= 8)
+			{
+				float x = 20;
+				for (int k = 0; k < listView1.Columns.Count; k++)
+				{
+					string celda = i < 0 ? listView1.Columns[k].Text : (k < listView1.Items[i].SubItems.Count ? listView1.Items[i].SubItems[k].Text : "");
+					pe.PegaTextio(pe.limpiadorcaracteres(celda), x, y, Pdfescritor.alineamiento.texto, 0);
+					x += listView1.Columns[k].Width * escala;
+				}
+			}
+			pe.Terminatexto();
+			pe.TerminaPDF();
+			pdf_generado = pe.pdf_generado;
+		}
+
+		/// <summary>
 		/// Builds the 42 fixed columns the first time it meets a separator, then adds one row per
 		/// separator. The first row is white and later rows alternate with silver. No exception is
 		/// caught here, so a malformed Reportdat propagates to the caller.

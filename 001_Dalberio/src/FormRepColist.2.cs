@@ -970,6 +970,7 @@ namespace Dalberio
 				CB.Items.Add("ALL");
 				CB.Items.Add("480.6A");
 				CB.Items.Add("480.6B");
+				CB.Items.Add("480.6C");
 				this.Controls.Add(CB);
 
 				button1.Top=normal;

@@ -135,6 +135,12 @@ namespace Dalberio
                 list486b_completa();
             }
             
+            if (this.CB.Text == "480.6C")
+            {
+                this.listView1.Items.Clear();
+                list486C_completa();
+            }
+
             if (this.CB.Text == "ALL")
             {
 

@@ -347,16 +347,15 @@ namespace Dalberio
                 empiesaObjeto(ObjetoLabeltamanoDelTexto);
                 temp = string.Format("{0}\r\nendobj\r\n", lengthInStreamBytes);
                 FileStreamWrite(outFileStream, temp);
-                    // objectID becomes 6 here. It sets both the xref subsection count and the loop
-                    // bound below.
+                    // objectID becomes 6 here, the last object: the xref lists objects 0 to 6.
                     objectID = ObjetoLabeltamanoDelTexto;
                 totall += temp;
                 // Xref table
-                temp = "\nxref\n";
+                start_xref = outFileStream.Length;
+                temp = "xref\n";
                 FileStreamWrite(outFileStream, temp);
                 totall += temp;
-                start_xref = outFileStream.Length;
-                temp = string.Format("0 {0} \r\n", objectID);
+                temp = string.Format("0 {0}\r\n", objectID + 1);
                 FileStreamWrite(outFileStream, temp);
                 totall += temp;
                 int objetoid;
@@ -364,12 +363,12 @@ namespace Dalberio
                 temp = "0000000000 65535 f \n";
                 FileStreamWrite(outFileStream, temp);
                 totall += temp;
-                // Writes one in-use entry for each object number below objectID, reading list item
-                // res-1 for object res. The offsets are already zero-padded to the 10 digits an
-                // entry needs.
-                for (res = 1; res < objectID; res++)
+                // Writes one 20-byte in-use entry for each object number up to objectID, reading
+                // list item res-1 for object res. The offsets are already zero-padded to the 10
+                // digits an entry needs.
+                for (res = 1; res <= objectID; res++)
                 {
-                    temp = string.Format("{0} 00000 n \r\n",
+                    temp = string.Format("{0} 00000 n\r\n",
                     bitoofsetdeRftablaEmpesandoobjeto[res - 1].ToString());
                     FileStreamWrite(outFileStream, temp);
                     totall += temp;
@@ -380,7 +379,7 @@ namespace Dalberio
 
                 // final
 
-                temp = string.Format("trailer\r\n<<\r\n/Size {0}\r\n/Root {1} 0 R\r\n>>", objetoid, catalog_idrootdicionario);
+                temp = string.Format("trailer\r\n<<\r\n/Size {0}\r\n/Root {1} 0 R\r\n>>\r\n", objectID + 1, catalog_idrootdicionario);
                 // The trailer names the catalog as Root, which is how a reader finds the page
                 // tree.
                 FileStreamWrite(outFileStream, temp);
