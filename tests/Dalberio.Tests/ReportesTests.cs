@@ -1,0 +1,396 @@
+// Reportes (R1-R19): each report opened from the main window's job method on a seeded company,
+// filled with REFRESH and read back from its list; CSV, print, preview, column removal, editing by
+// double-click and the report as a PDF.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dalberio.Tests
+{
+    public class ReportesTests
+    {
+        /// <summary>Company ACME, year 2024: two payees with their slips, three employees (the second without pay).</summary>
+        private static FormPrincipal Siembra()
+        {
+            string dir = Semilla.Carpeta();
+            Semilla.Compania(dir, "ACME", Semilla.Slots(80, 1, "CALLE A", 9, "SAN JUAN", 12, "66-1234567", 37, "ACME INC"));
+            Semilla.Record(dir, "ACME/DATA3CERO/PROV1", Semilla.Slots(30, 1, "CALLE 1", 5, "123-45-6789", 6, "787-555-0001", 17, "1"));
+            Semilla.Record(dir, "ACME/DATA3CERO/PROV2", Semilla.Slots(30, 1, "CALLE 2", 5, "987-65-4321"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806a", Semilla.Slots(60, 0, "separador", 1, "03/15/2024", 2, "1000", 3, "200")
+                .Concat(Semilla.Slots(60, 0, "separador", 1, "05/15/2024", 2, "500")).ToArray());
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806B", Semilla.Slots(72, 0, "separador", 1, "04/10/2024", 2, "800", 15, "80"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806C", Semilla.Slots(40, 0, "separador", 1, "04/10/2024", 2, "300", 3, "30"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "700", 5, "70"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250"));
+            Empleado(dir, "1", "ANA", "PEREZ", "02-15-2024", "3000", "05-15-2024", "6000");
+            Empleado(dir, "2", "JOSE", "RIVERA");
+            Empleado(dir, "3", "LUIS", "DIAZ", "08-10-2024", "9000");
+            FormPrincipal fp = Semilla.Principal(dir, "ACME", "2024");
+            fp.Show();
+            return fp;
+        }
+
+        /// <summary>An employee with pay entries (date, wages) of 60 slots each.</summary>
+        private static void Empleado(string dir, string id, string nombre, string apellido, params string[] pagos)
+        {
+            Semilla.Record(dir, "ACME/DATAEMP/" + id, Semilla.Slots(80, 1, nombre, 24, apellido, 26, "12345678" + id, 28, "Hoteles", 43, "10"));
+            string[] w2 = new string[0];
+            for (int i = 0; i < pagos.Length; i += 2)
+            {
+                w2 = w2.Concat(Semilla.Slots(60, 0, "separador", 1, pagos[i], 2, pagos[i + 1])).ToArray();
+            }
+            Semilla.Record(dir, "ACME/COMPROW2/" + id, w2);
+        }
+
+        private static ListView Lista(Form f)
+        {
+            return f.Controls.OfType<ListView>().First();
+        }
+
+        private static Button Boton(Form f, string texto)
+        {
+            return f.Controls.OfType<Button>().First(b => b.Text.Trim() == texto);
+        }
+
+        private static string[][] Filas(Form f)
+        {
+            return Lista(f).Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
+        }
+
+        private static string[][] Refresca(Form f)
+        {
+            Dialogos.Cierra(() => Boton(f, "REFRESH").PerformClick());
+            return Filas(f);
+        }
+
+        /// <summary>Runs the action; each modal window that opens is handed once to atiende, then closed if still open.</summary>
+        private static List<string> Atiende(Action accion, Action<Form> atiende)
+        {
+            List<string> vistos = new List<string>();
+            Timer t = new Timer();
+            t.Interval = 150;
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
+                {
+                    string v = f.GetType().Name + ":" + f.Text;
+                    if (!vistos.Contains(v))
+                    {
+                        vistos.Add(v);
+                        atiende(f);
+                    }
+                    else
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            t.Start();
+            try
+            {
+                accion();
+            }
+            finally
+            {
+                t.Stop();
+                t.Dispose();
+            }
+            return vistos;
+        }
+
+        /// <summary>Raises a protected event method (OnDoubleClick, OnColumnClick, OnPrintPage...) of a control or document.</summary>
+        private static void Evento(object o, string metodo, EventArgs e)
+        {
+            o.GetType().GetMethod(metodo, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(o, new object[] { e });
+        }
+
+        /// <summary>Double-clicks row fila and returns the windows it opened.</summary>
+        private static List<string> DobleClic(Form f, int fila)
+        {
+            Lista(f).Items[fila].Selected = true;
+            return Dialogos.Cierra(() => Evento(Lista(f), "OnDoubleClick", EventArgs.Empty));
+        }
+
+        [Fact]
+        public void TercerosListaYEditaConDobleClic()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteTerceros();
+                string[][] filas = Refresca(f);
+                Assert.Equal(new[] { "PROV1", "PROV2" }, filas.Select(r => r[0]));
+                Assert.Equal("787-555-0001", filas[0][2]);
+                Assert.Equal("123-45-6789", filas[0][5]);
+                Assert.StartsWith("FRterceros:", DobleClic(f, 1).Single());
+            }
+        }
+
+        [Fact]
+        public void ComprobantesDeTodosLosTercerosConSusTotales()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string[][] filas = Refresca(fp.ReporteComprobantes("ALL"));
+                Assert.Contains(filas, r => r[0] == "03/15/2024" && r[1] == "1000" && r[2] == "200");
+                Assert.Contains(filas, r => r[0] == "Totales=" && r[1] == "1,750");
+                Assert.Contains(filas, r => r[0] == "04/10/2024 Retenida" && r[1] == "80");
+                Assert.Equal("800.00", filas.Last(r => r[0] == "Totales Pagados")[1]);
+                filas = Refresca(fp.ReporteComprobantes("480.6C"));
+                Assert.Contains(filas, r => r[0] == "480.6C" && r[1] == "PROV1");
+                Assert.Contains(filas, r => r[0] == "Totales Pagados" && r[1] == "300.00" && r[2] == "30.00");
+            }
+        }
+
+        [Fact]
+        public void ServiciosProfesionales()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.Reporte486SP();
+                Assert.StartsWith("Opciones:", Dialogos.Cierra(() => Boton(f, "SETUP").PerformClick()).Single());
+                string[][] filas = Refresca(f);
+                Assert.Contains(filas, r => r[0] == "1" && r[2] == "06/01/2024" && r[3] == "770" && r[4] == "700" && r[5] == "70");
+                Assert.Equal("770", filas.Last()[3]);
+            }
+        }
+
+        [Fact]
+        public void UnTerceroSeLlenaConRefresh()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string[][] a = Refresca(fp.ReporteUnTercero("PROV1", false));
+                Assert.Equal(new[] { "03/15/2024", "05/15/2024", "Totales" }, a.Select(r => r[0]));
+                Assert.Equal("1,500", a[2][1]);
+                string[][] b = Refresca(fp.ReporteUnTercero("PROV1", true));
+                Assert.Equal(new[] { "04/10/2024 Pagada ", "04/10/2024 Retenida", "Totales Pagados", "Totales Retenidos" }, b.Select(r => r[0]));
+                Assert.Equal("80.00", b[3][1]);
+            }
+        }
+
+        [Fact]
+        public void CFSEPorTrimestre()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string[][] filas = Refresca(fp.ReporteCFSE());
+                Assert.Equal(new[] { "ANA", "PEREZ", "Hoteles", "0.00", "0.00", "3,000.00", "6,000.00", "9,000.00" }, filas[0]);
+                Assert.Equal("9,000.00", filas.Last()[7]);
+            }
+        }
+
+        [Fact]
+        public void EmpleadosActivosYElEditorDelEmpleadoDeLaFila()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteEmpleados();
+                Assert.Equal(3, Refresca(f).Length);
+                Dialogos.Cierra(() => Boton(f, "SETUP").PerformClick());
+                string[][] filas = Refresca(f);
+                Assert.Equal(new[] { "PEREZ", "DIAZ" }, filas.Select(r => r[0]));
+                frEMPLOYEES editor = null;
+                Atiende(() => { Lista(f).Items[1].Selected = true; Evento(Lista(f), "OnDoubleClick", EventArgs.Empty); },
+                    w => { editor = w as frEMPLOYEES; w.Close(); });
+                Assert.Equal("3", editor.Empleadoescojido);
+            }
+        }
+
+        [Fact]
+        public void HistorialYPagosDeUnEmpleado()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string[][] filas = Refresca(fp.ReporteHistorial("168600"));
+                Assert.Equal(new[] { "9,000.00", "0.00", "9,000.00" }, filas.Where(r => r[0] == "SUBTOTAL").Select(r => r[1]));
+                Assert.Equal("18,000.00", filas.Last()[1]);
+                FormRepColist f = fp.ReportePagosEmpleado("1");
+                Assert.Equal(9000, f.EmpW2Y2Ddal[2]);
+                Assert.Equal("9,000.00", f.totalempleadoporrango);
+                filas = Refresca(f);
+                Assert.Equal(new[] { "02-15-2024", "05-15-2024", "Totales", "Total " }, filas.Select(r => r[0]));
+                Assert.Equal("9,000.00", filas[3][2]);
+            }
+        }
+
+        [Fact]
+        public void BonoSumaCadaPagoUnaVezYSinBONOGMuestraNA()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string[][] filas = Refresca(fp.ReporteBono());
+                Assert.Equal(new[] { "N/A", "N/A" }, filas.Where(r => r[0] == "ANA" || r[0] == "LUIS").Select(r => r[9]));
+                Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "0"));
+                Empleado(fp.Servidor, "1", "ANA", "PEREZ");
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000", 39, "100")
+                    .Concat(Semilla.Slots(60, 0, "separador", 1, "05-15-2024", 2, "6000", 39, "100")).ToArray());
+                filas = Refresca(fp.ReporteBono());
+                string[] ana = filas.First(r => r[0] == "ANA");
+                Assert.Equal(new[] { "0.00", "100.00", "100.00", "0.00", "200.00", "6.00" }, ana.Skip(4).Take(6));
+            }
+        }
+
+        [Fact]
+        public void VacacionesYCompanias()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                Assert.Equal(new[] { "ANA", "JOSE", "LUIS" }, Refresca(fp.ReporteVacaciones()).Skip(1).Select(r => r[0]));
+                FormRepColist f = fp.ReporteCompanias();
+                string[][] filas = Refresca(f);
+                Assert.Equal("ACME", filas.Single()[0]);
+                Assert.Equal("66-1234567", filas[0][5]);
+                Assert.StartsWith("FRComPanies:", DobleClic(f, 0).Single());
+            }
+        }
+
+        [Fact]
+        public void DesempleoNoSeDuplicaYCuentaElSalarioQueLlegaAlTope()
+        {
+            Semilla.Record(new aCautom().Raiz(""), "DATA/DESEMPLEO.amf", "", "7000");
+            using (FormPrincipal fp = Siembra())
+            {
+                fp.Trimestre = 2;
+                FormRepColist f = fp.ReporteDesempleo();
+                string[][] uno = Refresca(f);
+                Assert.Equal(new[] { "PEREZ ANA", "123-45-6781", "3,000.00", "6,000.00", "4,000.00", "6,000.00" }, uno[0]);
+                string[][] dos = Refresca(f);
+                Assert.Equal(uno.Last(), dos.Last());
+                Assert.Equal(4000, f.totaldesepleo);
+                Assert.Equal(6000, f.totalincapasidad);
+            }
+        }
+
+        [Fact]
+        public void VistaPreviaDeImportacionYExportacionCSV()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string csv = Path.Combine(fp.Servidor, "nomina.csv");
+                File.WriteAllLines(csv, new[] { "\"123456789\",\"PEREZ\",\"ANA\",\"7\",\"01-15-2024\",\"500\"", "123456780,DIAZ,LUIS,8,01-16-2024" });
+                FormRepColist f = fp.ReporteImportacion(csv, false);
+                Assert.Equal(42, Lista(f).Columns.Count);
+                Assert.Equal(new[] { "123456789", "PEREZ", "ANA", "7", "01-15-2024", "500" }, Filas(f)[0]);
+                Assert.Equal("", Filas(f)[1][5]);
+                Assert.Equal(26, Lista(fp.ReporteImportacion(csv, true)).Columns.Count);
+                string salida = Path.Combine(fp.Servidor, "salida.csv");
+                f = fp.ReporteTerceros();
+                Refresca(f);
+                Atiende(() => Boton(f, "CSV").PerformClick(), w =>
+                {
+                    ComboBox nombre = Todos(w).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    if (nombre != null)
+                    {
+                        nombre.Text = salida;
+                        Todos(w).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                    }
+                    else
+                    {
+                        w.Close();
+                    }
+                });
+                string[] lineas = File.ReadAllLines(salida);
+                Assert.Equal(2, lineas.Length);
+                Assert.StartsWith("\"PROV1\",\"CALLE 1", lineas[0]);
+                Assert.EndsWith(",\"123-45-6789\",\"\",\"\",", lineas[0]);
+            }
+        }
+
+        /// <summary>Renders every page of the document as the print job does, on bitmaps; returns them.</summary>
+        private static List<Bitmap> Paginas(PrintDocument d)
+        {
+            List<Bitmap> hojas = new List<Bitmap>();
+            PrintPageEventArgs e;
+            do
+            {
+                Bitmap b = new Bitmap(1100, 850);
+                using (Graphics g = Graphics.FromImage(b))
+                {
+                    g.Clear(Color.White);
+                    e = new PrintPageEventArgs(g, new Rectangle(0, 0, 1100, 850), new Rectangle(0, 0, 1100, 850), null);
+                    Evento(d, "OnPrintPage", e);
+                }
+                hojas.Add(b);
+            }
+            while (e.HasMorePages && hojas.Count < 10);
+            return hojas;
+        }
+
+        /// <summary>Dark pixels in the rows' part of a page.</summary>
+        private static int Tinta(Bitmap b)
+        {
+            int n = 0;
+            for (int y = 92; y < 720; y++)
+            {
+                for (int x = 0; x < b.Width; x++)
+                {
+                    n += b.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
+                }
+            }
+            return n;
+        }
+
+        [Fact]
+        public void VistaPreviaEImpresionDeTodasLasColumnasYPaginas()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteTerceros();
+                ListView lv = Lista(f);
+                for (int k = 0; k < 17; k++)
+                {
+                    lv.Columns.Add("C" + k);
+                }
+                for (int i = 0; i < 45; i++)
+                {
+                    lv.Items.Add(new ListViewItem(Enumerable.Range(0, 17).Select(k => k == 15 ? "XXXXXXXX" : "").ToArray()));
+                }
+                PrintPreviewControl pv = f.Controls.OfType<PrintPreviewControl>().Single();
+                for (int vez = 0; vez < 2; vez++)
+                {
+                    Boton(f, "PREVIEW").PerformClick();
+                    Assert.True(pv.Visible);
+                    Assert.False(lv.Visible);
+                    List<Bitmap> hojas = Paginas(pv.Document);
+                    Assert.Equal(2, hojas.Count);
+                    Assert.True(Tinta(hojas[1]) > 0);
+                    Evento(pv, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Assert.True(lv.Visible && Boton(f, "PRINT").Visible && Boton(f, "PREVIEW").Visible);
+                }
+                Dialogos.Cierra(() => Boton(f, "PRINT").PerformClick());
+                Assert.Equal(2, Paginas(pv.Document).Count);
+            }
+        }
+
+        [Fact]
+        public void QuitaUnaColumnaYEscribeElReporteEnPDF()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteTerceros();
+                Refresca(f);
+                Atiende(() => Evento(Lista(f), "OnColumnClick", new ColumnClickEventArgs(1)),
+                    w => Todos(w).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick());
+                Assert.Equal(7, Lista(f).Columns.Count);
+                Assert.Equal("787-555-0001", Filas(f)[0][1]);
+                string pdf = fp.ReportePdf(f);
+                Assert.Equal(fp.Salida, Path.GetDirectoryName(pdf) + Path.DirectorySeparatorChar);
+                string texto = Pdf.Texto(pdf);
+                Assert.Contains("LISTADO DE TERCEROS", texto);
+                Assert.Contains("123-45-6789", texto);
+                Assert.False(new iTextSharp.text.pdf.PdfReader(pdf).IsRebuilt());
+            }
+        }
+
+        private static IEnumerable<Control> Todos(Control c)
+        {
+            return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
+        }
+    }
+}
