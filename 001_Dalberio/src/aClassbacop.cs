@@ -141,6 +141,7 @@ namespace Dalberio
 				}
                 if (TipoPlanilla == 5)
                 {
+                    DirecionDatabases = c.Raiz(Servidor); // the companies sit right under the data root, as export and restore read it
                     DirectoryInfo RootDinfoA = new DirectoryInfo(DirecionDatabases);
 
                     DirectoryInfo[] root = RootDinfoA.GetDirectories();//obtiene la lista de todos mis clientes
@@ -226,7 +227,7 @@ namespace Dalberio
                     char slash = Path.AltDirectorySeparatorChar;
                     
                     String DirecionDatabases = "";
-                    DirecionDatabases = Path.GetPathRoot(Application.StartupPath) + "TributaD";
+                    DirecionDatabases = c.Raiz(Servidor);
                     
                     String DirecionBacup = "";
                     if (archivoydirecion.EndsWith("_2009"))
@@ -235,7 +236,7 @@ namespace Dalberio
                     }
                     else
                     {
-                       DirecionBacup = archivoydirecion + slash + "BACKUP_DOMINA_2009"; 
+                       DirecionBacup = archivoydirecion + slash + "BACKUP_DOMINA"; 
                     }
                     
                     
@@ -294,7 +295,7 @@ namespace Dalberio
 
             String fversion = sr.ReadLine();
             
-             this.Servidor=sr.ReadLine();
+             sr.ReadLine(); // the exporter's Servidor: the company goes into this one
              this.Nombrearchivo = sr.ReadLine();
              String companyid123 = sr.ReadLine();
              this.Clientid = companyid123;

@@ -1,0 +1,284 @@
+/*
+ * Medios magnéticos: the 480 informative e-file (M1), the federal and the Hacienda W-2c files
+ * (M2, M3) and the 480.6A / 480.6B line exports (M4), built by ClassMacneticmediacUS from the
+ * company record, the preparer record "setdm" and the company's stored records. The e-file writer
+ * (escribecomprobante) writes nothing while the program is not activated, so M1-M3 build their
+ * records and then say so; the line exports have no such check and write their file.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Dalberio
+{
+    public partial class FormPrincipal
+    {
+        partial void AgregaMedios(ToolStripMenuItem menu)
+        {
+            menu.DropDownItems.Add("Archivo 480 (480.6A)", null, new EventHandler(medio4806A_Click));
+            menu.DropDownItems.Add("Archivo 480 (480.6B)", null, new EventHandler(medio4806B_Click));
+            menu.DropDownItems.Add("Archivo W-2c federal", null, new EventHandler(medioW2cFederal_Click));
+            menu.DropDownItems.Add("Archivo W-2c Hacienda", null, new EventHandler(medioW2cHacienda_Click));
+            menu.DropDownItems.Add("Exportar 480.6A", null, new EventHandler(exporta4806A_Click));
+            menu.DropDownItems.Add("Exportar 480.6B", null, new EventHandler(exporta4806B_Click));
+        }
+
+        /// <summary>
+        /// M1: the 480 e-file of one form, tipo "2" (480.6A) or "3" (480.6B), the type digit its
+        /// records carry: SU and PA records, one record a slip of every payee, and for 480.6B the
+        /// 480.6B.1 summary from record "4806B1".
+        /// </summary>
+        internal ClassMacneticmediacUS Medio480(string tipo, out string mensaje)
+        {
+            string[] co = RellenaMedio(CompanyData, 150);
+            string[] cfg = RellenaMedio(cc.BinRecordLectorConfig(new Clasedata().SetupCdomina, ""), 50);
+            ClassMacneticmediacUS p = NuevoMedio(co);
+            p.Nuevoarchivo();
+            mensaje = p.sumyterswich(ref co, ref cfg);
+            p.tipotransmicionOrigiEmendAgrega = "O";
+            p.SU_PA_480s(co, cfg, tipo, 0);
+            foreach (string[] data in BloquesMedio(ComprobantesMedio(tipo == "2" ? "4806a" : "4806B"), new Clasedata().DSP, 80))
+            {
+                if (tipo == "2")
+                {
+                    p.formF4806A(data, co, cfg);
+                }
+                else
+                {
+                    p.formF4806B(data, co);
+                }
+            }
+            if (tipo == "3")
+            {
+                p.formF4806B1resumen(RellenaMedio(RecordPlanilla("4806B1"), 165), co);
+            }
+            p.escribecomprobante(Cid_ + "480" + (tipo == "2" ? "6A" : "6B") + Ano + ".TXT");
+            mensaje = FinMedio(p, mensaje);
+            return p;
+        }
+
+        /// <summary>
+        /// M2: the federal W-2c file (RCA, RCE, RCW per corrected W-2 of record "W2C", totals, RCF).
+        /// </summary>
+        internal ClassMacneticmediacUS MedioW2cFederal(out string mensaje)
+        {
+            string[] co = RellenaMedio(CompanyData, 150);
+            string[] cfg = RellenaMedio(cc.BinRecordLectorConfig(new Clasedata().SetupCdomina, ""), 50);
+            ClassMacneticmediacUS p = NuevoMedio(co);
+            p.Nuevoarchivo();
+            mensaje = p.sumyterswich(ref co, ref cfg);
+            p.RCA_SUsumiter(cfg, false);
+            p.RCE_PApagador(co, RellenaMedio(RecordPlanilla("499R3"), 30));
+            p.RCW_Rco_Rcsw2(PlanoMedio(BloquesMedio(RecordPlanilla("W2C"), "bcbcbxz", 130)));
+            p.RCTtotalisadorRT();
+            p.RCUtotalisadorRT();
+            p.RCVRecordtSateTotalRecord();
+            p.RCFFinalRecordRF();
+            p.escribecomprobante(Cid_ + "W2C" + Ano + ".TXT");
+            mensaje = FinMedio(p, mensaje);
+            return p;
+        }
+
+        /// <summary>
+        /// M3: the Hacienda W-2c file (SU, PA with the 499R-3 figures, E0-E3 per corrected W-2, RF).
+        /// </summary>
+        internal ClassMacneticmediacUS MedioW2cHacienda(out string mensaje)
+        {
+            string[] co = RellenaMedio(CompanyData, 150);
+            string[] cfg = RellenaMedio(cc.BinRecordLectorConfig(new Clasedata().SetupCdomina, ""), 50);
+            List<string[]> bloques = BloquesMedio(RecordPlanilla("W2C"), "bcbcbxz", 130);
+            ClassMacneticmediacUS p = NuevoMedio(co);
+            p.HaciendaFormato = true;
+            p.Nuevoarchivo();
+            mensaje = p.sumyterswich(ref co, ref cfg);
+            p.SUsumiter(cfg);
+            p.PApagador(co, RellenaMedio(RecordPlanilla("499R3"), 30), bloques.Count);
+            p.Correctorw2Eo_E1_ee2(PlanoMedio(bloques));
+            p.FinalRecordRFcorecion();
+            p.escribecomprobante(Cid_ + "W2CPR" + Ano + ".TXT");
+            mensaje = FinMedio(p, mensaje);
+            return p;
+        }
+
+        /// <summary>
+        /// M4: the line export of every payee's slips, tipocompro 2 (480.6A) or 3 (480.6B); returns
+        /// the file's path.
+        /// </summary>
+        internal string ExportaMedio4806(int tipocompro)
+        {
+            string[] co = RellenaMedio(CompanyData, 150);
+            ClassMacneticmediacUS p = NuevoMedio(co);
+            string archivo = Cid_ + (tipocompro == 2 ? "4806AEXPORT" : "4806BEXPORT") + Ano + ".txt";
+            string[] lista = PlanoMedio(BloquesMedio(ComprobantesMedio(tipocompro == 2 ? "4806a" : "4806B"), new Clasedata().DSP, 80));
+            p.xportadorgenericoNas(archivo, lista, co, false, tipocompro);
+            return Path.Combine(p.Direcion_Generar, archivo);
+        }
+
+        private ClassMacneticmediacUS NuevoMedio(string[] co)
+        {
+            Directory.CreateDirectory(Salida);
+            ClassMacneticmediacUS p = new ClassMacneticmediacUS();
+            p.Ano = Ano;
+            p.Direcion_Generar = Salida.TrimEnd(Path.DirectorySeparatorChar);
+            p.CompanyData = co;
+            p.Companyid = Companyid;
+            p.Servidor = Servidor;
+            p.datasalidasyactivado = false;
+            return p;
+        }
+
+        private static string FinMedio(ClassMacneticmediacUS p, string mensaje)
+        {
+            string fin = p.datasalidasyactivado ? "Copiado exitosamente. OK" : "Programa no activado.";
+            return (mensaje == "" ? "" : mensaje + "\n") + (p.errorpres == "" ? "" : p.errorpres + "\n") + fin;
+        }
+
+        /// <summary>
+        /// Every payee's slips of one form joined, read under the key the 480.6 reports build: the
+        /// payee, its id's digits past the fourth, and the form ("4806a", "4806B").
+        /// </summary>
+        private string[] ComprobantesMedio(string sufijo)
+        {
+            List<string> lista = new List<string>();
+            foreach (string tercero in cc.Cargalista3ceros(Servidor, Cid_))
+            {
+                string[] rec = cc.BinRecordLector3ceros(tercero.Replace(" ", "_"), Servidor, Cid_);
+                if (rec == null || rec.Length < 6)
+                {
+                    continue;
+                }
+                string id = rec[5].Replace("-", "").Replace("/", "");
+                if (id.Length > (sufijo == "4806a" ? 4 : 8))
+                {
+                    id = id.Remove(0, 4);
+                }
+                string[] comp = cc.BinRecordLectorComprobante(tercero + id + sufijo, Servidor, Cid_);
+                if (comp != null)
+                {
+                    lista.AddRange(comp);
+                }
+            }
+            return lista.ToArray();
+        }
+
+        /// <summary>
+        /// The blocks of a list that each start at the marker, every one at least n slots long
+        /// with no null slot, so the writers' fixed offsets stay inside it.
+        /// </summary>
+        private static List<string[]> BloquesMedio(string[] lista, string marca, int n)
+        {
+            List<string[]> bloques = new List<string[]>();
+            for (int i = 0; lista != null && i < lista.Length; i++)
+            {
+                if (lista[i] != marca)
+                {
+                    continue;
+                }
+                int fin = i + 1;
+                while (fin < lista.Length && lista[fin] != marca)
+                {
+                    fin++;
+                }
+                string[] b = new string[Math.Max(n, fin - i)];
+                for (int k = 0; k < b.Length; k++)
+                {
+                    b[k] = i + k < fin && lista[i + k] != null ? lista[i + k] : "";
+                }
+                bloques.Add(b);
+            }
+            return bloques;
+        }
+
+        private static string[] PlanoMedio(List<string[]> bloques)
+        {
+            List<string> plano = new List<string>();
+            foreach (string[] b in bloques)
+            {
+                plano.AddRange(b);
+            }
+            return plano.ToArray();
+        }
+
+        private static string[] RellenaMedio(string[] a, int n)
+        {
+            string[] r = new string[Math.Max(n, a == null ? 0 : a.Length)];
+            for (int i = 0; i < r.Length; i++)
+            {
+                r[i] = a != null && i < a.Length && a[i] != null ? a[i] : "";
+            }
+            return r;
+        }
+
+        private void MuestraMedio(string mensaje)
+        {
+            MessageBox.Show(this, mensaje, "Medios magnéticos");
+        }
+
+        private void medio4806A_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string mensaje;
+                Medio480("2", out mensaje);
+                MuestraMedio(mensaje);
+            }
+            catch (Exception ex)
+            {
+                c.trampa(ex.Message);
+            }
+        }
+
+        private void medio4806B_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string mensaje;
+                Medio480("3", out mensaje);
+                MuestraMedio(mensaje);
+            }
+            catch (Exception ex)
+            {
+                c.trampa(ex.Message);
+            }
+        }
+
+        private void medioW2cFederal_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string mensaje;
+                MedioW2cFederal(out mensaje);
+                MuestraMedio(mensaje);
+            }
+            catch (Exception ex)
+            {
+                c.trampa(ex.Message);
+            }
+        }
+
+        private void medioW2cHacienda_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string mensaje;
+                MedioW2cHacienda(out mensaje);
+                MuestraMedio(mensaje);
+            }
+            catch (Exception ex)
+            {
+                c.trampa(ex.Message);
+            }
+        }
+
+        private void exporta4806A_Click(object sender, EventArgs e)
+        {
+            MuestraMedio("Copiado exitosamente. OK\n" + ExportaMedio4806(2));
+        }
+
+        private void exporta4806B_Click(object sender, EventArgs e)
+        {
+            MuestraMedio("Copiado exitosamente. OK\n" + ExportaMedio4806(3));
+        }
+    }
+}
