@@ -1,0 +1,200 @@
+// Medios magnéticos (M1-M4), backup, restore and company export/import (D4-D8), and the Otros
+// menu (O1, O2, O5, O6) through the main window's job methods on seeded data folders.
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Dalberio.Tests
+{
+    public class OtrosTests
+    {
+        /// <summary>A company with two payees, each with one 480.6A slip.</summary>
+        private static FormPrincipal ConPagados(string dir)
+        {
+            Semilla.Compania(dir, "ACME", Semilla.Slots(150, 1, "CALLE 1", 3, "PR", 4, "00601", 12, "66-0123456",
+                17, "JUAN DEL PUEBLO", 18, "M12345", 35, "ADJUNTAS", 37, "ACME INC"));
+            Semilla.Record(dir, "ACME/DATA3CERO/PEDRO", Semilla.Slots(30, 5, "123-45-6789", 17, "PEDRO PEREZ"));
+            Semilla.Record(dir, "ACME/DATA3CERO/ROSA", Semilla.Slots(30, 5, "987-65-4321", 17, "ROSA RIOS"));
+            Semilla.Record(dir, "ACME/COMPRO/PEDRO567894806a", Semilla.Slots(62, 0, "separador", 1, "PEDRO PEREZ",
+                6, "123-45-6789", 10, "1500.25", 11, "200", 28, "Individual"));
+            Semilla.Record(dir, "ACME/COMPRO/ROSA543214806a", Semilla.Slots(62, 0, "separador", 1, "ROSA RIOS",
+                6, "987-65-4321", 10, "300", 28, "Corporation"));
+            return Semilla.Principal(dir, "ACME", "2016");
+        }
+
+        /// <summary>A company with one corrected W-2 in its W-2c list.</summary>
+        private static FormPrincipal ConW2c(string dir)
+        {
+            Semilla.Compania(dir, "ACME", Semilla.Slots(150, 1, "CALLE 1", 12, "66-0123456", 17, "JUAN", 37, "ACME INC"));
+            Semilla.Record(dir, "ACME/PLAN/ACME2016W2C", Semilla.Slots(131, 0, "bcbcbxz", 20, "123-45-6789",
+                31, "5000", 64, "1000", 65, "1100"));
+            return Semilla.Principal(dir, "ACME", "2016");
+        }
+
+        private static string Salida(ClassMacneticmediacUS p)
+        {
+            return (string)typeof(ClassMacneticmediacUS).GetField("salida", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(p);
+        }
+
+        [Fact]
+        public void ElArchivo480LlevaLosPagosDeCadaPagadoYNoSeEscribeSinActivar()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            string mensaje;
+            string[] lineas = Salida(fp.Medio480("2", out mensaje)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+            Assert.Equal(4, lineas.Length);
+            Assert.StartsWith("SU", lineas[0]);
+            Assert.StartsWith("PA2016 660123456", lineas[1]);
+            Assert.All(lineas, l => Assert.Equal(2500, l.Length));
+            Assert.Equal("123456789", lineas[2].Substring(166, 9));
+            Assert.Equal("000000150025", lineas[2].Substring(356, 12));
+            Assert.Equal("000000020000", lineas[2].Substring(368, 12));
+            Assert.Equal("987654321", lineas[3].Substring(166, 9));
+            Assert.Equal("000000030000", lineas[3].Substring(356, 12));
+            Assert.EndsWith("Programa no activado.", mensaje);
+            Assert.Empty(Directory.GetFiles(fp.Salida));
+        }
+
+        [Fact]
+        public void ElArchivoW2cFederalLlevaLaCorreccion()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = ConW2c(dir);
+            string mensaje;
+            string s = Salida(fp.MedioW2cFederal(out mensaje));
+            Assert.StartsWith("RCA", s);
+            string rcw = s.Substring(s.IndexOf("RCW"));
+            Assert.Equal("123456789", rcw.Substring(3, 9));
+            Assert.Equal("0000010000000000110000", rcw.Substring(287, 22));
+            Assert.Contains("RCT0000001", s);
+            Assert.Contains("RCF000000001", s);
+            Assert.EndsWith("Programa no activado.", mensaje);
+            Assert.Empty(Directory.GetFiles(fp.Salida));
+        }
+
+        [Fact]
+        public void ElArchivoW2cDeHaciendaLlevaLaCorreccion()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = ConW2c(dir);
+            string mensaje;
+            string[] lineas = Salida(fp.MedioW2cHacienda(out mensaje)).Split(new[] { "\r\n" }, System.StringSplitOptions.None);
+            Assert.Equal(new[] { "SU", "PA", "E0", "E1", "E2", "E3", "RF" }, lineas.Select(l => l.Substring(0, 2)).ToArray());
+            Assert.All(lineas, l => Assert.Equal(550, l.Length));
+            Assert.Equal("123456789", lineas[2].Substring(2, 9));
+            Assert.Equal("00000500000", lineas[3].Substring(13, 11));
+            Assert.StartsWith("RF000000001", lineas[6]);
+            Assert.EndsWith("Programa no activado.", mensaje);
+            Assert.Empty(Directory.GetFiles(fp.Salida));
+        }
+
+        [Fact]
+        public void LaExportacion4806AEscribeUnaLineaPorPagado()
+        {
+            string dir = Semilla.Carpeta();
+            string archivo = ConPagados(dir).ExportaMedio4806(2);
+            string[] lineas = File.ReadAllLines(archivo);
+            Assert.Equal(2, lineas.Length);
+            Assert.StartsWith("A1123456789", lineas[0]);
+            Assert.Contains("PEDRO PEREZ", lineas[0]);
+            Assert.StartsWith("A2987654321", lineas[1]);
+        }
+
+        [Fact]
+        public void UnRespaldoRestauradoDevuelveElRecordCambiado()
+        {
+            string dir = Semilla.Carpeta();
+            string respaldo = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            string record = Path.Combine(dir, "ACME/DATA3CERO/PEDRO");
+            string antes = File.ReadAllText(record);
+            Assert.True(fp.RespaldaDatos(respaldo));
+            File.WriteAllText(record, "cambiado");
+            Assert.True(fp.RestauraDatos(respaldo));
+            Assert.Equal(antes, File.ReadAllText(record));
+        }
+
+        [Fact]
+        public void UnaCompaniaExportadaSeImportaEnOtraCarpeta()
+        {
+            string dir = Semilla.Carpeta();
+            string otra = Semilla.Carpeta();
+            string archivo = ConPagados(dir).ExportaCompania(Semilla.Carpeta());
+            FormPrincipal fp = new FormPrincipal(otra);
+            Assert.True(fp.ImportaCompania(archivo));
+            Assert.Equal("ACME", fp.Companyid);
+            Assert.Equal("ACME INC", fp.CompanyData[37]);
+            Assert.Equal(File.ReadAllText(Path.Combine(dir, "ACME/COMPRO/PEDRO567894806a")),
+                File.ReadAllText(Path.Combine(otra, "ACME/COMPRO/PEDRO567894806a")));
+        }
+
+        [Fact]
+        public void ElIdDeActivacionTieneSuForma()
+        {
+            string id = new FormPrincipal(Semilla.Carpeta()).IdActivacion();
+            Assert.Matches(new Regex("^SEEPWGU[A-Z0-9]{1,19}CASFV$"), id);
+        }
+
+        [Fact]
+        public void LosCodigosDelPuebloDependenDelVolumen()
+        {
+            Classpueblos_crimypat p = new FormPrincipal(Semilla.Carpeta()).CodigosPueblo("Aguada", "150,000");
+            Assert.Equal("26", p.CodigopuebloCrim);
+            Assert.Equal("6.83", p.TipoContributivoCrim);
+            Assert.Equal(".015", p.TipoContriFinancieroPat);
+            Assert.Equal(".004", p.TipoContributivoaExportarOtroPat);
+        }
+
+        [Fact]
+        public void ElZipDebeSerDelPueblo()
+        {
+            FormPrincipal fp = new FormPrincipal(Semilla.Carpeta());
+            string validos;
+            Assert.True(fp.ValidaZipPueblo("Adjuntas", "00631", out validos));
+            Assert.Equal("00601, 00631", validos);
+            Assert.False(fp.ValidaZipPueblo("Adjuntas", "00927", out validos));
+        }
+
+        private static void Edita(Form hoja, string propiedad, string valor)
+        {
+            PropertyGrid pg = hoja.Controls.OfType<PropertyGrid>().Single();
+            GridItem raiz = pg.SelectedGridItem;
+            while (raiz.Parent != null)
+            {
+                raiz = raiz.Parent;
+            }
+            GridItem item = Items(raiz).First(g => g.Label == propiedad);
+            item.PropertyDescriptor.SetValue(pg.SelectedObject, valor);
+            pg.Refresh();
+        }
+
+        private static System.Collections.Generic.IEnumerable<GridItem> Items(GridItem g)
+        {
+            return new[] { g }.Concat(g.GridItems.Cast<GridItem>().SelectMany(Items));
+        }
+
+        [Fact]
+        public void LasCifrasYElEfileEditadosEnLaHojaSeGuardan()
+        {
+            string dir = Semilla.Carpeta();
+            Semilla.Compania(dir, "ACME", Semilla.Slots(40, 37, "ACME INC"));
+            using (FormPrincipal fp = Semilla.Principal(dir, "ACME", "2016"))
+            {
+                fp.Show();
+                Edita(fp.CifrasCliente(), "ventaK", "1234.50");
+                Form hoja = fp.DatosEfile();
+                Edita(hoja, "Numerodesucuenta", "000123");
+                hoja.Close();
+            }
+            aClImportacionYexport cifras = new aClImportacionYexport();
+            cifras.Servidor = dir;
+            cifras.Clientid = "ACME";
+            Assert.Equal("1234.50", cifras.ventaK);
+            Assert.Equal("000123", new Efiledataextra(dir, "ACME").Numerodesucuenta);
+        }
+    }
+}
