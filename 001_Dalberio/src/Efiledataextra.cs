@@ -110,6 +110,7 @@ namespace Dalberio
         /// These three properties, like `Direcion_Generar_pdf`, `Servidor` and `Clientid`, live
         /// only in memory and are never part of the stored array.
         /// </summary>
+        [System.ComponentModel.Browsable(false)] // not offered in the e-file property sheet
         public bool datasalidasyactivado { get { return valbool; } set { valbool = value; } }
         public bool Vercionestudiantyl { get { return valff; } set { valff = value; } }
         public string pdf_generado { get { return valboo; } set { valboo = value; } }
