@@ -196,5 +196,23 @@ namespace Dalberio.Tests
             Assert.Equal("1234.50", cifras.ventaK);
             Assert.Equal("000123", new Efiledataextra(dir, "ACME").Numerodesucuenta);
         }
+
+        [Fact]
+        public void LosCatalogosSeAbrenDesdeElMenu()
+        {
+            string dir = Semilla.Carpeta();
+            using (FormPrincipal fp = new FormPrincipal(dir))
+            {
+                fp.Show();
+                foreach (string item in new[] { "Catálogo NAICS", "Profesiones", "Municipios" })
+                {
+                    fp.menuOtros.DropDownItems.Cast<ToolStripItem>().First(x => x.Text == item).PerformClick();
+                }
+                ListBox[] listas = fp.MdiChildren.Select(f => f.Controls.OfType<ListBox>().Single()).ToArray();
+                Assert.Contains("111100 Oilseed and Grain Farming", listas[0].Items.Cast<string>());
+                Assert.Contains("Abogado(a)=5411", listas[1].Items.Cast<string>());
+                Assert.Contains("Aguas_Buenas", listas[2].Items.Cast<string>());
+            }
+        }
     }
 }
