@@ -141,6 +141,20 @@ namespace Dalberio
     internal static class RegistroEditor
     {
         /// <summary>
+        /// Fills a town list from ClassProfecioeslistas.
+        /// </summary>
+        public static void LlenaPueblos(ComboBox combo)
+        {
+            foreach (string pueblo in new ClassProfecioeslistas().Codigomun)
+            {
+                if (pueblo != null)
+                {
+                    combo.Items.Add(pueblo.Replace("_", " "));
+                }
+            }
+        }
+
+        /// <summary>
         /// The file Classdatahandler reads for (key, servidor, companyid) in carpeta.
         /// </summary>
         public static string Archivo(aCautom c, string servidor, string companyid, string carpeta, string key)

@@ -48,13 +48,7 @@ namespace Dalberio
         /// </summary>
         private void frEMPLOYEES_Load(object sender, EventArgs e)
         {
-            foreach (string pueblo in new ClassProfecioeslistas().Codigomun)
-            {
-                if (pueblo != null)
-                {
-                    comboBox3.Items.Add(pueblo.Replace("_", " "));
-                }
-            }
+            RegistroEditor.LlenaPueblos(comboBox3);
         }
 
         public string Servidor
