@@ -40,34 +40,20 @@ namespace Dalberio.Tests
             return (TextBox)f.Controls.Find(nombre, true)[0];
         }
 
-        /// <summary>Runs the action; each modal window of type T that opens is handed to atiende.</summary>
+        /// <summary>Runs the action; each modal window of type T that opens is handed to atiende, others are closed.</summary>
         private static int Atiende<T>(Action accion, Action<T> atiende) where T : Form
         {
-            int vistos = 0;
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += (s, e) =>
+            return Dialogos.Atiende(accion, f =>
             {
-                foreach (T f in Application.OpenForms.OfType<T>().ToList())
+                if (f is T)
                 {
-                    if (f.Modal && f.Visible)
-                    {
-                        vistos++;
-                        atiende(f);
-                    }
+                    atiende((T)f);
                 }
-            };
-            t.Start();
-            try
-            {
-                accion();
-            }
-            finally
-            {
-                t.Stop();
-                t.Dispose();
-            }
-            return vistos;
+                else
+                {
+                    f.Close();
+                }
+            }).Count(v => v.StartsWith(typeof(T).Name + ":"));
         }
 
         /// <summary>Enters an Actividad box and picks class indice in the picker it opens.</summary>

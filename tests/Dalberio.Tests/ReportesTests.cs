@@ -69,40 +69,6 @@ namespace Dalberio.Tests
             return Filas(f);
         }
 
-        /// <summary>Runs the action; each modal window that opens is handed once to atiende, then closed if still open.</summary>
-        private static List<string> Atiende(Action accion, Action<Form> atiende)
-        {
-            List<string> vistos = new List<string>();
-            Timer t = new Timer();
-            t.Interval = 150;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
-                {
-                    string v = f.GetType().Name + ":" + f.Text;
-                    if (!vistos.Contains(v))
-                    {
-                        vistos.Add(v);
-                        atiende(f);
-                    }
-                    else
-                    {
-                        f.Close();
-                    }
-                }
-            };
-            t.Start();
-            try
-            {
-                accion();
-            }
-            finally
-            {
-                t.Stop();
-                t.Dispose();
-            }
-            return vistos;
-        }
 
         /// <summary>Raises a protected event method (OnDoubleClick, OnColumnClick, OnPrintPage...) of a control or document.</summary>
         private static void Evento(object o, string metodo, EventArgs e)
@@ -196,7 +162,7 @@ namespace Dalberio.Tests
                 string[][] filas = Refresca(f);
                 Assert.Equal(new[] { "PEREZ", "DIAZ" }, filas.Select(r => r[0]));
                 frEMPLOYEES editor = null;
-                Atiende(() => { Lista(f).Items[1].Selected = true; Evento(Lista(f), "OnDoubleClick", EventArgs.Empty); },
+                Dialogos.Atiende(() => { Lista(f).Items[1].Selected = true; Evento(Lista(f), "OnDoubleClick", EventArgs.Empty); },
                     w => { editor = w as frEMPLOYEES; w.Close(); });
                 Assert.Equal("3", editor.Empleadoescojido);
             }
@@ -282,7 +248,7 @@ namespace Dalberio.Tests
                 string salida = Path.Combine(fp.Servidor, "salida.csv");
                 f = fp.ReporteTerceros();
                 Refresca(f);
-                Atiende(() => Boton(f, "CSV").PerformClick(), w =>
+                Dialogos.Atiende(() => Boton(f, "CSV").PerformClick(), w =>
                 {
                     ComboBox nombre = Todos(w).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
                     if (nombre != null)
@@ -375,7 +341,7 @@ namespace Dalberio.Tests
             {
                 FormRepColist f = fp.ReporteTerceros();
                 Refresca(f);
-                Atiende(() => Evento(Lista(f), "OnColumnClick", new ColumnClickEventArgs(1)),
+                Dialogos.Atiende(() => Evento(Lista(f), "OnColumnClick", new ColumnClickEventArgs(1)),
                     w => Todos(w).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick());
                 Assert.Equal(7, Lista(f).Columns.Count);
                 Assert.Equal("787-555-0001", Filas(f)[0][1]);

@@ -78,23 +78,28 @@ namespace Dalberio.Tests
     internal static class Dialogos
     {
         /// <summary>
-        /// Runs the action and closes every modal window that opens meanwhile (a MessageBox, a
-        /// yes/no question left at its default); returns their titles and types.
+        /// Runs the action; every modal window that opens meanwhile is handed once to atiende,
+        /// which answers it, and is closed if it is still open at the next look. Returns the
+        /// "Type:Title" of each.
         /// </summary>
-        public static List<string> Cierra(Action accion)
+        public static List<string> Atiende(Action accion, Action<Form> atiende)
         {
             List<string> vistos = new List<string>();
+            List<Form> atendidos = new List<Form>();
             Timer t = new Timer();
             t.Interval = 150;
             t.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
                 {
-                    if (f.Modal)
+                    if (atendidos.Contains(f))
                     {
-                        vistos.Add(f.GetType().Name + ":" + f.Text);
                         f.Close();
+                        continue;
                     }
+                    atendidos.Add(f);
+                    vistos.Add(f.GetType().Name + ":" + f.Text);
+                    atiende(f);
                 }
             };
             t.Start();
@@ -108,6 +113,19 @@ namespace Dalberio.Tests
                 t.Dispose();
             }
             return vistos;
+        }
+
+        /// <summary>Closes every modal window that opens while the action runs (a yes/no question stays at yes).</summary>
+        public static List<string> Cierra(Action accion)
+        {
+            return Atiende(accion, f => f.Close());
+        }
+
+        /// <summary>The message of a MessageBox (Mono keeps it in msgbox_text), else the window's title.</summary>
+        public static string Mensaje(Form f)
+        {
+            System.Reflection.FieldInfo texto = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return texto != null ? (string)texto.GetValue(f) : f.Text;
         }
     }
 }

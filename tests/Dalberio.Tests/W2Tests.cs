@@ -43,27 +43,11 @@ namespace Dalberio.Tests
         private static List<string> Responde(Action accion)
         {
             List<string> textos = new List<string>();
-            Timer t = new Timer();
-            t.Interval = 150;
-            t.Tick += (s, e) =>
+            Dialogos.Atiende(accion, f =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    textos.Add(texto != null ? (string)texto.GetValue(f) : f.Text);
-                    f.DialogResult = DialogResult.Yes;
-                }
-            };
-            t.Start();
-            try
-            {
-                accion();
-            }
-            finally
-            {
-                t.Stop();
-                t.Dispose();
-            }
+                textos.Add(Dialogos.Mensaje(f));
+                f.DialogResult = DialogResult.Yes;
+            });
             return textos;
         }
 
