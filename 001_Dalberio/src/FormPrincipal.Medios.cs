@@ -215,60 +215,43 @@ namespace Dalberio
             MessageBox.Show(this, mensaje, "Medios magnéticos");
         }
 
-        private void medio4806A_Click(object sender, EventArgs e)
+        private delegate ClassMacneticmediacUS TrabajoMedio(out string mensaje);
+
+        /// <summary>
+        /// Runs an e-file job and tells the user its message; a failure goes to trampa.
+        /// </summary>
+        private void CorreMedio(TrabajoMedio trabajo)
         {
             try
             {
                 string mensaje;
-                Medio480("2", out mensaje);
+                trabajo(out mensaje);
                 MuestraMedio(mensaje);
             }
             catch (Exception ex)
             {
                 c.trampa(ex.Message);
             }
+        }
+
+        private void medio4806A_Click(object sender, EventArgs e)
+        {
+            CorreMedio((out string m) => Medio480("2", out m));
         }
 
         private void medio4806B_Click(object sender, EventArgs e)
         {
-            try
-            {
-                string mensaje;
-                Medio480("3", out mensaje);
-                MuestraMedio(mensaje);
-            }
-            catch (Exception ex)
-            {
-                c.trampa(ex.Message);
-            }
+            CorreMedio((out string m) => Medio480("3", out m));
         }
 
         private void medioW2cFederal_Click(object sender, EventArgs e)
         {
-            try
-            {
-                string mensaje;
-                MedioW2cFederal(out mensaje);
-                MuestraMedio(mensaje);
-            }
-            catch (Exception ex)
-            {
-                c.trampa(ex.Message);
-            }
+            CorreMedio(MedioW2cFederal);
         }
 
         private void medioW2cHacienda_Click(object sender, EventArgs e)
         {
-            try
-            {
-                string mensaje;
-                MedioW2cHacienda(out mensaje);
-                MuestraMedio(mensaje);
-            }
-            catch (Exception ex)
-            {
-                c.trampa(ex.Message);
-            }
+            CorreMedio(MedioW2cHacienda);
         }
 
         private void exporta4806A_Click(object sender, EventArgs e)
