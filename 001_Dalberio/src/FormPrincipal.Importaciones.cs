@@ -29,6 +29,11 @@ namespace Dalberio
 
         internal bool Importa480(string archivo)
         {
+            if (CompanyData == null)
+            {
+                MessageBox.Show(this, "Escoja una compañía.", "Importar 480");
+                return false;
+            }
             ClassImportarMagnetico im = new ClassImportarMagnetico();
             im.Servidor = Servidor;
             im.leerArchiv0(archivo);

@@ -88,6 +88,19 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void Importar480SinCompaniaPideUna()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = Semilla.Principal(dir, "", "2016");
+            string archivo = Path.Combine(dir, "480.txt");
+            File.WriteAllText(archivo, Linea(2500, 0, "A1", 30, "581112222", 39, "PEDRO RIVERA"));
+            string mensaje = null;
+            Dialogos.Atiende(() => Assert.False(fp.Importa480(archivo)), f => mensaje = Dialogos.Mensaje(f));
+            Assert.Equal("Escoja una compañía.", mensaje);
+            Assert.False(Directory.Exists(Path.Combine(dir, "DATA3CERO")));
+        }
+
+        [Fact]
         public void ImportarCsvCreaCompaniaYEmpleados()
         {
             string dir = Semilla.Carpeta();
