@@ -3842,7 +3842,7 @@ c1.trampa(1,ex.Message+".errror  creando d1");
                 #endregion
                 #region 1099misc
                 // Type 3 lines begin with B, use the same entity digits as type 2 read from offset
-                // 6, and carry twenty-three 12-character, space-padded amounts.
+                // 8, and carry twenty-three 12-character, space-padded amounts.
                 if (tipocompro == 3)
                 {
                     for (int i = 0; i < cadenadinamica2.Length; i++)
@@ -3853,7 +3853,7 @@ c1.trampa(1,ex.Message+".errror  creando d1");
                         {
                         unfdetos = formttexto("B", 1);
                         trescuatro = "";
-                        trescuatro = cadenadinamica2[i + 6];
+                        trescuatro = cadenadinamica2[i + 8];
                         if (trescuatro == "Individual") { cinco = "1"; }
                         if (trescuatro == "Corporation") { cinco = "2"; }
                         if (trescuatro == "N Corporation") { cinco = "3"; }
@@ -4359,12 +4359,12 @@ AddTSinformato(formttexto("", 143));
           AddTSinformato(formttexto(data[i+14] + " "+ data[i+15],22));
           AddTSinformato(formttexto(data[i + 14] + " "+ data[i+15],22));
           AddTSinformato(formttexto(data[i + 16],22));
-          // Dots are removed from the state code at offset 95 in the caller's array before it
+          // Dots are removed from the state code at offset 96 in the caller's array before it
           // fills 2 characters.
-          data[i + 95]=data[i + 95].Replace(".","");
-          AddTSinformato(formttexto(data[i + 95],2));
-          AddTSinformato(formttexto(data[i + 96],5));
-          AddTSinformato(formttexto(data[i + 97],4));
+          data[i + 96]=data[i + 96].Replace(".","");
+          AddTSinformato(formttexto(data[i + 96],2));
+          AddTSinformato(formttexto(data[i + 97],5));
+          AddTSinformato(formttexto(data[i + 98],4));
           AddTSinformato(formttexto("",5));
           AddTSinformato(formttexto("",23));
           AddTSinformato(formttexto("",15));

@@ -336,7 +336,7 @@ namespace Dalberio
                     direprin = Servidor;
                 }
 			
-				FileStream FLD = new FileStream(archivoescojido, FileMode.OpenOrCreate,FileAccess.ReadWrite);
+				FileStream FLD = new FileStream(archivoescojido, FileMode.Create,FileAccess.ReadWrite);
 				FLD.Seek(0,SeekOrigin.Begin);
 				
                 dircat[0] = direprin + slash + "DATACO";

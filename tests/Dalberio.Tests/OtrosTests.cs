@@ -30,7 +30,7 @@ namespace Dalberio.Tests
         {
             Semilla.Compania(dir, "ACME", Semilla.Slots(150, 1, "CALLE 1", 12, "66-0123456", 17, "JUAN", 37, "ACME INC"));
             Semilla.Record(dir, "ACME/PLAN/ACME2016W2C", Semilla.Slots(131, 0, "bcbcbxz", 20, "123-45-6789",
-                31, "5000", 64, "1000", 65, "1100"));
+                31, "5000", 64, "1000", 65, "1100", 96, "PR", 97, "00601", 98, "1234"));
             return Semilla.Principal(dir, "ACME", "2016");
         }
 
@@ -77,6 +77,14 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void ElRegistroRcsDelW2cFederalLlevaEstadoYZip()
+        {
+            string mensaje;
+            string s = Salida(ConW2c(Semilla.Carpeta()).MedioW2cFederal(out mensaje));
+            Assert.Equal("PR006011234", s.Substring(s.IndexOf("RCS") + 199, 11));
+        }
+
+        [Fact]
         public void ElArchivoW2cDeHaciendaLlevaLaCorreccion()
         {
             string dir = Semilla.Carpeta();
@@ -105,6 +113,16 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void LaExportacion4806BLlevaElTipoDelPagado()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            Semilla.Record(dir, "ACME/COMPRO/ROSA543214806B", Semilla.Slots(80, 0, "separador", 5, "987-65-4321",
+                8, "Corporation", 17, "ROSA RIOS", 18, "300"));
+            Assert.StartsWith("B2987654321", File.ReadAllLines(fp.ExportaMedio4806(3)).Single());
+        }
+
+        [Fact]
         public void UnRespaldoRestauradoDevuelveElRecordCambiado()
         {
             string dir = Semilla.Carpeta();
@@ -130,6 +148,20 @@ namespace Dalberio.Tests
             Assert.Equal("ACME INC", fp.CompanyData[37]);
             Assert.Equal(File.ReadAllText(Path.Combine(dir, "ACME/COMPRO/PEDRO567894806a")),
                 File.ReadAllText(Path.Combine(otra, "ACME/COMPRO/PEDRO567894806a")));
+        }
+
+        [Fact]
+        public void UnaCompaniaExportadaDeNuevoNoTraeLoBorrado()
+        {
+            string dir = Semilla.Carpeta();
+            string otra = Semilla.Carpeta();
+            string carpeta = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            Semilla.Record(dir, "ACME/GENERAL/NOTA", "borrada");
+            fp.ExportaCompania(carpeta);
+            File.Delete(Path.Combine(dir, "ACME/GENERAL/NOTA"));
+            Assert.True(new FormPrincipal(otra).ImportaCompania(fp.ExportaCompania(carpeta)));
+            Assert.False(File.Exists(Path.Combine(otra, "ACME/GENERAL/NOTA")));
         }
 
         [Fact]
