@@ -3236,7 +3236,7 @@ c1.trampa(1,ex.Message+".errror  creando d1");
         /// <summary>
         /// Appends one record of this 480 layout ending in CRLF, built from data and copanydat. The
         /// record opens with a 10-digit control number and the type digit 5. Amended records end
-        /// with a 6-character date from data[38], data[39] and data[40]; others end with spaces.
+        /// with a 6-character date from data[36], data[37] and data[38]; others end with spaces.
         /// </summary>
         protected internal  void formF4806CY07(string[] data, string[] copanydat)
       {
@@ -3249,18 +3249,18 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           data[i] = "";
           }
           }
-          // The control number comes from data[41], trimmed to its rightmost 10 digits and
+          // The control number comes from data[39], trimmed to its rightmost 10 digits and
           // zero-padded.
-          AddTSinformato(formdnumericonodin(data[41],10));
+          AddTSinformato(formdnumericonodin(data[39],10));
           AddTSinformato(formttexto("",2));
           AddTSinformato("5");
           AddTSinformato("1");
-          // Only A and O are possible here: A when data[42] is exactly 1, and O otherwise.
+          // Only A and O are possible here: A when data[40] is exactly 1, and O otherwise.
           string estabobo="O";
-          if (data[42] == "1") { estabobo = "A"; }
+          if (data[40] == "1") { estabobo = "A"; }
           AddTSinformato(estabobo);
           AddTSinformato(formttexto("",2));
-          AddTSinformato("2008");
+          AddTSinformato(Ano);
           AddTSinformato(formttexto("",8));
           AddTSinformato(formttexto("",2));
           AddTSinformato(formSS(copanydat[12],9));
@@ -3283,19 +3283,19 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           AddTSinformato(formdnumericonodin(data[44],4));
           AddTSinformato(formttexto("",1));
           AddTSinformato(formdinero(data[18],12));
-          AddTSinformato(formdinero(data[28],10));
+          AddTSinformato(formdinero(data[27],10));
           AddTSinformato(formdinero(data[19],12));
-          AddTSinformato(formdinero(data[29],10));
+          AddTSinformato(formdinero(data[28],10));
           AddTSinformato(formdinero(data[20],12));
-          AddTSinformato(formdinero(data[30],10));
+          AddTSinformato(formdinero(data[29],10));
           AddTSinformato(formdinero(data[21],12));
-          AddTSinformato(formdinero(data[31],10));
+          AddTSinformato(formdinero(data[30],10));
           AddTSinformato(formdinero(data[22],12));
-          AddTSinformato(formdinero(data[32],10));
+          AddTSinformato(formdinero(data[31],10));
           AddTSinformato(formdinero(data[23],12));
-          AddTSinformato(formdinero(data[33],10));
+          AddTSinformato(formdinero(data[32],10));
           AddTSinformato(formdinero(data[24],12));
-          AddTSinformato(formdinero(data[34],10));
+          AddTSinformato(formdinero(data[33],10));
           AddTSinformato(formttexto("",22));
           // data[25] and data[35] are written twice as a money pair, then data[25] once more as
           // plain text.
@@ -3307,12 +3307,12 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           AddTSinformato(formttexto("",88));
           AddTSinformato(formttexto(data[26],12));
           AddTSinformato(formdinero(data[35],10));
-          AddTSinformato(formttexto("",1838));
-          // The same data[42] flag that selected the letter A decides whether the closing date
+          AddTSinformato(formttexto("",1832));
+          // The same data[40] flag that selected the letter A decides whether the closing date
           // field is filled.
-          if (data[42]=="1")
+          if (data[40]=="1")
           {
-              AddTSinformato(formttexto(data[38] + data[39] + data[40], 6));
+              AddTSinformato(formttexto(data[36] + data[37] + data[38], 6));
           }
           else
           {

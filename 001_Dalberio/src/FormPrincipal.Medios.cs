@@ -1,5 +1,5 @@
 /*
- * Medios magnéticos: the 480 informative e-file (M1), the federal and the Hacienda W-2c files
+ * Medios magnéticos: the 480 informative e-files (M1), the federal and the Hacienda W-2c files
  * (M2, M3) and the 480.6A / 480.6B line exports (M4), built by ClassMacneticmediacUS from the
  * company record, the preparer record "setdm" and the company's stored records. The e-file writer
  * (escribecomprobante) writes nothing while the program is not activated, so M1-M3 build their
@@ -16,8 +16,12 @@ namespace Dalberio
     {
         partial void AgregaMedios(ToolStripMenuItem menu)
         {
+            menu.DropDownItems.Add("Archivo 480 (480.5)", null, (s, e) => CorreMedio((out string m) => Medio480("1", out m)));
             menu.DropDownItems.Add("Archivo 480 (480.6A)", null, new EventHandler(medio4806A_Click));
             menu.DropDownItems.Add("Archivo 480 (480.6B)", null, new EventHandler(medio4806B_Click));
+            menu.DropDownItems.Add("Archivo 480 (480.6C)", null, (s, e) => CorreMedio((out string m) => Medio480("5", out m)));
+            menu.DropDownItems.Add("Archivo 480 (480.6SP)", null, (s, e) => CorreMedio((out string m) => Medio480("H", out m)));
+            menu.DropDownItems.Add("Archivo 480 (480.7C)", null, (s, e) => CorreMedio((out string m) => Medio480("Y", out m)));
             menu.DropDownItems.Add("Archivo W-2c federal", null, new EventHandler(medioW2cFederal_Click));
             menu.DropDownItems.Add("Archivo W-2c Hacienda", null, new EventHandler(medioW2cHacienda_Click));
             menu.DropDownItems.Add("Exportar 480.6A", null, new EventHandler(exporta4806A_Click));
@@ -25,35 +29,48 @@ namespace Dalberio
         }
 
         /// <summary>
-        /// M1: the 480 e-file of one form, tipo "2" (480.6A) or "3" (480.6B), the type digit its
-        /// records carry: SU and PA records, one record a slip of every payee, and for 480.6B the
-        /// 480.6B.1 summary from record "4806B1".
+        /// M1: the 480 e-file of one form, tipo the type its records carry: "1" 480.5 (record
+        /// "4805"), "2" 480.6A, "3" 480.6B, "5" 480.6C and "H" 480.6SP (every payee's slips), "Y"
+        /// 480.7C (the blocks of record "4807C"): SU and PA records, one record a slip or block,
+        /// for 480.6B the 480.6B.1 summary from record "4806B1" and for 480.6SP its summary, whose
+        /// totals no record holds.
         /// </summary>
         internal ClassMacneticmediacUS Medio480(string tipo, out string mensaje)
         {
             string[] co = RellenaMedio(CompanyData, 150);
             string[] cfg = RellenaMedio(cc.BinRecordLectorConfig(new Clasedata().SetupCdomina, ""), 50);
+            string forma = tipo == "1" ? "5" : tipo == "2" ? "6A" : tipo == "3" ? "6B" : tipo == "5" ? "6C" : tipo == "H" ? "6SP" : "7C";
+            string sufijo = tipo == "2" ? "4806a" : tipo == "H" ? "4806SPD" : "480" + forma;
             ClassMacneticmediacUS p = NuevoMedio(co);
             p.Nuevoarchivo();
             mensaje = p.sumyterswich(ref co, ref cfg);
             p.tipotransmicionOrigiEmendAgrega = "O";
             p.SU_PA_480s(co, cfg, tipo, 0);
-            foreach (string[] data in BloquesMedio(ComprobantesMedio(tipo == "2" ? "4806a" : "4806B"), new Clasedata().DSP, 80))
+            if (tipo == "1")
             {
-                if (tipo == "2")
+                p.formF4805(RellenaMedio(RecordPlanilla(sufijo), 46), co, tipo, cfg);
+            }
+            string[] lista = tipo == "1" ? null : tipo == "Y" ? RecordPlanilla(sufijo) : ComprobantesMedio(sufijo);
+            foreach (string[] data in BloquesMedio(lista, new Clasedata().DSP, 80))
+            {
+                switch (tipo)
                 {
-                    p.formF4806A(data, co, cfg);
-                }
-                else
-                {
-                    p.formF4806B(data, co);
+                    case "2": p.formF4806A(data, co, cfg); break;
+                    case "3": p.formF4806B(data, co); break;
+                    case "5": p.formF4806CY07(data, co); break;
+                    case "H": p.formF4806SP(data, co); break;
+                    default: p.formF4807c(data, co, cfg); break;
                 }
             }
             if (tipo == "3")
             {
                 p.formF4806B1resumen(RellenaMedio(RecordPlanilla("4806B1"), 165), co);
             }
-            p.escribecomprobante(Cid_ + "480" + (tipo == "2" ? "6A" : "6B") + Ano + ".TXT");
+            if (tipo == "H")
+            {
+                p.formF4806SPresumen(RellenaMedio(null, 40), co);
+            }
+            p.escribecomprobante(Cid_ + "480" + forma + Ano + ".TXT");
             mensaje = FinMedio(p, mensaje);
             return p;
         }
@@ -136,7 +153,7 @@ namespace Dalberio
 
         /// <summary>
         /// Every payee's slips of one form joined, read under the key the 480.6 reports build: the
-        /// payee, its id's digits past the fourth, and the form ("4806a", "4806B").
+        /// payee, its id's digits past the fourth, and the form ("4806a", "4806B", "4806C", "4806SPD").
         /// </summary>
         private string[] ComprobantesMedio(string sufijo)
         {
@@ -149,7 +166,7 @@ namespace Dalberio
                     continue;
                 }
                 string id = rec[5].Replace("-", "").Replace("/", "");
-                if (id.Length > (sufijo == "4806a" ? 4 : 8))
+                if (id.Length > (sufijo == "4806B" || sufijo == "4806C" ? 8 : 4))
                 {
                     id = id.Remove(0, 4);
                 }

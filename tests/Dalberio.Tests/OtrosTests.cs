@@ -60,6 +60,41 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void LosArchivos480De4805_4806C_4806SPY4807CLlevanSusRegistros()
+        {
+            string dir = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            Semilla.Record(dir, "ACME/PLAN/ACME20164805", Semilla.Slots(46, 1, "2", 2, "1800.25", 8, "Corporación"));
+            Semilla.Record(dir, "ACME/COMPRO/PEDRO567894806C", Semilla.Slots(66, 0, "separador", 5, "123-45-6789",
+                18, "700", 27, "70", 36, "03", 37, "15", 38, "16", 39, "55", 40, "1"));
+            Semilla.Record(dir, "ACME/COMPRO/PEDRO567894806SPD", Semilla.Slots(72, 0, "separador", 5, "123-45-6789", 18, "900"));
+            Semilla.Record(dir, "ACME/PLAN/ACME20164807C", Semilla.Slots(69, 0, "separador", 5, "123-45-6789", 24, "5000"));
+            string mensaje = null;
+            System.Func<string, string[]> archivo = tipo =>
+            {
+                string[] l = Salida(fp.Medio480(tipo, out mensaje)).Split(new[] { "\r\n" }, System.StringSplitOptions.RemoveEmptyEntries);
+                Assert.All(l, x => Assert.Equal(2500, x.Length));
+                Assert.Equal(tipo + tipo, l[1].Substring(16, 1) + l[2].Substring(12, 1));
+                return l;
+            };
+            string[] a = archivo("1");
+            Assert.Equal("000000000180025C", a[2].Substring(168, 15) + a[2][198]);
+            string[] c = archivo("5");
+            Assert.Equal("123456789", c[2].Substring(166, 9));
+            Assert.Equal("0000000055A2016", c[2].Substring(0, 10) + c[2][14] + c[2].Substring(17, 4));
+            Assert.Equal("0000000700000000007000", c[2].Substring(320, 22));
+            Assert.EndsWith("031516", c[2]);
+            string[] sp = archivo("H");
+            Assert.Equal("000000090000", sp[2].Substring(320, 12));
+            Assert.Equal("I0000000001", sp[3][12] + sp[3].Substring(323, 10));
+            string[] y = archivo("Y");
+            Assert.Equal(3, y.Length);
+            Assert.Equal("000000500000", y[2].Substring(322, 12));
+            Assert.EndsWith("Programa no activado.", mensaje);
+            Assert.Empty(Directory.GetFiles(fp.Salida));
+        }
+
+        [Fact]
         public void ElArchivoW2cFederalLlevaLaCorreccion()
         {
             string dir = Semilla.Carpeta();
