@@ -643,7 +643,6 @@ namespace Dalberio
                 {
                         try
                         {
-                                double[] Asteriscos = new double[20];
 
                                 // The shading flag carries across names and also flips for the
                                 // column-name rows and for records of names that are not shown, so
@@ -659,6 +658,7 @@ namespace Dalberio
                                         for (int i = 0; i < Anocompleto.Length; i++)
                                         {
                                                 string[] gtera;
+                                                double[] Asteriscos = new double[20];
                                                 string onv = Anocompleto[i];
                                                 // The name is underscored only for this record
                                                 // lookup; the key built below uses the name as
@@ -829,14 +829,19 @@ namespace Dalberio
                                                                                 Asteriscos[10] += c.tranformacadeadouble(TransacionesTerceo[j + 10]);
                                                                                 Asteriscos[11] += c.tranformacadeadouble(TransacionesTerceo[j + 11]);
                                                                                 // The guarded block means a failure on one of the
-                                                                                // last five indexes stops the later sums for this
-                                                                                // record, while the earlier ones stay added.
+                                                                                // last five indexes stops the later cells and sums
+                                                                                // for this record, while the earlier ones stay.
                                                                                 try
                                                                                 {
+                                                                                        li.SubItems.Add(TransacionesTerceo[j + 47]);
                                                                                         Asteriscos[12] += c.tranformacadeadouble(TransacionesTerceo[j + 47]);
+                                                                                        li.SubItems.Add(TransacionesTerceo[j + 48]);
                                                                                         Asteriscos[13] += c.tranformacadeadouble(TransacionesTerceo[j + 48]);
+                                                                                        li.SubItems.Add(TransacionesTerceo[j + 49]);
                                                                                         Asteriscos[14] += c.tranformacadeadouble(TransacionesTerceo[j + 49]);
+                                                                                        li.SubItems.Add(TransacionesTerceo[j + 50]);
                                                                                         Asteriscos[15] += c.tranformacadeadouble(TransacionesTerceo[j + 50]);
+                                                                                        li.SubItems.Add(TransacionesTerceo[j + 51]);
                                                                                         Asteriscos[16] += c.tranformacadeadouble(TransacionesTerceo[j + 51]);
                                                                                 }
                                                                                 catch { }

@@ -27,7 +27,7 @@ namespace Dalberio.Tests
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806B", Semilla.Slots(72, 0, "separador", 1, "04/10/2024", 2, "800", 15, "80"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806C", Semilla.Slots(40, 0, "separador", 1, "04/10/2024", 2, "300", 3, "30"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "700", 5, "70"));
-            Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250", 47, "75.00"));
             Empleado(dir, "1", "ANA", "PEREZ", "02-15-2024", "3000", "05-15-2024", "6000");
             Empleado(dir, "2", "JOSE", "RIVERA");
             Empleado(dir, "3", "LUIS", "DIAZ", "08-10-2024", "9000");
@@ -104,7 +104,9 @@ namespace Dalberio.Tests
             {
                 string[][] filas = Refresca(fp.ReporteComprobantes("ALL"));
                 Assert.Contains(filas, r => r[0] == "03/15/2024" && r[1] == "1000" && r[2] == "200");
-                Assert.Contains(filas, r => r[0] == "Totales=" && r[1] == "1,750");
+                Assert.Equal(new[] { "1,500", "250" }, filas.Where(r => r[0] == "Totales=").Select(r => r[1]));
+                Assert.Contains(filas, r => r[0] == "07/01/2024" && r[1] == "250" && r[11] == "75.00");
+                Assert.Equal("75", filas.Last(r => r[0] == "Totales=")[11]);
                 Assert.Contains(filas, r => r[0] == "04/10/2024 Retenida" && r[1] == "80");
                 Assert.Equal("800.00", filas.Last(r => r[0] == "Totales Pagados")[1]);
                 filas = Refresca(fp.ReporteComprobantes("480.6C"));
