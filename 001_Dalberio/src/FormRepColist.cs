@@ -466,10 +466,10 @@ namespace Dalberio
                                             parquetmate = parquetmate + c.tranformacadeadouble(TransacionesTerceo[i + 22]);
 
 
-                                            // The "###,###,###" format drops the cents and shows a
+                                            // The "###,###,###.##" format, as in SUBTOTAL, shows a
                                             // zero total as an empty cell, while the six amount
                                             // columns show the stored text unchanged.
-                                            linea.SubItems.Add(parquetmate.ToString("###,###,###"));
+                                            linea.SubItems.Add(parquetmate.ToString("###,###,###.##"));
                                             linea.SubItems.Add(TransacionesTerceo[i + 3]);
                                             linea.SubItems.Add(TransacionesTerceo[i + 5]);
                                             linea.SubItems.Add(TransacionesTerceo[i + 20]);
@@ -566,6 +566,10 @@ namespace Dalberio
                             linea.SubItems.Add(pp);
                             linea.SubItems.Add(pp);
                             linea.SubItems.Add(pp);
+                            if (antiulterior == true)
+                            {
+                                listView1.Items.Add(linea);
+                            }
                         }
 
                     }

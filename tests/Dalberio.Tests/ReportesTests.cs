@@ -26,7 +26,7 @@ namespace Dalberio.Tests
                 .Concat(Semilla.Slots(60, 0, "separador", 1, "05/15/2024", 2, "500")).ToArray());
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806B", Semilla.Slots(72, 0, "separador", 1, "04/10/2024", 2, "800", 15, "80"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806C", Semilla.Slots(40, 0, "separador", 1, "04/10/2024", 2, "300", 3, "30"));
-            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "700", 5, "70"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "1000.75", 5, "100"));
             Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250", 47, "75.00"));
             Empleado(dir, "1", "ANA", "PEREZ", "02-15-2024", "3000", "05-15-2024", "6000");
             Empleado(dir, "2", "JOSE", "RIVERA");
@@ -123,8 +123,9 @@ namespace Dalberio.Tests
                 FormRepColist f = fp.Reporte486SP();
                 Assert.StartsWith("Opciones:", Dialogos.Cierra(() => Boton(f, "SETUP").PerformClick()).Single());
                 string[][] filas = Refresca(f);
-                Assert.Contains(filas, r => r[0] == "1" && r[2] == "06/01/2024" && r[3] == "770" && r[4] == "700" && r[5] == "70");
-                Assert.Equal("770", filas.Last()[3]);
+                Assert.Contains(filas, r => r[0] == "1" && r[2] == "06/01/2024" && r[3] == "1,100.75" && r[4] == "1000.75" && r[5] == "100");
+                Assert.Equal("---------------", filas[Array.FindIndex(filas, r => r[0] == "SUBTOTAL:") + 1][0]);
+                Assert.Equal("1,100.75", filas.Last()[3]);
             }
         }
 
