@@ -436,7 +436,8 @@ namespace Dalberio
                         item.SubItems.Add(c.FormatNumeroComayCent(totalxdepartamento[22].ToString(),5));
                     listView1.Items.Add(item);
                     // Net total: slots 2 to 10 are added, SEG. SOC. (slot 11) and MEDICARE (slot
-                    // 12) are subtracted, and optional slots 13 to 22 are added. With SUELDOS at
+                    // 12) are subtracted, optional slots 13 to 21 are added and DISAB. / INCAP.
+                    // (slot 22) is subtracted, as in EmpW2Y2D. With SUELDOS at
                     // 1000, SEG. SOC. at 62, MEDICARE at 14.50 and everything else at 0, the
                     // result is 1000 - 62 - 14.50 = 923.50.
                     double totales2=0;
@@ -460,7 +461,7 @@ namespace Dalberio
                     totales2+=totalxdepartamento[19];
                     totales2+=totalxdepartamento[20];
                     totales2+=totalxdepartamento[21];
-                    totales2+=totalxdepartamento[22];
+                    totales2-=totalxdepartamento[22];
                     // The blank first subitem shifts the net value one column right, so it appears
                     // under COMISION rather than SUELDOS.
                     item=new ListViewItem();
@@ -587,8 +588,6 @@ namespace Dalberio
                 totales2+=total1[19];
                 totales2+=total1[20];
                 totales2+=total1[21];
-                // Slot 22 is subtracted here, while ListaEmpW2 adds the same field, so the two
-                // nets differ by twice that field's sum whenever it is nonzero.
                 totales2-=total1[22];
                 // Only the formatted text is kept; when TransacionesCliente is null the loop is
                 // skipped and this is the formatted value of 0.

@@ -179,12 +179,14 @@ namespace Dalberio.Tests
                 string[][] filas = Refresca(fp.ReporteHistorial("168600"));
                 Assert.Equal(new[] { "9,000.00", "0.00", "9,000.00" }, filas.Where(r => r[0] == "SUBTOTAL").Select(r => r[1]));
                 Assert.Equal("18,000.00", filas.Last()[1]);
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000")
+                    .Concat(Semilla.Slots(60, 0, "separador", 1, "05-15-2024", 2, "6000", 19, "18")).ToArray());
                 FormRepColist f = fp.ReportePagosEmpleado("1");
                 Assert.Equal(9000, f.EmpW2Y2Ddal[2]);
-                Assert.Equal("9,000.00", f.totalempleadoporrango);
+                Assert.Equal("8,982.00", f.totalempleadoporrango);
                 filas = Refresca(f);
                 Assert.Equal(new[] { "02-15-2024", "05-15-2024", "Totales", "Total " }, filas.Select(r => r[0]));
-                Assert.Equal("9,000.00", filas[3][2]);
+                Assert.Equal("8,982.00", filas[3][2]);
             }
         }
 
