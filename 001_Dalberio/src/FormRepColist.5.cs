@@ -395,10 +395,10 @@ namespace Dalberio
                                 banderaadicional = true;
                             }
                             string[] vers = cc.BinRecordLectorIEmpleado(empleados[Inco].ToString(), Servidor, Companyid.Replace(" ", "_"));
-                            // Builds a date from vers[8], vers[9] and vers[10] and tests it
-                            // against a fixed window ending 31 December of Ano. This result
-                            // replaces the value set from Bind[17], so only the date test decides.
-                            if (fc.Enrangoactivo("26/01/2017", "31/12/" + Ano, vers[8] + "/" + vers[9] + "/" + vers[10]))
+                            // Builds the hire date from vers[8], vers[9] and vers[10] (month, day,
+                            // year); with Bind[17] allowing it, the extra needs that date between
+                            // 26 January 2017 and 31 December of Ano.
+                            if (banderaadicional && fc.Enrangoactivo("01/26/2017", "12/31/" + Ano, vers[8] + "/" + vers[9] + "/" + vers[10]))
                             {
                                 banderaadicional = true;
                             }

@@ -198,12 +198,14 @@ namespace Dalberio.Tests
                 string[][] filas = Refresca(fp.ReporteBono());
                 Assert.Equal(new[] { "N/A", "N/A" }, filas.Where(r => r[0] == "ANA" || r[0] == "LUIS").Select(r => r[9]));
                 Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "0"));
-                Empleado(fp.Servidor, "1", "ANA", "PEREZ");
-                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000", 39, "100")
+                Semilla.Record(fp.Servidor, "ACME/DATAEMP/1", Semilla.Slots(80, 1, "ANA", 8, "03", 9, "01", 10, "2020", 24, "PEREZ", 26, "123456781", 43, "10"));
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000", 39, "100", 51, "1400")
                     .Concat(Semilla.Slots(60, 0, "separador", 1, "05-15-2024", 2, "6000", 39, "100")).ToArray());
                 filas = Refresca(fp.ReporteBono());
                 string[] ana = filas.First(r => r[0] == "ANA");
-                Assert.Equal(new[] { "0.00", "100.00", "100.00", "0.00", "200.00", "6.00" }, ana.Skip(4).Take(6));
+                Assert.Equal(new[] { "0.00", "100.00", "100.00", "0.00", "200.00", "6.00", "0.40" }, ana.Skip(4).Take(7));
+                Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "1"));
+                Assert.Equal("0.00", Refresca(fp.ReporteBono()).First(r => r[0] == "ANA")[10]);
             }
         }
 
