@@ -345,9 +345,9 @@ namespace Dalberio
 				if(Companyrep == true)
 				{
 					// The row's first column is the company id passed to the editor. After the
-					// modal dialog closes, subitems 1 to 7 are overwritten from its text boxes. A
-					// row with fewer than 8 columns throws partway through, leaving the row only
-					// partly updated.
+					// modal dialog closes, subitems 1 to 5, 8 (EMAIL) and 11 (REGIST.COM.) are
+					// overwritten from its text boxes. A row with fewer than 12 columns throws
+					// partway through, leaving the row only partly updated.
 					FRComPanies frComPanies = new FRComPanies();
 					frComPanies.Companyid = listView1.SelectedItems[0].Text;
 					frComPanies.Servidor = Servidor;
@@ -361,8 +361,8 @@ namespace Dalberio
 					listView1.SelectedItems[0].SubItems[3].Text = frComPanies.textBox10.Text;
 					listView1.SelectedItems[0].SubItems[4].Text = frComPanies.textBox11.Text;
 					listView1.SelectedItems[0].SubItems[5].Text = frComPanies.textBox12.Text;
-					listView1.SelectedItems[0].SubItems[6].Text = frComPanies.textBox16.Text;
-					listView1.SelectedItems[0].SubItems[7].Text = frComPanies.textBox18.Text;
+					listView1.SelectedItems[0].SubItems[8].Text = frComPanies.textBox16.Text;
+					listView1.SelectedItems[0].SubItems[11].Text = frComPanies.textBox18.Text;
 					frComPanies.Top = 0;
 					frComPanies.Left = 0;
 				}

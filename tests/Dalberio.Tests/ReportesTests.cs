@@ -19,7 +19,7 @@ namespace Dalberio.Tests
         private static FormPrincipal Siembra()
         {
             string dir = Semilla.Carpeta();
-            Semilla.Compania(dir, "ACME", Semilla.Slots(80, 1, "CALLE A", 9, "SAN JUAN", 12, "66-1234567", 37, "ACME INC"));
+            Semilla.Compania(dir, "ACME", Semilla.Slots(80, 1, "CALLE A", 9, "SAN JUAN", 12, "66-1234567", 13, "CH-9", 14, "CE-3", 16, "info@acme.pr", 18, "RC-77", 37, "ACME INC"));
             Semilla.Record(dir, "ACME/DATA3CERO/PROV1", Semilla.Slots(30, 1, "CALLE 1", 5, "123-45-6789", 6, "787-555-0001", 17, "1"));
             Semilla.Record(dir, "ACME/DATA3CERO/PROV2", Semilla.Slots(30, 1, "CALLE 2", 5, "987-65-4321"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806a", Semilla.Slots(60, 0, "separador", 1, "03/15/2024", 2, "1000", 3, "200")
@@ -220,6 +220,7 @@ namespace Dalberio.Tests
                 Assert.Equal("ACME", filas.Single()[0]);
                 Assert.Equal("66-1234567", filas[0][5]);
                 Assert.StartsWith("FRComPanies:", DobleClic(f, 0).Single());
+                Assert.Equal(new[] { "CH-9", "CE-3", "info@acme.pr", "", "", "RC-77" }, Filas(f)[0].Skip(6));
             }
         }
 
