@@ -54,7 +54,7 @@ namespace Dalberio
 				float y = 0;
 				float linesofsets		= 15f;
 				float longtitulocentrado=0;
-				string tttt=Tituloreporte=label7.Text;
+				string tttt=Tituloreporte;
 				int n=0;
 				
 				string existente="";
@@ -91,9 +91,9 @@ namespace Dalberio
 				y= y + linesofsets;
 				ev.Graphics.DrawString("PAG  "+Numerodepaginas.ToString(), this.f5s, new SolidBrush(Color.Black), x, y);
 
-				// The title joins three CompanyData entries and the two date-picker texts,
-				// separated by runs of spaces.
-				tttt=CompanyData[37]+  "         " +CompanyData[12]+"          "+CompanyData[9]+"         "+Fecha1+"          "+Fecha2;
+				// The title joins the report's title, three CompanyData entries and the two
+				// date-picker texts, separated by runs of spaces.
+				tttt=tttt+  "         " +CompanyData[37]+  "         " +CompanyData[12]+"          "+CompanyData[9]+"         "+Fecha1+"          "+Fecha2;
 
 				y=y+linesofsets;
 				// The title is centred on x + 387 = 407. For example, a title 300 units wide

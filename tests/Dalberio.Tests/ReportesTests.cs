@@ -338,7 +338,18 @@ namespace Dalberio.Tests
                     Assert.True(lv.Visible && Boton(f, "PRINT").Visible && Boton(f, "PREVIEW").Visible);
                 }
                 Dialogos.Cierra(() => Boton(f, "PRINT").PerformClick());
-                Assert.Equal(2, Paginas(pv.Document).Count);
+                List<Bitmap> impresas = Paginas(pv.Document);
+                Assert.Equal(2, impresas.Count);
+                // The report title, the company, its number and town, and the dates, centred on 407.
+                string linea = "THIRD PARTY LIST / LISTADO DE TERCEROS           ACME INC         66-1234567          SAN JUAN         " + f.Fecha1 + "          " + f.Fecha2;
+                using (Bitmap b = new Bitmap(1100, 850))
+                using (Graphics g = Graphics.FromImage(b))
+                using (Font f10 = new Font(FontFamily.GenericSansSerif.Name, 10))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(linea, f10, Brushes.Black, 407 - g.MeasureString(linea, f10).Width / 2, 45);
+                    Assert.True(Enumerable.Range(40, 30).All(y => Enumerable.Range(0, 1100).All(x => b.GetPixel(x, y) == impresas[0].GetPixel(x, y))));
+                }
             }
         }
 
