@@ -549,9 +549,10 @@ namespace Dalberio
 		}
 
 		/// <summary>
-		/// Writes the window title, the column headers and the rows that fit on one landscape page
-		/// as a PDF named after the report into Direcion_Generar_pdf, through Pdfescritor; the path
-		/// is left in pdf_generado. Columns keep the proportions of their widths on screen.
+		/// Writes the window title, then every row under the column headers, on as many landscape
+		/// pages as it takes, each page starting with the headers, as a PDF named after the report
+		/// into Direcion_Generar_pdf, through Pdfescritor; the path is left in pdf_generado.
+		/// Columns keep the proportions of their widths on screen.
 		/// </summary>
 		protected internal void Exportapdf()
 		{
@@ -574,12 +575,21 @@ namespace Dalberio
 			}
 			float escala = ancho > 0 ? 752 / ancho : 1;
 			float y = 570;
-			for (int i = -1; i < listView1.Items.Count && y > 20; i++, y -= 8)
+			for (int i = -1; i < listView1.Items.Count; i++, y -= 8)
 			{
+				// A full page goes on to the next, which starts with the headers before row i.
+				int fila = i;
+				if (y <= 20)
+				{
+					pe.NuevaPagina();
+					y = 570;
+					fila = -1;
+					i--;
+				}
 				float x = 20;
 				for (int k = 0; k < listView1.Columns.Count; k++)
 				{
-					string celda = i < 0 ? listView1.Columns[k].Text : (k < listView1.Items[i].SubItems.Count ? listView1.Items[i].SubItems[k].Text : "");
+					string celda = fila < 0 ? listView1.Columns[k].Text : (k < listView1.Items[fila].SubItems.Count ? listView1.Items[fila].SubItems[k].Text : "");
 					pe.PegaTextio(pe.limpiadorcaracteres(celda), x, y, Pdfescritor.alineamiento.texto, 0);
 					x += listView1.Columns[k].Width * escala;
 				}

@@ -1,11 +1,13 @@
 /*
- * Writes a single-page PDF straight to a file, one string at a time, and keeps the byte offset of
- * each object so it can write the cross-reference table at the end. EmpiiesaPaginapdf opens the
- * file and writes the fixed objects 1 to 5: catalog, page tree, page, Courier font and the start
- * of the content stream. The text and drawing calls then append operators into that open stream.
- * TerminaPDF closes the stream, writes its length as object 6, then the xref table and trailer,
- * and closes the file. Text calls must sit between EmpiiesaTexto and Terminatexto, and everything
- * must run in this order on one instance because the FileStream and the offset list are shared.
+ * Writes a PDF straight to a file, one string at a time, and keeps the byte offset of each object
+ * so it can write the cross-reference table at the end. EmpiiesaPaginapdf opens the file and
+ * writes the catalog (object 1), the Courier font (object 3) and the first page. A page is three
+ * objects: the page, its content stream and the stream's length. The text and drawing calls
+ * append operators into the open stream; NuevaPagina closes it and opens the next page.
+ * TerminaPDF closes the last stream, writes the page tree (object 2) listing every page, then the
+ * xref table and trailer, and closes the file. Text calls must sit between EmpiiesaTexto and
+ * Terminatexto, and everything must run in this order on one instance because the FileStream and
+ * the offset list are shared.
  */
 using System;
 using System.Text;
@@ -32,6 +34,10 @@ namespace Dalberio
         /// </summary>
         public float AnchoPagina= 612.0f;
         public float LargoPagina = 792.0f;
+        /// <summary>
+        /// The pages started so far; page k (from 0) is object pInsertPage + 3k, the first page's
+        /// object number plus three for each page before it.
+        /// </summary>
         public int numXrefs;
         public int paginaObjetonum;
         public long pInsertPage;
@@ -55,25 +61,23 @@ namespace Dalberio
         public byte[] bytes;
 
    /// <summary>
-   /// Object number set aside for the stream length, which TerminaPDF writes only once the size is
-   /// known.
+   /// Object number set aside for the page's stream length, which TerminaPagina writes only once
+   /// the size is known.
    /// </summary>
    private  int ObjetoLabeltamanoDelTexto;
        /// <summary>
-       /// File offset where the stream data begins; TerminaPDF subtracts it from the final file
-       /// length.
+       /// File offset where the page's stream data begins; TerminaPagina subtracts it from the
+       /// file length.
        /// </summary>
        private long TamanoEmpesando;
         private  FileStream outFileStream;
         private   int ultimotamanotexto;
         /// <summary>
-        /// Next object number. Objects here run from 1 to 6 and must be numbered in the same order
-        /// their offsets are recorded.
+        /// The last object number given out; after TerminaPagina it is the highest in the file.
         /// </summary>
         private int objectID = 1;
         /// <summary>
-        /// Byte offset of each object as a 10-digit string, in the order empiesaObjeto was called,
-        /// so item i belongs to object i+1. Reusing an instance appends to this same list.
+        /// Byte offset of each object as a 10-digit string; item i belongs to object i+1.
         /// </summary>
         private ArrayList bitoofsetdeRftablaEmpesandoobjeto = new ArrayList();
         private  int catalog_idrootdicionario;
@@ -142,38 +146,9 @@ namespace Dalberio
         totall += temp;
         //    ::::   Objeto de las paginas   ::::
         objectID++;
-        // Page tree, object 2. Its one kid is the page, object 3, and its font resource F0 is
-        // object 4.
+        // Page tree, object 2: TerminaPDF writes it last, once every page is known. Its font
+        // resource F0 is object 3.
         paginaObjetonum  = objectID ;
-        empiesaObjeto(objectID);
-        temp = "<</Type /Pages /Count 1\r\n";
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        temp = string.Format("/Kids[ {0} 0 R ", objectID + 1) + "]\r\n";
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;     
-        temp = string.Format("/Resources<</ProcSet[/PDF/Text]/Font<</F0 {0} 0 R>> >>",
-                      objectID + 2, "\r\n");
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        temp = ">>\r\n endobj\r\n";
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        //     ::::   Objeto de pagina 1     ::::::
-        objectID++;
-        empiesaObjeto(objectID);
-        temp = string.Format("<</Type/Page/Parent {0} 0 R\r\n", paginaObjetonum);
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        temp = string.Format("/Contents {0} 0 R\r\n", (objectID + 2));
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;  
-        temp = string.Format("\r\n/MediaBox [ 0 0 {0} {1} ]\r\n", AnchoPagina, LargoPagina);
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        temp = (" >>\r\nendobj\r\n");
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
         //    ::::   Objeto de la fuente    ::::
         objectID++;
         empiesaObjeto(objectID);     
@@ -182,20 +157,8 @@ namespace Dalberio
         temp = "\r\n<</Type/Font/Subtype/Type1/BaseFont/Courier/Encoding/WinAnsiEncoding>>\r\nendobj\r\n";
     FileStreamWrite(outFileStream, temp);
         totall += temp;
-        //    ::::   Objeto del contenido     ::::
-        objectID++;        
-        // Length refers to object 6 rather than holding a number, because the byte count is known
-        // only after all content has been written.
-        ObjetoLabeltamanoDelTexto = objectID+1 ;
-        empiesaObjeto(objectID);       
-        temp = string.Format("<< /Length {0} 0 R >>\r\n", ObjetoLabeltamanoDelTexto);
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        temp = ("stream\r\n");
-        FileStreamWrite(outFileStream, temp);
-        totall += temp;
-        //    :::::  Empieza la marca de el texto   ::
-        TamanoEmpesando = outFileStream.Length;
+        pInsertPage = objectID + 1;
+        EmpiiesaPagina();
                 return 0;
       }
      catch (IOException ex)
@@ -209,6 +172,55 @@ namespace Dalberio
              return 1;
          }
   }
+
+    /// <summary>
+    /// Starts a page: its page object, then its content stream, whose Length refers to the object
+    /// after it because the byte count is known only when the page ends.
+    /// </summary>
+    private void EmpiiesaPagina()
+    {
+        string temp;
+        numXrefs++;
+        //     ::::   Objeto de pagina     ::::::
+        objectID++;
+        empiesaObjeto(objectID);
+        temp = string.Format("<</Type/Page/Parent {0} 0 R\r\n", paginaObjetonum);
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;
+        temp = string.Format("/Contents {0} 0 R\r\n", (objectID + 1));
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;  
+        temp = string.Format("\r\n/MediaBox [ 0 0 {0} {1} ]\r\n", AnchoPagina, LargoPagina);
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;
+        temp = (" >>\r\nendobj\r\n");
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;
+        //    ::::   Objeto del contenido     ::::
+        objectID++;        
+        ObjetoLabeltamanoDelTexto = objectID+1 ;
+        empiesaObjeto(objectID);       
+        temp = string.Format("<< /Length {0} 0 R >>\r\n", ObjetoLabeltamanoDelTexto);
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;
+        temp = ("stream\r\n");
+        FileStreamWrite(outFileStream, temp);
+        totall += temp;
+        //    :::::  Empieza la marca de el texto   ::
+        TamanoEmpesando = outFileStream.Length;
+    }
+
+    /// <summary>
+    /// Ends the page being written and starts the next one, with a new text object in the same
+    /// font; call it between EmpiiesaTexto and Terminatexto, when the page is full.
+    /// </summary>
+    public void NuevaPagina()
+    {
+        Terminatexto();
+        TerminaPagina();
+        EmpiiesaPagina();
+        EmpiiesaTexto();
+    }
 
       
     /// <summary>
@@ -322,15 +334,11 @@ namespace Dalberio
         }
         }
     /// <summary>
-    /// Finishes the file. It closes the content stream, writes object 6 with the measured stream
-    /// length, then the xref table, trailer and startxref, and closes the file. Nothing can be
-    /// written afterwards. Returns 0 on success and 1 on error.
+    /// Closes the page's content stream and writes the object after it with the measured stream
+    /// length.
     /// </summary>
-    public int TerminaPDF()
+    private void TerminaPagina()
         {
-         try
-            {
-                int res;
                 string temp = "";
                 // The length is measured before endstream is written, so only the content bytes
                 // between stream and endstream are counted.
@@ -347,8 +355,30 @@ namespace Dalberio
                 empiesaObjeto(ObjetoLabeltamanoDelTexto);
                 temp = string.Format("{0}\r\nendobj\r\n", lengthInStreamBytes);
                 FileStreamWrite(outFileStream, temp);
-                    // objectID becomes 6 here, the last object: the xref lists objects 0 to 6.
+                    // objectID becomes the length's number, the highest object so far.
                     objectID = ObjetoLabeltamanoDelTexto;
+                totall += temp;
+        }
+    /// <summary>
+    /// Finishes the file. It closes the last page, writes the page tree (object 2) with every
+    /// page and the font resource, then the xref table, trailer and startxref, and closes the
+    /// file. Nothing can be written afterwards. Returns 0 on success and 1 on error.
+    /// </summary>
+    public int TerminaPDF()
+        {
+         try
+            {
+                int res;
+                string temp = "";
+                TerminaPagina();
+                empiesaObjeto(paginaObjetonum);
+                temp = string.Format("<</Type /Pages /Count {0}\r\n/Kids[ ", numXrefs);
+                for (long pagina = pInsertPage; pagina < pInsertPage + 3 * numXrefs; pagina += 3)
+                {
+                    temp += pagina + " 0 R ";
+                }
+                temp += string.Format("]\r\n/Resources<</ProcSet[/PDF/Text]/Font<</F0 {0} 0 R>> >>\r\n>>\r\n endobj\r\n", paginaObjetonum + 1);
+                FileStreamWrite(outFileStream, temp);
                 totall += temp;
                 // Xref table
                 start_xref = outFileStream.Length;
@@ -397,13 +427,17 @@ namespace Dalberio
         }
         }
     /// <summary>
-    /// Records the current file length as the new object's offset, then writes its header. Call it
-    /// once per object, in object-number order, so the list lines up with the xref.
+    /// Records the current file length as object id's offset, item id-1 of the list, then writes
+    /// its header. Call it once per object; objects may come in any order, as the page tree does.
     /// </summary>
     private void empiesaObjeto(int id)
         {
         pXrefs = outFileStream.Length;
-        bitoofsetdeRftablaEmpesandoobjeto.Add(pXrefs.ToString().PadLeft(10, '0'));
+        while (bitoofsetdeRftablaEmpesandoobjeto.Count < id)
+        {
+            bitoofsetdeRftablaEmpesandoobjeto.Add("");
+        }
+        bitoofsetdeRftablaEmpesandoobjeto[id - 1] = pXrefs.ToString().PadLeft(10, '0');
         string temp = string.Format("{0} 0 obj\r\n", id);
         FileStreamWrite(outFileStream, temp);
         totall += temp;

@@ -373,6 +373,28 @@ namespace Dalberio.Tests
             }
         }
 
+        [Fact]
+        public void UnReporteDeOchentaEmpleadosSaleEnteroEnSuPDF()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                for (int i = 10; i < 87; i++)
+                {
+                    Empleado(fp.Servidor, i.ToString(), "N" + i, "APELLIDO" + i);
+                }
+                FormRepColist f = fp.ReporteEmpleados();
+                string[][] filas = Refresca(f);
+                Assert.Equal(80, filas.Length);
+                string pdf = fp.ReportePdf(f);
+                iTextSharp.text.pdf.PdfReader lector = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.False(lector.IsRebuilt());
+                Assert.Equal(2, lector.NumberOfPages);
+                string[] paginas = Pdf.Texto(pdf).Split('\f');
+                Assert.All(paginas.Take(2), t => Assert.Contains("SOC.SEC.", t));
+                Assert.All(filas, r => Assert.Contains(r[0], string.Concat(paginas)));
+            }
+        }
+
         private static IEnumerable<Control> Todos(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
