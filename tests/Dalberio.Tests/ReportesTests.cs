@@ -19,15 +19,15 @@ namespace Dalberio.Tests
         private static FormPrincipal Siembra()
         {
             string dir = Semilla.Carpeta();
-            Semilla.Compania(dir, "ACME", Semilla.Slots(80, 1, "CALLE A", 9, "SAN JUAN", 12, "66-1234567", 37, "ACME INC"));
+            Semilla.Compania(dir, "ACME", Semilla.Slots(80, 1, "CALLE A", 9, "SAN JUAN", 12, "66-1234567", 13, "CH-9", 14, "CE-3", 16, "info@acme.pr", 18, "RC-77", 37, "ACME INC"));
             Semilla.Record(dir, "ACME/DATA3CERO/PROV1", Semilla.Slots(30, 1, "CALLE 1", 5, "123-45-6789", 6, "787-555-0001", 17, "1"));
             Semilla.Record(dir, "ACME/DATA3CERO/PROV2", Semilla.Slots(30, 1, "CALLE 2", 5, "987-65-4321"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806a", Semilla.Slots(60, 0, "separador", 1, "03/15/2024", 2, "1000", 3, "200")
                 .Concat(Semilla.Slots(60, 0, "separador", 1, "05/15/2024", 2, "500")).ToArray());
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806B", Semilla.Slots(72, 0, "separador", 1, "04/10/2024", 2, "800", 15, "80"));
             Semilla.Record(dir, "ACME/COMPRO/PROV1567894806C", Semilla.Slots(40, 0, "separador", 1, "04/10/2024", 2, "300", 3, "30"));
-            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "700", 5, "70"));
-            Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV1567894806SPD", Semilla.Slots(72, 0, "separador", 1, "06/01/2024", 3, "1000.75", 5, "100"));
+            Semilla.Record(dir, "ACME/COMPRO/PROV2543214806a", Semilla.Slots(60, 0, "separador", 1, "07/01/2024", 2, "250", 47, "75.00"));
             Empleado(dir, "1", "ANA", "PEREZ", "02-15-2024", "3000", "05-15-2024", "6000");
             Empleado(dir, "2", "JOSE", "RIVERA");
             Empleado(dir, "3", "LUIS", "DIAZ", "08-10-2024", "9000");
@@ -104,7 +104,9 @@ namespace Dalberio.Tests
             {
                 string[][] filas = Refresca(fp.ReporteComprobantes("ALL"));
                 Assert.Contains(filas, r => r[0] == "03/15/2024" && r[1] == "1000" && r[2] == "200");
-                Assert.Contains(filas, r => r[0] == "Totales=" && r[1] == "1,750");
+                Assert.Equal(new[] { "1,500", "250" }, filas.Where(r => r[0] == "Totales=").Select(r => r[1]));
+                Assert.Contains(filas, r => r[0] == "07/01/2024" && r[1] == "250" && r[11] == "75.00");
+                Assert.Equal("75", filas.Last(r => r[0] == "Totales=")[11]);
                 Assert.Contains(filas, r => r[0] == "04/10/2024 Retenida" && r[1] == "80");
                 Assert.Equal("800.00", filas.Last(r => r[0] == "Totales Pagados")[1]);
                 filas = Refresca(fp.ReporteComprobantes("480.6C"));
@@ -121,8 +123,9 @@ namespace Dalberio.Tests
                 FormRepColist f = fp.Reporte486SP();
                 Assert.StartsWith("Opciones:", Dialogos.Cierra(() => Boton(f, "SETUP").PerformClick()).Single());
                 string[][] filas = Refresca(f);
-                Assert.Contains(filas, r => r[0] == "1" && r[2] == "06/01/2024" && r[3] == "770" && r[4] == "700" && r[5] == "70");
-                Assert.Equal("770", filas.Last()[3]);
+                Assert.Contains(filas, r => r[0] == "1" && r[2] == "06/01/2024" && r[3] == "1,100.75" && r[4] == "1000.75" && r[5] == "100");
+                Assert.Equal("---------------", filas[Array.FindIndex(filas, r => r[0] == "SUBTOTAL:") + 1][0]);
+                Assert.Equal("1,100.75", filas.Last()[3]);
             }
         }
 
@@ -176,12 +179,14 @@ namespace Dalberio.Tests
                 string[][] filas = Refresca(fp.ReporteHistorial("168600"));
                 Assert.Equal(new[] { "9,000.00", "0.00", "9,000.00" }, filas.Where(r => r[0] == "SUBTOTAL").Select(r => r[1]));
                 Assert.Equal("18,000.00", filas.Last()[1]);
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000")
+                    .Concat(Semilla.Slots(60, 0, "separador", 1, "05-15-2024", 2, "6000", 19, "18")).ToArray());
                 FormRepColist f = fp.ReportePagosEmpleado("1");
                 Assert.Equal(9000, f.EmpW2Y2Ddal[2]);
-                Assert.Equal("9,000.00", f.totalempleadoporrango);
+                Assert.Equal("8,982.00", f.totalempleadoporrango);
                 filas = Refresca(f);
                 Assert.Equal(new[] { "02-15-2024", "05-15-2024", "Totales", "Total " }, filas.Select(r => r[0]));
-                Assert.Equal("9,000.00", filas[3][2]);
+                Assert.Equal("8,982.00", filas[3][2]);
             }
         }
 
@@ -193,12 +198,14 @@ namespace Dalberio.Tests
                 string[][] filas = Refresca(fp.ReporteBono());
                 Assert.Equal(new[] { "N/A", "N/A" }, filas.Where(r => r[0] == "ANA" || r[0] == "LUIS").Select(r => r[9]));
                 Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "0"));
-                Empleado(fp.Servidor, "1", "ANA", "PEREZ");
-                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000", 39, "100")
+                Semilla.Record(fp.Servidor, "ACME/DATAEMP/1", Semilla.Slots(80, 1, "ANA", 8, "03", 9, "01", 10, "2020", 24, "PEREZ", 26, "123456781", 43, "10"));
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 2, "3000", 39, "100", 51, "1400")
                     .Concat(Semilla.Slots(60, 0, "separador", 1, "05-15-2024", 2, "6000", 39, "100")).ToArray());
                 filas = Refresca(fp.ReporteBono());
                 string[] ana = filas.First(r => r[0] == "ANA");
-                Assert.Equal(new[] { "0.00", "100.00", "100.00", "0.00", "200.00", "6.00" }, ana.Skip(4).Take(6));
+                Assert.Equal(new[] { "0.00", "100.00", "100.00", "0.00", "200.00", "6.00", "0.40" }, ana.Skip(4).Take(7));
+                Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "1"));
+                Assert.Equal("0.00", Refresca(fp.ReporteBono()).First(r => r[0] == "ANA")[10]);
             }
         }
 
@@ -213,6 +220,7 @@ namespace Dalberio.Tests
                 Assert.Equal("ACME", filas.Single()[0]);
                 Assert.Equal("66-1234567", filas[0][5]);
                 Assert.StartsWith("FRComPanies:", DobleClic(f, 0).Single());
+                Assert.Equal(new[] { "CH-9", "CE-3", "info@acme.pr", "", "", "RC-77" }, Filas(f)[0].Skip(6));
             }
         }
 
@@ -330,7 +338,18 @@ namespace Dalberio.Tests
                     Assert.True(lv.Visible && Boton(f, "PRINT").Visible && Boton(f, "PREVIEW").Visible);
                 }
                 Dialogos.Cierra(() => Boton(f, "PRINT").PerformClick());
-                Assert.Equal(2, Paginas(pv.Document).Count);
+                List<Bitmap> impresas = Paginas(pv.Document);
+                Assert.Equal(2, impresas.Count);
+                // The report title, the company, its number and town, and the dates, centred on 407.
+                string linea = "THIRD PARTY LIST / LISTADO DE TERCEROS           ACME INC         66-1234567          SAN JUAN         " + f.Fecha1 + "          " + f.Fecha2;
+                using (Bitmap b = new Bitmap(1100, 850))
+                using (Graphics g = Graphics.FromImage(b))
+                using (Font f10 = new Font(FontFamily.GenericSansSerif.Name, 10))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(linea, f10, Brushes.Black, 407 - g.MeasureString(linea, f10).Width / 2, 45);
+                    Assert.True(Enumerable.Range(40, 30).All(y => Enumerable.Range(0, 1100).All(x => b.GetPixel(x, y) == impresas[0].GetPixel(x, y))));
+                }
             }
         }
 
@@ -351,6 +370,28 @@ namespace Dalberio.Tests
                 Assert.Contains("LISTADO DE TERCEROS", texto);
                 Assert.Contains("123-45-6789", texto);
                 Assert.False(new iTextSharp.text.pdf.PdfReader(pdf).IsRebuilt());
+            }
+        }
+
+        [Fact]
+        public void UnReporteDeOchentaEmpleadosSaleEnteroEnSuPDF()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                for (int i = 10; i < 87; i++)
+                {
+                    Empleado(fp.Servidor, i.ToString(), "N" + i, "APELLIDO" + i);
+                }
+                FormRepColist f = fp.ReporteEmpleados();
+                string[][] filas = Refresca(f);
+                Assert.Equal(80, filas.Length);
+                string pdf = fp.ReportePdf(f);
+                iTextSharp.text.pdf.PdfReader lector = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.False(lector.IsRebuilt());
+                Assert.Equal(2, lector.NumberOfPages);
+                string[] paginas = Pdf.Texto(pdf).Split('\f');
+                Assert.All(paginas.Take(2), t => Assert.Contains("SOC.SEC.", t));
+                Assert.All(filas, r => Assert.Contains(r[0], string.Concat(paginas)));
             }
         }
 
