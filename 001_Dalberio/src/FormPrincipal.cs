@@ -49,7 +49,6 @@ namespace Dalberio
             Salida = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Dalberio") + Path.DirectorySeparatorChar;
             IsMdiContainer = true;
             Text = "Dalberio";
-            ClientSize = new Size(1000, 700);
             StartPosition = FormStartPosition.CenterScreen;
 
             menuStrip1 = new MenuStrip();
@@ -93,6 +92,7 @@ namespace Dalberio
                 new ToolStripLabel("Trimestre:"), comboTrimestre });
             MainMenuStrip = menuStrip1;
             Controls.Add(menuStrip1);
+            ClientSize = new Size(Math.Max(1000, menuStrip1.GetPreferredSize(Size.Empty).Width), 700);
             CargaCompanias();
         }
 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Dalberio.Tests
@@ -20,6 +21,17 @@ namespace Dalberio.Tests
                 Assert.Equal("ACME INC", fp.CompanyData[1]);
                 fp.comboCompania.SelectedIndex = 1;
                 Assert.Equal("BETA CORP", fp.CompanyData[1]);
+            }
+        }
+
+        [Fact]
+        public void LaVentanaMuestraCadaElementoDelMenuHastaElTrimestre()
+        {
+            using (FormPrincipal fp = new FormPrincipal(Semilla.Carpeta()))
+            {
+                fp.Show();
+                Assert.All(fp.menuStrip1.Items.Cast<ToolStripItem>(), i => Assert.True(i.Placement == ToolStripItemPlacement.Main
+                    && i.Bounds.Right <= fp.menuStrip1.DisplayRectangle.Right, i.Text));
             }
         }
     }
