@@ -1368,9 +1368,10 @@ namespace Dalberio {
         /// <summary>
         /// Joins the boxes and the block of the quarter chosen in comboBox5 (its label slot is
         /// SelectedIndex * 200), in the block slots Classpdfplanillas.Cplanillas499 prints: the
-        /// month totals at 53, 97 and 137, the quarter total at 1, and comboBox6 to comboBox8 as
-        /// the oval numbers 1 to 4 at 160 to 162. With alblock the boxes go into datas499 (in memory
-        /// only; guarda499 writes it at close), otherwise the block fills the boxes.
+        /// month totals at 53, 97 and 137, the quarter total at 1, comboBox6 to comboBox8 as
+        /// the oval numbers 1 to 4 at 160 to 162, and the ENMENDADA box as "1" at 36. With alblock
+        /// the boxes go into datas499 (in memory only; guarda499 writes it at close), otherwise
+        /// the block fills the boxes.
         /// </summary>
         private void junta499( bool alblock ) {
             int k = comboBox5.SelectedIndex * 200;
@@ -1382,6 +1383,9 @@ namespace Dalberio {
             }
             for( int i = 0; k >= 0 && i < listas.Length; i++ ) {
                 if( alblock ) { datas499[k + 160 + i] = ( listas[i].SelectedIndex + 1 ).ToString(); } else { listas[i].SelectedIndex = c.tranformacadeainte( datas499[k + 160 + i] ) - 1; }
+            }
+            if( k >= 0 ) {
+                if( alblock ) { datas499[k + 36] = checkBox30.Checked ? "1" : ""; } else { checkBox30.Checked = datas499[k + 36] == "1"; }
             }
         }
         /// <summary>

@@ -57,17 +57,21 @@ namespace Dalberio.Tests
                 TRIPlanilla4806s f = fp.AbrePlanilla499();
                 Caja<ComboBox>(f, "comboBox5").SelectedIndex = 0;
                 Caja<ComboBox>(f, "comboBox8").SelectedIndex = 1;
+                Caja<CheckBox>(f, "checkBox30").Checked = true;
                 Assert.Empty(Dialogos.Cierra(() => Caja<Button>(f, "button4").PerformClick()));
                 string[] cajas = { "textBox74", "textBox77", "textBox80", "textBox83" };
                 Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50" }, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 f.Close();
 
                 string[] d = fp.RecordPlanilla("499a");
-                Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50", "2" }, new[] { d[53], d[97], d[137], d[1], d[162] });
+                Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50", "2", "1" }, new[] { d[53], d[97], d[137], d[1], d[162], d[36] });
                 f = fp.AbrePlanilla499();
                 Caja<ComboBox>(f, "comboBox5").SelectedIndex = 0;
                 Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50" }, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 Assert.Equal(1, Caja<ComboBox>(f, "comboBox8").SelectedIndex);
+                Assert.True(Caja<CheckBox>(f, "checkBox30").Checked);
+                Caja<ComboBox>(f, "comboBox5").SelectedIndex = 1;
+                Assert.False(Caja<CheckBox>(f, "checkBox30").Checked);
                 f.Close();
             }
         }
