@@ -2284,26 +2284,15 @@ namespace Dalberio
                         textBox3.Text = DEscudata[k + 19];
                         textBox4.Text = DEscudata[k + 20];
                         textBox5.Text = DEscudata[k + 21];
-                        // Stored flags are 1 or 0 as written by UpdaterDESC; only a 1 changes a
-                        // check box here.
-                        if (DEscudata[24 + k] == "1")
-                        {
-                            checkBox1.Checked = true;
-                        }
-                        if (DEscudata[25 + k] == "1")
-                        {
-                            checkBox15.Checked = true;
-                        }
-                        if (DEscudata[26 + k] == "1")
-                        {
-                            checkBox16.Checked = true;
-                        }
-                        if (DEscudata[27 + k] == "1")
-                        {
-                            checkBox33.Checked = true;
-                        }
+                        // Stored flags are 1 or 0 as written by UpdaterDESC; the check boxes
+                        // mirror them.
+                        checkBox1.Checked = DEscudata[24 + k] == "1";
+                        checkBox15.Checked = DEscudata[25 + k] == "1";
+                        checkBox16.Checked = DEscudata[26 + k] == "1";
+                        checkBox33.Checked = DEscudata[27 + k] == "1";
                         // The reason code is turned back into comboBox14 text, in the same 1 to 5
-                        // order CargaDESC adds the entries.
+                        // order CargaDESC adds the entries; any other code leaves it blank.
+                        comboBox14.Text = "";
                         if (DEscudata[40 + k] == "1")
                         {
                             comboBox14.Text = "NEGOCIO VENDIDO";

@@ -90,6 +90,8 @@ namespace Dalberio.Tests
                 Caja<TextBox>(f, "textBox167").Text = "1";
                 Caja<TextBox>(f, "textBox168").Text = "0.3";
                 Caja<ComboBox>(f, "comboBox13").SelectedIndex = 0;
+                Caja<CheckBox>(f, "checkBox1").Checked = true;
+                Caja<ComboBox>(f, "comboBox14").Text = "FUSION";
                 Dialogos.Cierra(() => Caja<Button>(f, "button5").PerformClick());
                 string[] cajas = { "textBox160", "textBox161", "textBox162", "textBox163", "textBox165", "textBox166", "textBox169", "textBox170" };
                 string[] esperado = { "1", "1", "1", "11,000.00", "9,000.00", "11,000.00", "90.00", "33.00" };
@@ -109,6 +111,10 @@ namespace Dalberio.Tests
                 Caja<ComboBox>(f, "comboBox13").SelectedIndex = 0;
                 Assert.Equal(esperado, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 Assert.Equal("0.3", Caja<TextBox>(f, "textBox168").Text);
+                Assert.True(Caja<CheckBox>(f, "checkBox1").Checked);
+                Caja<ComboBox>(f, "comboBox13").SelectedIndex = 1;
+                Assert.False(Caja<CheckBox>(f, "checkBox1").Checked);
+                Assert.Equal("", Caja<ComboBox>(f, "comboBox14").Text);
                 f.Close();
             }
         }
