@@ -490,6 +490,7 @@ namespace Dalberio
                     {
                         cadenadinamica.Add("2");
                     }
+                    cadenadinamica.Add("");//69
                     if (checkBox70.Checked)
                     {
                         cadenadinamica.Add("1");

@@ -65,6 +65,9 @@ namespace Dalberio.Tests
                 w2.textBox18.Text = "JUAN";
                 w2.textBox39.Text = "DEL PUEBLO";
                 w2.textBox2.Text = "25000.00";
+                w2.checkBox70.Checked = true;
+                w2.textBox71.Text = "CAJA71";
+                w2.textBox72.Text = "CAJA72";
                 w2.button6.PerformClick();
                 Assert.Contains("Data OK", Responde(() => w2.button8.PerformClick()));
                 Responde(() => w2.Close());
@@ -75,6 +78,7 @@ namespace Dalberio.Tests
                 w2.comboBox1.SelectedIndex = 0;
                 Assert.Equal("JUAN", w2.textBox18.Text);
                 Assert.Equal("#1", w2.label5.Text);
+                Assert.Equal(new object[] { true, "CAJA71", "CAJA72" }, new object[] { w2.checkBox70.Checked, w2.textBox71.Text, w2.textBox72.Text });
                 Responde(() => w2.button7.PerformClick());
                 Assert.Empty(w2.comboBox1.Items);
                 Responde(() => w2.Close());
