@@ -27,14 +27,15 @@ namespace Dalberio
 
         /// <summary>
         /// Opens the W-2PR editor on the current company and year, with the social security wage
-        /// cap given; printing asks for a folder starting at the output folder.
+        /// cap given; printing asks for a folder starting at the output folder. The editor gets a
+        /// padded copy of the company record, since printing a W-2 changes its slot 14.
         /// </summary>
         internal FormProductorW2 AbreW2(string topesegurososial)
         {
             FormProductorW2 w2 = new FormProductorW2();
             w2.Servidor = Servidor;
             w2.Companyid = Companyid;
-            w2.CompanyData = CompanyData;
+            w2.CompanyData = FormulariosRelleno(CompanyData, 150);
             w2.Ano = Ano;
             w2.Topesegurososial = topesegurososial;
             w2.datasalidasyactivado = false;

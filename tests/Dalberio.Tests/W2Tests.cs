@@ -125,6 +125,25 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void UnRecordDeCompaniaCortoImprimeYElDeLaVentanaNoCambia()
+        {
+            string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"));
+            Semilla.Compania(dir, "ACME", Semilla.Slots(15, 1, "CALLE 1", 14, "12-34"));
+            using (FormPrincipal fp = Semilla.Principal(dir, "ACME", "2023"))
+            {
+                fp.Show();
+                FormProductorW2 w2 = null;
+                Responde(() => w2 = fp.AbreW2("168600"));
+                w2.comboBox1.SelectedIndex = 0;
+                w2.checkBox277.Checked = true;
+                Responde(() => w2.button5.PerformClick());
+                Assert.Contains("JUAN", Pdf.Texto(Path.Combine(fp.Salida, "w2.pdf")));
+                Assert.Equal("12-34", fp.CompanyData[14]);
+                Responde(() => w2.Close());
+            }
+        }
+
+        [Fact]
         public void LosArchivosFederalYDeHaciendaSeNieganSinActivacion()
         {
             string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"));
