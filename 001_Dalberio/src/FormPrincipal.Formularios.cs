@@ -167,7 +167,7 @@ namespace Dalberio
         internal string Formulario943()
         {
             Classpdfplanill943 g = new Classpdfplanill943 { Direcion_Generar_pdf = Salida };
-            string[] d = FormulariosRelleno(RecordPlanilla("943"), 48);
+            string[] d = FormulariosRelleno(RecordPlanilla("943"), 49);
             return FormulariosGenera("943-PR", d, co => g.Cplanillas943(co, d), () => g.pdf_generado);
         }
 

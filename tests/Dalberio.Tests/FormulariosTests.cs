@@ -97,6 +97,16 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void El943SaleDeUnRecordDe48Campos()
+        {
+            string dir;
+            FormPrincipal fp = Principal(out dir);
+            Semilla.Record(dir, "ACME/PLAN/ACME2016943", Semilla.Slots(48, 1, "ZK4711"));
+
+            Assert.Contains("ZK4711", Pdf.Texto(fp.Formulario943()));
+        }
+
+        [Fact]
         public void SinRecordOSinCompaniaSeAvisaYNoSeEscribeNada()
         {
             string dir;
