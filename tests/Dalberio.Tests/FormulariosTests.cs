@@ -107,6 +107,18 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void El48030MuestraSusColumnasDeLaDerecha()
+        {
+            string dir;
+            FormPrincipal fp = Principal(out dir);
+            Semilla.Record(dir, "ACME/PLAN/ACME201648030", Semilla.Slots(165, 7, "4711", 74, "5822"));
+
+            string texto = Pdf.Texto(fp.Formulario48030());
+            Assert.Contains("4,711 00", texto);
+            Assert.Contains("5,822 00", texto);
+        }
+
+        [Fact]
         public void SinRecordOSinCompaniaSeAvisaYNoSeEscribeNada()
         {
             string dir;
