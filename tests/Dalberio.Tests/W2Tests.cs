@@ -125,7 +125,7 @@ namespace Dalberio.Tests
         }
 
         [Fact]
-        public void UnRecordDeCompaniaCortoImprimeYElDeLaVentanaNoCambia()
+        public void UnRecordDeCompaniaCortoImprimeYLosFormulariosSiguientesNoCambian()
         {
             string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"));
             Semilla.Compania(dir, "ACME", Semilla.Slots(15, 1, "CALLE 1", 14, "12-34"));
@@ -138,7 +138,8 @@ namespace Dalberio.Tests
                 w2.checkBox277.Checked = true;
                 Responde(() => w2.button5.PerformClick());
                 Assert.Contains("JUAN", Pdf.Texto(Path.Combine(fp.Salida, "w2.pdf")));
-                Assert.Equal("12-34", fp.CompanyData[14]);
+                Semilla.Record(dir, "ACME/PLAN/ACME2023499R3", "");
+                Assert.Contains("12-34", Pdf.Texto(fp.Formulario499R3()));
                 Responde(() => w2.Close());
             }
         }
