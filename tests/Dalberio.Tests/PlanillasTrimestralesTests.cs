@@ -57,17 +57,21 @@ namespace Dalberio.Tests
                 TRIPlanilla4806s f = fp.AbrePlanilla499();
                 Caja<ComboBox>(f, "comboBox5").SelectedIndex = 0;
                 Caja<ComboBox>(f, "comboBox8").SelectedIndex = 1;
+                Caja<CheckBox>(f, "checkBox30").Checked = true;
                 Assert.Empty(Dialogos.Cierra(() => Caja<Button>(f, "button4").PerformClick()));
                 string[] cajas = { "textBox74", "textBox77", "textBox80", "textBox83" };
                 Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50" }, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 f.Close();
 
                 string[] d = fp.RecordPlanilla("499a");
-                Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50", "2" }, new[] { d[53], d[97], d[137], d[1], d[162] });
+                Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50", "2", "1" }, new[] { d[53], d[97], d[137], d[1], d[162], d[36] });
                 f = fp.AbrePlanilla499();
                 Caja<ComboBox>(f, "comboBox5").SelectedIndex = 0;
                 Assert.Equal(new[] { "75.50", "60.00", "70.00", "205.50" }, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 Assert.Equal(1, Caja<ComboBox>(f, "comboBox8").SelectedIndex);
+                Assert.True(Caja<CheckBox>(f, "checkBox30").Checked);
+                Caja<ComboBox>(f, "comboBox5").SelectedIndex = 1;
+                Assert.False(Caja<CheckBox>(f, "checkBox30").Checked);
                 f.Close();
             }
         }
@@ -86,6 +90,8 @@ namespace Dalberio.Tests
                 Caja<TextBox>(f, "textBox167").Text = "1";
                 Caja<TextBox>(f, "textBox168").Text = "0.3";
                 Caja<ComboBox>(f, "comboBox13").SelectedIndex = 0;
+                Caja<CheckBox>(f, "checkBox1").Checked = true;
+                Caja<ComboBox>(f, "comboBox14").Text = "FUSION";
                 Dialogos.Cierra(() => Caja<Button>(f, "button5").PerformClick());
                 string[] cajas = { "textBox160", "textBox161", "textBox162", "textBox163", "textBox165", "textBox166", "textBox169", "textBox170" };
                 string[] esperado = { "1", "1", "1", "11,000.00", "9,000.00", "11,000.00", "90.00", "33.00" };
@@ -105,6 +111,10 @@ namespace Dalberio.Tests
                 Caja<ComboBox>(f, "comboBox13").SelectedIndex = 0;
                 Assert.Equal(esperado, cajas.Select(n => Caja<TextBox>(f, n).Text));
                 Assert.Equal("0.3", Caja<TextBox>(f, "textBox168").Text);
+                Assert.True(Caja<CheckBox>(f, "checkBox1").Checked);
+                Caja<ComboBox>(f, "comboBox13").SelectedIndex = 1;
+                Assert.False(Caja<CheckBox>(f, "checkBox1").Checked);
+                Assert.Equal("", Caja<ComboBox>(f, "comboBox14").Text);
                 f.Close();
             }
         }

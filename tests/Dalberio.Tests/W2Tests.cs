@@ -65,6 +65,9 @@ namespace Dalberio.Tests
                 w2.textBox18.Text = "JUAN";
                 w2.textBox39.Text = "DEL PUEBLO";
                 w2.textBox2.Text = "25000.00";
+                w2.checkBox70.Checked = true;
+                w2.textBox71.Text = "CAJA71";
+                w2.textBox72.Text = "CAJA72";
                 w2.button6.PerformClick();
                 Assert.Contains("Data OK", Responde(() => w2.button8.PerformClick()));
                 Responde(() => w2.Close());
@@ -75,6 +78,7 @@ namespace Dalberio.Tests
                 w2.comboBox1.SelectedIndex = 0;
                 Assert.Equal("JUAN", w2.textBox18.Text);
                 Assert.Equal("#1", w2.label5.Text);
+                Assert.Equal(new object[] { true, "CAJA71", "CAJA72" }, new object[] { w2.checkBox70.Checked, w2.textBox71.Text, w2.textBox72.Text });
                 Responde(() => w2.button7.PerformClick());
                 Assert.Empty(w2.comboBox1.Items);
                 Responde(() => w2.Close());
@@ -117,6 +121,26 @@ namespace Dalberio.Tests
                 Assert.Equal("ACME CORP", w2.CompanyData[37]);
                 Responde(() => w2.Close());
                 Assert.True(File.Exists(Path.Combine(dir, "ACME", "PLAN", "ACME2023wdextra")));
+            }
+        }
+
+        [Fact]
+        public void UnRecordDeCompaniaCortoImprimeYLosFormulariosSiguientesNoCambian()
+        {
+            string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"));
+            Semilla.Compania(dir, "ACME", Semilla.Slots(15, 1, "CALLE 1", 14, "12-34"));
+            using (FormPrincipal fp = Semilla.Principal(dir, "ACME", "2023"))
+            {
+                fp.Show();
+                FormProductorW2 w2 = null;
+                Responde(() => w2 = fp.AbreW2("168600"));
+                w2.comboBox1.SelectedIndex = 0;
+                w2.checkBox277.Checked = true;
+                Responde(() => w2.button5.PerformClick());
+                Assert.Contains("JUAN", Pdf.Texto(Path.Combine(fp.Salida, "w2.pdf")));
+                Semilla.Record(dir, "ACME/PLAN/ACME2023499R3", "");
+                Assert.Contains("12-34", Pdf.Texto(fp.Formulario499R3()));
+                Responde(() => w2.Close());
             }
         }
 
