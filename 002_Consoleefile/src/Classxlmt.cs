@@ -1744,10 +1744,8 @@ namespace Consoleefile
                 if (CompanyData1[sum + 43] == "1")
                     xmlWriter.WriteAttributeString("referenceDocumentId", "IRS941ScheduleB");
                 if (CompanyData1[sum + 43] == "1")
-                    xmlWriter.WriteAttributeString("referenceDocumentName", "IRS941ScheduleR");
-                // EmployeeCnt is passed through FormatDeci, the same path as the money amounts,
-                // from slot sum + 1.
-                xmlWriter.WriteElementString("EmployeeCnt", c.FormatDeci(CompanyData1[sum + 1]));
+                    xmlWriter.WriteAttributeString("referenceDocumentName", "IRS941ScheduleB");
+                xmlWriter.WriteElementString("EmployeeCnt", c.Formatint(CompanyData1[sum + 1]));
 
 
                 // f becomes "Y" when slot sum + 4 has any characters and "N" when it is empty or
@@ -1919,106 +1917,104 @@ namespace Consoleefile
                     // All 31 days are written for every month, including months with fewer days.
                     // The slots for days a month lacks are written with whatever they hold.
                     xmlWriter.WriteElementString("DayNum", "1");
-                    // Daily amounts go through Formatint, not FormatDeci as the 941 body amounts
-                    // do.
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[1 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[1 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "2");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[2 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[2 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "3");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[3 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[3 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "4");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[4 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[4 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "5");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[5 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[5 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "6");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[6 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[6 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "7");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[7 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[7 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "8");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[8 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[8 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "9");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[9 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[9 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "10");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[10 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[10 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "11");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[11 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[11 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "12");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[12 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[12 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "13");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[13 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[13 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "14");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[14 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[14 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "15");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[15 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[15 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "16");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[16 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[16 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "17");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[17 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[17 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "18");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[18 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[18 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "19");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[19 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[19 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "20");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[20 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[20 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "21");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[21 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[21 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "22");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[22 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[22 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "23");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[23 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[23 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "24");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[24 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[24 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "25");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[25 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[25 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "26");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[26 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[26 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "27");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[27 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[27 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "28");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[28 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[28 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "29");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[29 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[29 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "30");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[30 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[30 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "31");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[31 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[31 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
                   
                     // The month 1 total is slot 95, after the 93 daily slots and the quarter total
                     // at 94. It is written after the daily element closes.
-                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.Formatint(valoresB[95 + sum1]));
+                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.FormatDeci(valoresB[95 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
@@ -2034,102 +2030,102 @@ namespace Consoleefile
                     xmlWriter.WriteElementString("DayNum", "1");
                     // Month 2 day 1 is slot 32, directly after month 1's day 31 at slot 31; for
                     // example, in quarter 3 it is valoresB[332].
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[32 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[32 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "2");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[33 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[33 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "3");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[34 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[34 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "4");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[35 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[35 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "5");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[36 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[36 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "6");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[37 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[37 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "7");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[38 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[38 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "8");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[39 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[39 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "9");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[40 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[40 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "10");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[41 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[41 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "11");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[42 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[42 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "12");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[43 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[43 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "13");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[44 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[44 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "14");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[45 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[45 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "15");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[46 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[46 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "16");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[47 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[47 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "17");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[48 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[48 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "18");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[49 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[49 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "19");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[50 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[50 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "20");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[51 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[51 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "21");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[52 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[52 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "22");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[53 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[53 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "23");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[54 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[54 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "24");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[55 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[55 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "25");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[56 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[56 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "26");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[57 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[57 + sum1]));
                     xmlWriter.WriteElementString("DayNum", "27");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[58 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[58 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "28");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[59 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[59 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "29");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[60 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[60 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "30");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[61 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[61 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "31");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[62 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[62 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
 
                     // The month 2 total is slot 96.
-                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.Formatint(valoresB[96 + sum1]));
+                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.FormatDeci(valoresB[96 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
@@ -2142,101 +2138,101 @@ namespace Consoleefile
                     xmlWriter.WriteElementString("DayNum", "1");
                     // Month 3 day 1 is slot 63, so month 3 day 31 lands on slot 93, just before
                     // the quarter total.
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[63 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[63 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "2");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[64 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[64 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "3");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[65 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[65 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "4");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[66 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[66 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "5");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[67 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[67 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "6");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[68 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[68 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "7");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[69 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[69 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "8");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[70 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[70 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "9");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[71 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[71 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "10");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[72 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[72 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "11");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[73 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[73 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "12");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[74 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[74 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "13");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[75 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[75 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "14");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[76 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[76 + sum1]));
                     xmlWriter.WriteElementString("DayNum", "15");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[77 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[77 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "16");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[78 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[78 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "17");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[79 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[79 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "18");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[80 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[80 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "19");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[81 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[81 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "20");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[82 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[82 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "21");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[83 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[83 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "22");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[84 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[84 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "23");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[85 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[85 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "24");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[86 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[86 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "25");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[87 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[87 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "26");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[88 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[88 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "27");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[89 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[89 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "28");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[90 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[90 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "29");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[91 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[91 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "30");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[92 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[92 + sum1]));
 
                     xmlWriter.WriteElementString("DayNum", "31");
-                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.Formatint(valoresB[93 + sum1]));
+                    xmlWriter.WriteElementString("TaxLiabilityAmt", c.FormatDeci(valoresB[93 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
                     // The month 3 total is slot 97, the last slot used in each quarter's block.
-                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.Formatint(valoresB[97 + sum1]));
+                    xmlWriter.WriteElementString("TotalTaxLiabilityAmt", c.FormatDeci(valoresB[97 + sum1]));
 
                     xmlWriter.WriteEndElement();
 
@@ -2244,7 +2240,7 @@ namespace Consoleefile
 
                     // The quarter total comes from slot 94 and is written after all three months,
                     // as the last child of the schedule.
-                    xmlWriter.WriteElementString("TotalQuarterTaxLiabilityAmt", c.Formatint(valoresB[94 + sum1]));
+                    xmlWriter.WriteElementString("TotalQuarterTaxLiabilityAmt", c.FormatDeci(valoresB[94 + sum1]));
 
                     // Closes IRS941ScheduleB.
                     xmlWriter.WriteEndElement();

@@ -47,8 +47,9 @@ namespace Dalberio.Tests
         public void El941DelTrimestreCierraSuGrupoYLlevaElAnejoB()
         {
             string dir = Sembrado();
-            Semilla.Record(dir, "ACME/PLAN/ACME2016941a", Semilla.Slots(400, 105, "5,000.00", 106, "620.00", 142, "1", 143, "1", 145, "1"));
-            Semilla.Record(dir, "ACME/PLAN/ACME2016941B1", Semilla.Slots(600, 152, "40"));
+            Semilla.Record(dir, "ACME/PLAN/ACME2016941a", Semilla.Slots(400, 101, "2", 105, "5,000.00", 106, "620.00", 116, "1,866.60", 142, "1", 143, "1", 145, "1"));
+            Semilla.Record(dir, "ACME/PLAN/ACME2016941B1", Semilla.Slots(600, 151, "300.00", 165, "22.20", 182, "311.10", 213, "1,233.30",
+                244, "1,866.60", 245, "322.20", 246, "311.10", 247, "1,233.30"));
             string xml = Path.Combine(dir, "f941.xml");
             Assert.Equal(0, Consoleefile.Program.Main(new[] { "941", "ACME", "2016", xml, "2", dir }));
             Assert.Equal("5000.00", Elemento(xml, "SocialSecurityTaxCashWagesAmt").Value);
@@ -56,8 +57,14 @@ namespace Dalberio.Tests
             XElement grupo = Elemento(xml, "MonthlyScheduleDepositorGrp");
             Assert.DoesNotContain(grupo.Descendants(), e => e.Name.LocalName == "SeasonalEmployerInd");
             Assert.Equal("Y", Elemento(xml, "SeasonalEmployerInd").Value);
+            Assert.Equal("2", Elemento(xml, "EmployeeCnt").Value);
+            Assert.Equal("IRS941ScheduleB", (string)Elemento(xml, "IRS941SSPR").Attribute("referenceDocumentName"));
             XElement anejo = Elemento(xml, "IRS941ScheduleB");
-            Assert.Equal("40", anejo.Descendants().Where(e => e.Name.LocalName == "TaxLiabilityAmt").ElementAt(1).Value);
+            string[] dias = anejo.Descendants().Where(e => e.Name.LocalName == "TaxLiabilityAmt" && e.Value != "0.00").Select(e => e.Value).ToArray();
+            Assert.Equal(new[] { "300.00", "22.20", "311.10", "1233.30" }, dias);
+            Assert.Equal(new[] { "322.20", "311.10", "1233.30" }, anejo.Descendants().Where(e => e.Name.LocalName == "TotalTaxLiabilityAmt").Select(e => e.Value));
+            Assert.Equal(Elemento(xml, "TotalTaxAfterAdjustmentAmt").Value, anejo.Elements().Last().Value);
+            Assert.Equal(1866.60m, dias.Sum(decimal.Parse));
         }
 
         [Fact]
