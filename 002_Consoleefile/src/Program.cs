@@ -14,7 +14,7 @@ namespace Consoleefile
         public static int Main(string[] args)
         {
             int cuarto = 1;
-            if (args.Length < 4 || (args[0] != "940" && args[0] != "941") || (args.Length > 4 && !int.TryParse(args[4], out cuarto)))
+            if (args.Length < 4 || (args[0] != "940" && args[0] != "941") || (args.Length > 4 && (!int.TryParse(args[4], out cuarto) || cuarto < 1 || cuarto > 4)))
             {
                 Console.Error.WriteLine("Uso: Consoleefile 940|941 <compañía> <año> <archivo.xml> [trimestre] [carpeta de datos]");
                 return 2;

@@ -70,9 +70,10 @@ namespace Dalberio.Tests
         [Fact]
         public void SinCompaniaOArgumentosNoSeEscribe()
         {
-            string dir = Semilla.Carpeta();
+            string dir = Sembrado();
             string xml = Path.Combine(dir, "f940.xml");
             Assert.Equal(1, Consoleefile.Program.Main(new[] { "940", "NADA", "2016", xml, "1", dir }));
+            Assert.Equal(2, Consoleefile.Program.Main(new[] { "941", "ACME", "2016", xml, "5", dir }));
             Assert.False(File.Exists(xml));
             Assert.Equal(2, Consoleefile.Program.Main(new[] { "942", "ACME", "2016", xml }));
         }
