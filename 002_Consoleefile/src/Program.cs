@@ -1,7 +1,7 @@
 /*
  * The console e-file writer: writes the 940-PR or one quarter of the 941-PR e-file XML of a company
  * from its stored records.
- * Consoleefile 940|941 <company id> <year> <output.xml> [quarter] [data folder]
+ * Consoleefile 940|941 <company id> <year> <output.xml> [quarter] [data folder] [document id] [940 Schedule A/R id]
  */
 using System;
 using System.IO;
@@ -16,7 +16,7 @@ namespace Consoleefile
             int cuarto = 1;
             if (args.Length < 4 || (args[0] != "940" && args[0] != "941") || (args.Length > 4 && (!int.TryParse(args[4], out cuarto) || cuarto < 1 || cuarto > 4)))
             {
-                Console.Error.WriteLine("Uso: Consoleefile 940|941 <compañía> <año> <archivo.xml> [trimestre] [carpeta de datos]");
+                Console.Error.WriteLine("Uso: Consoleefile 940|941 <compañía> <año> <archivo.xml> [trimestre] [carpeta de datos] [id del documento] [id del anejo A/R del 940]");
                 return 2;
             }
             string servidor = args.Length > 5 ? args[5] : "";
@@ -42,6 +42,8 @@ namespace Consoleefile
             Classxlmt xml = new Classxlmt();
             xml.Companyid = args[1];
             xml.Servidor = servidor;
+            xml.TFormVersion = args.Length > 6 ? args[6] : "";
+            xml.anejoA940prid = args.Length > 7 ? args[7] : "";
             bool escrito = args[0] == "940" ? xml.Guarda_F940xlm(args[3], co, args[2]) : xml.Guarda_F941prxlm(args[3], co, args[2], cuarto);
             if (!escrito)
             {

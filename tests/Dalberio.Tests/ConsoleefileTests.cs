@@ -36,9 +36,12 @@ namespace Dalberio.Tests
             string dir = Sembrado();
             Semilla.Record(dir, "ACME/PLAN/ACME2016940", Semilla.Slots(200, 27, "1", 28, "1"));
             string xml = Path.Combine(dir, "f940.xml");
-            Assert.Equal(0, Consoleefile.Program.Main(new[] { "940", "ACME", "2016", xml, "1", dir }));
+            Assert.Equal(0, Consoleefile.Program.Main(new[] { "940", "ACME", "2016", xml, "1", dir, "RET940", "ANEJOA1" }));
+            Assert.Equal("RET940", (string)XDocument.Load(xml).Root.Attribute("documentId"));
+            Assert.Equal("IRS940ScheduleR", (string)Elemento(xml, "IRS940_940PR").Attribute("referenceDocumentId"));
             XElement multi = Elemento(xml, "MultiStateInd");
             Assert.Equal("X", multi.Value);
+            Assert.Equal("ANEJOA1", (string)multi.Attribute("referenceDocumentId"));
             Assert.Equal("IRS940ScheduleA", (string)multi.Attribute("referenceDocumentName"));
             Assert.Equal("X", Elemento(xml, "CreditReductionStateInd").Value);
         }
