@@ -50,7 +50,7 @@ namespace Dalberio
             {
                 p.formF4805(RellenaMedio(RecordPlanilla(sufijo), 46), co, tipo, cfg);
             }
-            string[] lista = tipo == "1" ? null : tipo == "Y" ? RecordPlanilla(sufijo) : ComprobantesMedio(sufijo);
+            string[] lista = tipo == "1" ? null : tipo == "Y" ? RecordPlanilla(sufijo) : FormulariosComprobantes(sufijo);
             foreach (string[] data in BloquesMedio(lista, new Clasedata().DSP, 80))
             {
                 switch (tipo)
@@ -127,7 +127,7 @@ namespace Dalberio
             string[] co = RellenaMedio(CompanyData, 150);
             ClassMacneticmediacUS p = NuevoMedio(co);
             string archivo = Cid_ + (tipocompro == 2 ? "4806AEXPORT" : "4806BEXPORT") + Ano + ".txt";
-            string[] lista = PlanoMedio(BloquesMedio(ComprobantesMedio(tipocompro == 2 ? "4806a" : "4806B"), new Clasedata().DSP, 80));
+            string[] lista = PlanoMedio(BloquesMedio(FormulariosComprobantes(tipocompro == 2 ? "4806a" : "4806B"), new Clasedata().DSP, 80));
             p.xportadorgenericoNas(archivo, lista, co, false, tipocompro);
             return Path.Combine(p.Direcion_Generar, archivo);
         }
@@ -149,34 +149,6 @@ namespace Dalberio
         {
             string fin = p.datasalidasyactivado ? "Copiado exitosamente. OK" : "Programa no activado.";
             return (mensaje == "" ? "" : mensaje + "\n") + (p.errorpres == "" ? "" : p.errorpres + "\n") + fin;
-        }
-
-        /// <summary>
-        /// Every payee's slips of one form joined, read under the key the 480.6 reports build: the
-        /// payee, its id's digits past the fourth, and the form ("4806a", "4806B", "4806C", "4806SPD").
-        /// </summary>
-        private string[] ComprobantesMedio(string sufijo)
-        {
-            List<string> lista = new List<string>();
-            foreach (string tercero in cc.Cargalista3ceros(Servidor, Cid_))
-            {
-                string[] rec = cc.BinRecordLector3ceros(tercero.Replace(" ", "_"), Servidor, Cid_);
-                if (rec == null || rec.Length < 6)
-                {
-                    continue;
-                }
-                string id = rec[5].Replace("-", "").Replace("/", "");
-                if (id.Length > (sufijo == "4806B" || sufijo == "4806C" ? 8 : 4))
-                {
-                    id = id.Remove(0, 4);
-                }
-                string[] comp = cc.BinRecordLectorComprobante(tercero + id + sufijo, Servidor, Cid_);
-                if (comp != null)
-                {
-                    lista.AddRange(comp);
-                }
-            }
-            return lista.ToArray();
         }
 
         /// <summary>
@@ -219,12 +191,7 @@ namespace Dalberio
 
         private static string[] RellenaMedio(string[] a, int n)
         {
-            string[] r = new string[Math.Max(n, a == null ? 0 : a.Length)];
-            for (int i = 0; i < r.Length; i++)
-            {
-                r[i] = a != null && i < a.Length && a[i] != null ? a[i] : "";
-            }
-            return r;
+            return FormulariosRelleno(a ?? new string[0], n);
         }
 
         private void MuestraMedio(string mensaje)
