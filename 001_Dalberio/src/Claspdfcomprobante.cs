@@ -250,6 +250,7 @@ namespace Dalberio
         /// </summary>
         public bool C480630pdf(string[] CompanyData, string[] datas)
         {
+            FileStream stream = null;
             try
             {
                 string name;
@@ -281,7 +282,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier Comp480630.pdf in the same folder.
                 // pdf_generado is assigned inside this argument, before the stream is opened.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp480630.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp480630.pdf"), FileMode.Create));
                 // The document must be opened before NewPage and the direct content are used. The
                 // imported page is added first, so everything drawn afterwards on this page lies
                 // over the template.
@@ -386,11 +387,12 @@ namespace Dalberio
                 // 444).
                 textY = 504f;
                 textX = 514f;
-                if (CompanyData[9].Length > 3)
+                string companyId = CompanyData[9];
+                if (companyId.Length > 3)
                 {
-                    CompanyData[9].Insert(3, "  ");
+                    companyId = companyId.Insert(3, "  ");
                 }
-                directContent.Esenatextoalineado(0, CompanyData[9], textX, textY, 0f);
+                directContent.Esenatextoalineado(0, companyId, textX, textY, 0f);
                 textY -= lineStep * 6f;
                 directContent.Esenatextoalineado(0, CompanyData[0x10], textX, textY, 0f);
                 // lineStep becomes the grid's row spacing: 10 minus 2 gives 8, then 8 plus 8 ×
@@ -1172,6 +1174,10 @@ namespace Dalberio
                 // a file that cannot be created, ends here: a fresh aCautom receives the number 1
                 // and the message with a fixed suffix through trampa, and the caller only sees
                 // false.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -1186,6 +1192,7 @@ namespace Dalberio
         /// </summary>
         public bool C4805pdf(string[] CompanyData, string[] datas)
         {
+            FileStream stream = null;
             try
             {
                 string name;
@@ -1210,7 +1217,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier C4805.pdf in the same folder; pdf_generado
                 // is set before the stream opens.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "C4805.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "C4805.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 // The do/while runs the page body with copy 0; ++copy then gives 1, which passes
@@ -1410,6 +1417,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -1425,6 +1436,7 @@ namespace Dalberio
         /// </summary>
         public bool C4806apdf(string[] CompanyData, string[] datas, bool instruciones)
         {
+            FileStream stream = null;
             try
             {
                 string name;
@@ -1457,7 +1469,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier Comp4806a.pdf; pdf_generado holds the path
                 // from here on.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806a.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806a.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 // The scan walks every entry, record fields included; any entry equal to
@@ -1642,6 +1654,10 @@ namespace Dalberio
             {
                 // Any exception, including an index past the end of a short final record, ends
                 // here, and the method returns false.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -1657,6 +1673,7 @@ namespace Dalberio
         /// </summary>
         public bool C4806Bpdf(string[] CompanyData, string[] datas, bool instruciones)
         {
+            FileStream stream = null;
             try
             {
                 int index;
@@ -1688,7 +1705,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier Comp4806b.pdf; pdf_generado holds this path
                 // after the call.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806b.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806b.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 for (index = 0; index < datas.Length; index++)
@@ -1881,6 +1898,10 @@ namespace Dalberio
             {
                 // As in the other methods, any exception, including an index past the end of a
                 // short final record, returns false.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -1895,6 +1916,7 @@ namespace Dalberio
         /// </summary>
         public bool C4806Cpdf(string[] CompanyData, string[] datas, bool instruciones)
         {
+            FileStream stream = null;
             try
             {
                 int index;
@@ -1920,7 +1942,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // The output file is named Comp4806c.pdf; FileMode.Create replaces any file of
                 // that name in the folder.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806c.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806c.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 for (index = 0; index < datas.Length; index++)
@@ -2201,6 +2223,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -2216,6 +2242,7 @@ namespace Dalberio
         public bool C4806SPpdf(string[] CompanyData, string[] datas, bool instruciones)
         {
             instruciones = false;
+            FileStream stream = null;
             try
             {
                 int index;
@@ -2238,7 +2265,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier Comp4806SP.pdf; pdf_generado takes this
                 // path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806SP.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806SP.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 for (index = 0; index < datas.Length; index++)
@@ -2413,6 +2440,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -2430,6 +2461,7 @@ namespace Dalberio
         /// </summary>
         public bool CW2pdf(string[] CompanyData, string[] datas, string nuevamierda, bool nombremesclaadres)
         {
+            FileStream stream = null;
             try
             {
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
@@ -2453,7 +2485,7 @@ namespace Dalberio
                 float lineStep = 10f;
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier w2.pdf; pdf_generado holds this path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "w2.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "w2.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 // bf, a regular Helvetica with the Cp1250 encoding, is used only for the grey
@@ -2742,6 +2774,10 @@ namespace Dalberio
             catch (Exception exception)
             {
                 // Any exception returns false; the document is left as written up to that point.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -2756,6 +2792,7 @@ namespace Dalberio
         /// </summary>
         public bool CW3pdf(string[] CompanyData, string[] datas, int numdecompro, bool basio)
         {
+            FileStream stream = null;
             try
             {
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
@@ -2769,7 +2806,7 @@ namespace Dalberio
                 float pageHeight = height;
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier w3.pdf; pdf_generado holds this path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "w3.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "w3.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 BaseFont bf = BaseFont.CreateFont("Helvetica-Bold", "Cp1252", false);
@@ -2913,6 +2950,10 @@ namespace Dalberio
             catch (Exception exception)
             {
                 // Any exception returns false.
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -2927,6 +2968,7 @@ namespace Dalberio
         /// </summary>
         public bool C499R3pdf(string[] CompanyData, string[] datas)
         {
+            FileStream stream = null;
             try
             {
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
@@ -2939,7 +2981,7 @@ namespace Dalberio
                 float pageHeight = height;
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier 499r3.pdf; pdf_generado holds this path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "499r3.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "499r3.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 document.NewPage();
@@ -3091,6 +3133,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -3107,6 +3153,7 @@ namespace Dalberio
         /// </summary>
         public bool C4806B1pdf(string[] CompanyData, string[] datas)
         {
+            FileStream stream = null;
             try
             {
                 int index;
@@ -3132,7 +3179,7 @@ namespace Dalberio
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier Comp4806b1.pdf; pdf_generado holds this
                 // path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806b1.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "Comp4806b1.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 document.NewPage();
@@ -3513,8 +3560,7 @@ namespace Dalberio
                 directContent.EndText();
                 // Page two is a 792 × 612 page with page two of the template rotated by 270
                 // degrees and placed as an image at the origin. Its header, CompanyData[37] and
-                // [12], is placed 10 points below page one's height, because pageSize still holds
-                // page one's size here.
+                // [12], is placed 10 points below the top of the landscape page.
                 Rectangle landscape = new Rectangle(0f, 0f, 792f, 612f);
                 document.SetPageSize(landscape);
                 document.NewPage();
@@ -3527,7 +3573,7 @@ namespace Dalberio
                 document.Add(image);
                 lineStep = 10f;
                 colX = 0f;
-                rowY = pageSize.Height;
+                rowY = landscape.Height;
                 textX = colX;
                 textY = rowY;
                 markX = 0f;
@@ -3568,6 +3614,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
@@ -3583,6 +3633,7 @@ namespace Dalberio
         /// </summary>
         public bool C4807cpdf(string[] CompanyData, string[] datas, string nuevamierda)
         {
+            FileStream stream = null;
             try
             {
                 Assembly executingAssembly = Assembly.GetExecutingAssembly();
@@ -3598,7 +3649,7 @@ namespace Dalberio
                 float lineStep = 10f;
                 Document document = new Document(pageSize, 50f, 50f, 50f, 50f);
                 // FileMode.Create replaces an earlier 4807Cw2.pdf; pdf_generado holds this path.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "4807Cw2.pdf"), FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, stream = new FileStream((this.pdf_generado = this.Direcion_Generar_pdf + "4807Cw2.pdf"), FileMode.Create));
                 document.Open();
                 PdfContentByte directContent = writer.DirectContent;
                 // bf, regular Helvetica with Cp1250, is used only for the grey confirmation
@@ -3809,6 +3860,10 @@ namespace Dalberio
             }
             catch (Exception exception)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 aCautom autom = new aCautom();
                 autom.trampa(1, exception.Message + ".errror  creando d1");
                 return false;
