@@ -70,6 +70,7 @@ namespace Dalberio
         /// </summary>
         public bool CplanillasDescuentoinca(string[] CompanyData, string[] datas, string[] datas2, string[] datasfm)
         {
+            FileStream fs = null;
             try
             {
                 Assembly a = Assembly.GetExecutingAssembly();
@@ -89,7 +90,7 @@ namespace Dalberio
                 float heigth2 = pagesize.Height;
 
                 TributaLib.text.Document doc = new TributaLib.text.Document(pagesize, 50f, 50f, 50f, 50f);
-                TributaLib.text.pdf.PdfWriter writer = TributaLib.text.pdf.PdfWriter.GetInstance(doc, new FileStream(pdf_generado = Direcion_Generar_pdf + "Desempleo.pdf", FileMode.Create));
+                TributaLib.text.pdf.PdfWriter writer = TributaLib.text.pdf.PdfWriter.GetInstance(doc, fs = new FileStream(pdf_generado = Direcion_Generar_pdf + "Desempleo.pdf", FileMode.Create));
                 doc.Open();
                 TributaLib.text.pdf.PdfContentByte cb = writer.DirectContent;
 
@@ -278,7 +279,7 @@ namespace Dalberio
                 bool landscaped2 = false;
                 // datas2 is a flat list in which each employee starts with the marker "r2@16",
                 // followed by four values. This pass only counts markers: the total page count
-                // rises each time 24 markers have been counted. For example, 30 entries give 24
+                // rises each time a marker starts a new group of 24. For example, 30 entries give 24
                 // then 6, so the total is 2.
                 if (datas2 != null)
                 {
@@ -287,7 +288,7 @@ namespace Dalberio
                         if (datas2[ii] == "r2@16")
                         {
                             lineasde1212++; landscaped2 = true; pagenum2d2++;
-                            if (lineasde1212 > 23) { paginasser16s++; lineasde1212 = 0; }
+                            if (lineasde1212 > 24) { paginasser16s++; lineasde1212 = 1; }
                         }
                     }
 
@@ -419,6 +420,7 @@ namespace Dalberio
             }
             catch (Exception ex)
             {
+                if (fs != null) fs.Close();
                 aCautom ca = new aCautom();
                 ca.trampa(1, ex.Message + ".errror  creando d1");
                 return (false);
