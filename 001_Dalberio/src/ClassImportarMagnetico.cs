@@ -58,9 +58,11 @@ namespace Dalberio
         {
             try
             {
-                StreamReader read = new StreamReader(archivoconadress);
-                salida = "";
-                salida = read.ReadToEnd();
+                using (StreamReader read = new StreamReader(archivoconadress))
+                {
+                    salida = "";
+                    salida = read.ReadToEnd();
+                }
 
 
             }
@@ -411,7 +413,7 @@ namespace Dalberio
             }
             catch (Exception ex)
             {
-                c.trampa("Error ???? ");
+                c.trampa("Error ???? " + ex.Message);
 
             }
 
@@ -424,7 +426,7 @@ namespace Dalberio
         /// <summary>
         /// Imports from comma-separated lines, reusing an existing company when one is found and
         /// creating employees only for SSNs not yet on file. It returns true after all lines, and
-        /// false after logging a fixed message when anything throws.
+        /// false after reporting the error when anything throws.
         /// </summary>
         public bool Preparararrayaimportarcustom(string nombrearchivo)
         {
@@ -569,7 +571,7 @@ namespace Dalberio
             }
             catch (Exception ex)
             {
-                c.trampa("Error ???? ");
+                c.trampa("Error ???? " + ex.Message);
                 return (false);
 
             }
