@@ -98,6 +98,7 @@ namespace Dalberio
         /// </summary>
         public  bool CplanillasCosvi(string[] CompanyData, string[] datas, string[] datas2)
         {
+            FileStream fsrecibo = null;
             try
             {
                 // The template is found by its full manifest resource name, so moving or renaming
@@ -118,7 +119,7 @@ namespace Dalberio
  50, 50, 50, 50);
                 // FileMode.Create replaces an existing file of the same name in the output folder.
                 PdfWriter writerrecibo = PdfWriter.GetInstance(docrecibo,
- new FileStream(pdf_generado =
+ fsrecibo = new FileStream(pdf_generado =
  Direcion_Generar_pdf + "Desempleo.pdf",
  FileMode.Create));
                 docrecibo.Open();
@@ -300,8 +301,8 @@ namespace Dalberio
                 cbrecibo.Esenatextoalineado(2, c.DCompany, axisX1 - 57, 10, 0);
                 cbrecibo.EndText();
                 // contador counts rows on the current listing page, and contador_data is the array
-                // index where the next page's scan begins. contador2 counts all markers, paginas
-                // is the page total shown in headers, paginass is the current page number,
+                // index where the next page's scan begins. contador2 counts markers left to draw,
+                // paginas is the page total shown in headers, paginass is the current page number,
                 // iteraciones drives the page total, and certe says whether another listing page
                 // is needed.
                 int contador = 0;
@@ -315,8 +316,8 @@ namespace Dalberio
                 if (datas2 !=null)
                 {
                     // Counts every entry equal to the marker string. paginas starts at 1 and gains
-                    // one whenever the running count passes 18, after which the count restarts at
-                    // 0. For 25 markers, the 19th raises paginas to 2 and the six that follow
+                    // one whenever the running count passes 19, after which the count restarts at
+                    // 1. For 25 markers, the 20th raises paginas to 2 and the five that follow
                     // leave it there.
                     for (int i = 0; i < datas2.Length; i++)
                     {
@@ -325,10 +326,10 @@ namespace Dalberio
                             iteraciones++;
                             certe = true;
                             contador2++;
-                            if (iteraciones > 18)
+                            if (iteraciones > 19)
                             {
                                 paginas++;
-                                iteraciones = 0;
+                                iteraciones = 1;
                             }
 
                         }
@@ -350,6 +351,7 @@ namespace Dalberio
                         // 300), 85 points below the top.
                         x_recibo = axisX1 - 590;
                         y_recibo = axisY1 - 85;
+                        cbrecibo.EndText();
                         cbrecibo.BeginText();
 
                         cbrecibo.Esenatextoalineado(0, CompanyData[37], x_recibo + 300, y_recibo, 0);
@@ -451,6 +453,7 @@ namespace Dalberio
                                 xcontador_data = i;
                                 contador++;
                                 contador_data++;
+                                contador2--;
                                 String valorr2 = datas2[i + 1];
                      
                                 px = 45;
@@ -493,10 +496,10 @@ namespace Dalberio
                         cbrecibo.Esenatextoalineado(2, "VOID", Width_Page - 20, Height_Page - 352, 0);
                     }
                     cbrecibo.EndText();
-                    // The loop ends once the total marker count is no greater than contador_data.
+                    // The loop ends once no markers are left to draw.
                     // For example, with markers at indices 0 and 4, one page draws both,
-                    // contador_data becomes 5, and 2 ≤ 5 stops the loop.
-                    if (contador2 <= contador_data)
+                    // contador2 falls to 0, and that stops the loop.
+                    if (contador2 <= 0)
                     {
                         certe = false;
                     }
@@ -513,6 +516,10 @@ namespace Dalberio
                 // On any exception, the message plus a fixed suffix is passed with 1 to trampa on
                 // a new aCautom, and the method returns false. If the failure came after the path
                 // was built, pdf_generado still names the unfinished file.
+                if (fsrecibo != null)
+                {
+                    fsrecibo.Close();
+                }
                 aCautom aca = new aCautom();
                 aca.trampa(1, bb.Message + ".errror  creando d1");
                 return false;
@@ -527,6 +534,7 @@ namespace Dalberio
         /// </summary>
         public bool CplanillaIntegrand(string[] CompanyData, string[] datas)
         {
+            FileStream fsrecibo = null;
             try
             {
                 Assembly Mylasembly = Assembly.GetExecutingAssembly();
@@ -542,7 +550,7 @@ namespace Dalberio
                 Document docrecibo = new Document(pagesizerecibo,
  50, 50, 50, 50);
                 PdfWriter writerrecibo = PdfWriter.GetInstance(docrecibo,
- new FileStream(pdf_generado =
+ fsrecibo = new FileStream(pdf_generado =
  Direcion_Generar_pdf + "Interg.pdf",
  FileMode.Create));
                 docrecibo.Open();
@@ -659,6 +667,10 @@ namespace Dalberio
             }
             catch (Exception bb)
             {
+                if (fsrecibo != null)
+                {
+                    fsrecibo.Close();
+                }
                 aCautom aca = new aCautom();
                 aca.trampa(1, bb.Message + ".errror  creando d1");
                 return false;
@@ -672,6 +684,7 @@ namespace Dalberio
 		/// </summary>
 		public bool CplanillaMapfree(string[] CompanyData, string[] datas)
         {
+            FileStream fsrecibo = null;
             try
             {
                 Assembly Mylasembly = Assembly.GetExecutingAssembly();
@@ -687,7 +700,7 @@ namespace Dalberio
                 Document docrecibo = new Document(pagesizerecibo,
  50, 50, 50, 50);
                 PdfWriter writerrecibo = PdfWriter.GetInstance(docrecibo,
- new FileStream(pdf_generado =
+ fsrecibo = new FileStream(pdf_generado =
  Direcion_Generar_pdf + "Mapf.pdf",
  FileMode.Create));
                 docrecibo.Open();
@@ -791,6 +804,10 @@ namespace Dalberio
             }
             catch (Exception bb)
             {
+                if (fsrecibo != null)
+                {
+                    fsrecibo.Close();
+                }
                 aCautom aca = new aCautom();
                 aca.trampa(1, bb.Message + ".errror  creando d1");
                 return false;
@@ -804,6 +821,7 @@ namespace Dalberio
 		/// </summary>
 		public bool Cplanillauniversal(string[] CompanyData, string[] datas)
         {
+            FileStream fsrecibo = null;
             try
             {
                 Assembly Mylasembly = Assembly.GetExecutingAssembly();
@@ -819,7 +837,7 @@ namespace Dalberio
                 Document docrecibo = new Document(pagesizerecibo,
  50, 50, 50, 50);
                 PdfWriter writerrecibo = PdfWriter.GetInstance(docrecibo,
- new FileStream(pdf_generado =
+ fsrecibo = new FileStream(pdf_generado =
  Direcion_Generar_pdf + "Interg.pdf",
  FileMode.Create));
                 docrecibo.Open();
@@ -928,6 +946,10 @@ namespace Dalberio
             }
             catch (Exception bb)
             {
+                if (fsrecibo != null)
+                {
+                    fsrecibo.Close();
+                }
                 aCautom aca = new aCautom();
                 aca.trampa(1, bb.Message + ".errror  creando d1");
                 return false;
