@@ -693,16 +693,15 @@ namespace Dalberio
 
                     // Column 3's heading ends at x 700 on the shared heading row.
                     g.DrawString(Chekedata[42], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                    // The y advance happens inside this call, so this amount is drawn at tope +
-                    // 4m, on the same line as the first deduction row below it.
-                    g.DrawString(c.FormatNumeroComayCent(ChekedataNew[72], 9)
-                        , fb, Brushes.Black, mPrintingPos_X + 755, tsecond = tsecond + m, format);
+                    // The second heading part ends at x 755 on the same heading row.
+                    g.DrawString(ChekedataNew[72]
+                        , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
 
                     // The deduction rows each hold a Chekedata[50..59] label at x 550, a code from
                     // Chekedata[27..34], [36] or [37] ending at x 700, and an amount ending at x
-                    // 755. The first row does not advance, so it shares the line drawn just above.
-                    g.DrawString(Chekedata[50], fb, Brushes.Black, mPrintingPos_X + 550, tsecond);
+                    // 755. The first row advances one step, to tope + 4m, below the heading row.
+                    g.DrawString(Chekedata[50], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                     g.DrawString(Chekedata[27], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
                     // The deduction amounts come from ChekedataNew indexes 57, 61, 79, 62, 73, 83,
                     // 91, 84, 85 and 92, in row order.
@@ -835,9 +834,7 @@ namespace Dalberio
                         , fb, Brushes.Black, mPrintingPos_X + 55, tsecond = tsecond + m);
                         g.DrawString(Chekedata[10]
                         , fb, Brushes.Black, mPrintingPos_X + 200, tsecond, format);
-                        // Drawn as stored, without FormatNumeroComayCent, so this amount appears
-                        // exactly as it was placed in ChekedataNew[52].
-                        g.DrawString(ChekedataNew[52]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[52], 9)
                         , fb, Brushes.Black, mPrintingPos_X + 265, tsecond, format);
                         g.DrawString(Chekedata[44]
                         , fb, Brushes.Black, mPrintingPos_X + 55, tsecond = tsecond + m);
@@ -883,9 +880,7 @@ namespace Dalberio
                         , fb, Brushes.Black, mPrintingPos_X + 265, tsecond, format);
                         g.DrawString(ChekedataNew[3], fb, Brushes.Black, mPrintingPos_X + 55, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[4], fb, Brushes.Black, mPrintingPos_X + 200, tsecond, format);
-                        // Drawn as stored, without the width-9 formatting used on the rows around
-                        // it.
-                        g.DrawString(ChekedataNew[67]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[67], 9)
                         , fb, Brushes.Black, mPrintingPos_X + 265, tsecond, format);
                         g.DrawString(ChekedataNew[5], fb, Brushes.Black, mPrintingPos_X + 55, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[6], fb, Brushes.Black, mPrintingPos_X + 200, tsecond, format);
@@ -1007,48 +1002,48 @@ namespace Dalberio
                             , fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[32]
                             , fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        // From this row down to the total, the amounts in this copy are drawn as
-                        // stored, without FormatNumeroComayCent.
-                        g.DrawString(ChekedataNew[83]
+                        // From this row down to the total, the amounts in this copy go through
+                        // FormatNumeroComayCent, as in the first copy.
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[83], 9)
                             , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
                         g.DrawString(Chekedata[56]
                             , fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[33]
                             , fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[91]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[91], 9)
                             , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
                         g.DrawString(Chekedata[57]
                             , fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[34]
                             , fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[84]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[84], 9)
                             , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
                         g.DrawString(Chekedata[58]
                             , fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[36]
                             , fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[85]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[85], 9)
                             , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
                         g.DrawString(Chekedata[59]
                             , fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[37]
                             , fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[92]
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[92], 9)
                             , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
 
                         g.DrawString(ChekedataNew[33], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[34], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[86], fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[86], 9), fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
                         g.DrawString(ChekedataNew[35], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[36], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[87], fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[87], 9), fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
                         g.DrawString(ChekedataNew[37], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[38], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
-                        g.DrawString(ChekedataNew[88], fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[88], 9), fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
                         // The total is one step below the last deduction row.
                         tsecond = tsecond + (m * 1);
                         // In this copy the total is right-aligned at x 755, which lines it up with
@@ -1227,15 +1222,15 @@ namespace Dalberio
 
                         // Column 2 restarts from the stub origin.
                         tsecond = tope;
-                        // tope + 2m puts column 2's heading one row higher than column 1's, on the
-                        // ADDRESS line. At 742 + 29.4 = 771.4, both are drawn on that line.
-                        tsecond = tsecond + m * 2;
+                        // tope + 3m puts column 2's heading on the same row as column 1's, below
+                        // the ADDRESS line.
+                        tsecond = tsecond + m * 3;
 
                         // This heading part ends at x 300, where column 2's row labels begin.
                         g.DrawString(Chekedata[42], fb, Brushes.Black, mPrintingPos_X + 300, tsecond, format);
                         g.DrawString(ChekedataNew[72], fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
 
-                        // The first column 2 row is at tope + 3m, level with column 1's heading.
+                        // The first column 2 row is at tope + 4m, level with column 1's first row.
                         tsecond = tsecond + (m * 1);
 
                         g.DrawString(ChekedataNew[11], fb, Brushes.Black, mPrintingPos_X + 300, tsecond);
@@ -1275,8 +1270,7 @@ namespace Dalberio
                         g.DrawString(ChekedataNew[32], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[82], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
 
-                        // Column 2 ends with the rate rows at tope + 15m, one row higher than in
-                        // layout 1 because it started one row earlier.
+                        // Column 2 ends with the rate rows at tope + 16m, as in layout 1.
                         g.DrawString("REG RATE", fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                         g.DrawString("$" + c.FormatNumeroComayCent(Rate, 5), fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
 
@@ -1290,9 +1284,9 @@ namespace Dalberio
 
 
 
-                        // The first deduction row is drawn without advancing, so it shares the
-                        // heading row at tope + 3m.
-                        g.DrawString(Chekedata[50], fb, Brushes.Black, mPrintingPos_X + 550, tsecond);
+                        // The first deduction row advances one step, to tope + 4m, below the
+                        // heading row.
+                        g.DrawString(Chekedata[50], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(Chekedata[27], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[57], 9)
                            , fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
@@ -1371,8 +1365,8 @@ namespace Dalberio
                         g.DrawString(ChekedataNew[37], fb, Brushes.Black, mPrintingPos_X + 550, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[38], fb, Brushes.Black, mPrintingPos_X + 700, tsecond, format);
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[88], 9), fb, Brushes.Black, mPrintingPos_X + 755, tsecond, format);
-                        // The total is four steps below the last deduction row, at tope + 19m.
-                        // That is 742 + 279.3 = 1021.3.
+                        // The total is four steps below the last deduction row, at tope + 20m.
+                        // That is 742 + 294 = 1036.
                         tsecond = tsecond + (m * 4);
                         // In this layout the total is right-aligned at x 755, and the label has no
                         // colon.
@@ -1649,6 +1643,7 @@ namespace Dalberio
 
                 }
 
+                format.Dispose();
                 // The same false value on every path, so the document never asks for a second
                 // page.
                 return bCancelar;
