@@ -109,6 +109,7 @@ namespace Dalberio {
         public bool W2Corecionpdf(string[] CompanyData, string[] datas, string confirmac) {
 
             #region 2010_PDF
+            FileStream fs = null;
             try {
 
                 // Templates are found by their full manifest resource names, which must match the
@@ -132,7 +133,7 @@ namespace Dalberio {
 
                 Document document = new Document(PageSize1, 50, 50, 50, 50);
                 // FileMode.Create replaces any earlier file of the same name in the folder.
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdf_generado = Direcion_Generar_pdf + "W2CORR.pdf", FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, fs = new FileStream(pdf_generado = Direcion_Generar_pdf + "W2CORR.pdf", FileMode.Create));
 
 
                 document.Open();
@@ -384,6 +385,7 @@ namespace Dalberio {
             } catch (Exception e) {
                 // Any exception lands here, from a missing index to a file error. The message gets
                 // a fixed suffix, and a partly written file may remain at pdf_generado.
+                if (fs != null) fs.Close();
                 cAutom.trampa(1, e.Message + ".errror  creando d1");
                 return false;
             }
@@ -401,6 +403,7 @@ namespace Dalberio {
         public bool W3Corecionpdf(string[] CompanyData, string[] datas) {
 
             #region 2010_PDF
+            FileStream fs = null;
             try {
 
                 Assembly assembly = Assembly.GetExecutingAssembly();
@@ -416,7 +419,7 @@ namespace Dalberio {
                 float lineal = 10;
 
                 Document document = new Document(PageSize1, 50, 50, 50, 50);
-                PdfWriter writer = PdfWriter.GetInstance(document, new FileStream(pdf_generado = Direcion_Generar_pdf + "W2CORR.pdf", FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, fs = new FileStream(pdf_generado = Direcion_Generar_pdf + "W2CORR.pdf", FileMode.Create));
 
 
                 document.Open();
@@ -591,6 +594,7 @@ namespace Dalberio {
             } catch (Exception e) {
                 // Same handling as the employee form: the message gets the suffix and the method
                 // reports false.
+                if (fs != null) fs.Close();
                 cAutom.trampa(1, e.Message + ".errror  creando d1");
                 return false;
             }
