@@ -55,6 +55,9 @@ aCautom c = new aCautom();
 //***************************************************************
 public bool Cplanillas943(string[] CompanyData, string [] datas)
 {
+    Stream resEile2008 = null;
+    PdfReader readerEile2008 = null;
+    FileStream fsEile2008 = null;
     try
     {
 
@@ -64,7 +67,8 @@ public bool Cplanillas943(string[] CompanyData, string [] datas)
         // stream is null and the reader fails, which lands in the catch block.
         string newFileEile2008 = "Dalberio.pdfs.f943pr.pdf";
 
-        PdfReader readerEile2008 = new PdfReader(a.GetManifestResourceStream(newFileEile2008));
+        resEile2008 = a.GetManifestResourceStream(newFileEile2008);
+        readerEile2008 = new PdfReader(resEile2008);
 
         // The new document copies page 1's size, so the template can be laid at 0,0 without any
         // scaling.
@@ -83,7 +87,8 @@ public bool Cplanillas943(string[] CompanyData, string [] datas)
 
 
         // step 2: we create a writer that listens to the document
-        PdfWriter writeeleEile2008 = PdfWriter.GetInstance(documentdi, new FileStream(pdf_generado = Direcion_Generar_pdf+"feds943.pdf", FileMode.Create));
+        fsEile2008 = new FileStream(pdf_generado = Direcion_Generar_pdf+"feds943.pdf", FileMode.Create);
+        PdfWriter writeeleEile2008 = PdfWriter.GetInstance(documentdi, fsEile2008);
         // step 3: we open the document
         documentdi.Open();
 
@@ -439,11 +444,16 @@ cb2008.SetFontAndSize(bf000, 8);
                 // Closing the document writes the PDF to disk; the file is incomplete until this
                 // call runs.
                 documentdi.Close();
+                readerEile2008.Close();
+                resEile2008.Close();
    return (true);
     }
     //*********************************************
     catch (Exception e7)
     {
+        if (fsEile2008 != null) fsEile2008.Close();
+        if (readerEile2008 != null) readerEile2008.Close();
+        if (resEile2008 != null) resEile2008.Close();
         aCautom ap = new aCautom();
         // The exception message is passed to trampa with code 1 before the method returns false.
         ap.trampa(1, e7.Message + ".errror  creando d1");
