@@ -113,6 +113,8 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas944(String[] CompanyData, String[] datas)
         {
+            PdfReader reader = null;
+            FileStream fs = null;
             try
             {
 
@@ -125,7 +127,7 @@ namespace Dalberio
                     // folder therefore means changing this string.
                     System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                     string resource = "Dalberio.pdfs.f944pr.pdf";
-                    PdfReader reader = new PdfReader(assembly.GetManifestResourceStream((resource)));
+                    reader = new PdfReader(assembly.GetManifestResourceStream((resource)));
                     // Every output page takes template page 2's size. Both template pages are
                     // drawn at (0,0), so all coordinates below are points from the bottom-left
                     // corner, with y growing upward.
@@ -144,7 +146,7 @@ namespace Dalberio
                     Document doc = new Document(rec1, 50, 50, 50, 50);
                     // The assignment inside the argument sets pdf_generado before the stream is
                     // opened.
-                    PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(pdf_generado = (Direcion_Generar_pdf + "Feds944.pdf"), FileMode.Create));
+                    PdfWriter writer = PdfWriter.GetInstance(doc, fs = new FileStream(pdf_generado = (Direcion_Generar_pdf + "Feds944.pdf"), FileMode.Create));
 
 
                     // The document must be open before DirectContent is used and template pages
@@ -765,6 +767,8 @@ namespace Dalberio
                 // passed to trampa with code 1 on a new aCautom, and the method returns false. By
                 // then the caller's arrays may already hold formatted values, and pdf_generado
                 // already holds the path.
+                if (fs != null) fs.Close();
+                if (reader != null) reader.Close();
                 aCautom trap = new aCautom();
                 trap.trampa(1, e.Message + ".errror  creando d1");
                 return false;
@@ -779,6 +783,8 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas944Bacupporsiacaso(String[] CompanyData, String[] datas)
         {
+            PdfReader reader = null;
+            FileStream fs = null;
             try
             {
 
@@ -787,7 +793,7 @@ namespace Dalberio
                 {
                     System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                     string resource = "Dalberio.pdfs.f944pr.pdf";
-                    PdfReader reader = new PdfReader(assembly.GetManifestResourceStream((resource)));
+                    reader = new PdfReader(assembly.GetManifestResourceStream((resource)));
                     Rectangle rec1 = reader.GetPageSize(2);
                     float wfinalpage = rec1.Width;
                     float hfinalpage = rec1.Height;
@@ -799,7 +805,7 @@ namespace Dalberio
 
 
                     Document doc = new Document(rec1, 50, 50, 50, 50);
-                    PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(pdf_generado = (Direcion_Generar_pdf + "Feds944.pdf"), FileMode.Create));
+                    PdfWriter writer = PdfWriter.GetInstance(doc, fs = new FileStream(pdf_generado = (Direcion_Generar_pdf + "Feds944.pdf"), FileMode.Create));
 
 
                     doc.Open();
@@ -1308,6 +1314,8 @@ namespace Dalberio
             {
                 // Logs with the same code and suffix as Cplanillas944, so log entries do not show
                 // which of the two methods failed.
+                if (fs != null) fs.Close();
+                if (reader != null) reader.Close();
                 aCautom trap = new aCautom();
                 trap.trampa(1, e.Message + ".errror  creando d1");
                 return false;
