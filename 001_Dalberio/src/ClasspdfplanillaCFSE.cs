@@ -92,6 +92,7 @@ namespace Dalberio
             // datas[210] and datas2[100]. A shorter array, a null in a text column whose length is
             // checked, or any failure in file or PDF work ends in the catch block with a false
             // result.
+            System.IO.FileStream salida = null;
             try
             {
                 System.Reflection.Assembly Ad = System.Reflection.Assembly.GetExecutingAssembly();
@@ -114,7 +115,7 @@ namespace Dalberio
                 // overwrites the previous output. The property assignment inside the argument runs
                 // before the stream opens.
                 PdfWriter write = PdfWriter.GetInstance(document,
-                    new System.IO.FileStream(pdf_generado = Direcion_Generar_pdf + "CFSE.pdf", System.IO.FileMode.Create));
+                    salida = new System.IO.FileStream(pdf_generado = Direcion_Generar_pdf + "CFSE.pdf", System.IO.FileMode.Create));
                 document.Open();
                 // The same capa object is used after the page break; its drawing goes to whichever
                 // page is current.
@@ -627,6 +628,10 @@ namespace Dalberio
                 // Errors from any step, from a missing template to a short array, arrive here. The
                 // message with a fixed suffix goes to trampa, the method returns false, and
                 // pdf_generado keeps the path it tried.
+                if (salida != null)
+                {
+                    salida.Close();
+                }
                 aCautom aCautor = new aCautom();
                 aCautor.trampa(1, ex.Message + ".errror  creando d1");
                 return false;
