@@ -67,6 +67,8 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas499(string[] CompanyData,string[] datas)
         {
+            PdfReader reader = null;
+            FileStream fs = null;
             try
             {
                 for (int x = 0; x < datas.Length; x++)
@@ -77,7 +79,7 @@ namespace Dalberio
                 // project changes that name, and GetManifestResourceStream then returns null.
                 var assembly = Assembly.GetExecutingAssembly();
                 var fileName = "Dalberio.pdfs.h499.499R-1B.pdf";
-                PdfReader reader = new PdfReader(assembly.GetManifestResourceStream(fileName));
+                reader = new PdfReader(assembly.GetManifestResourceStream(fileName));
                 // Page 1's size sets the size of every output page, including the one that
                 // receives template page 2. Its width f and height r anchor the coordinates
                 // computed from the right and top edges.
@@ -91,7 +93,7 @@ namespace Dalberio
                 // The assignment inside the argument stores the path in pdf_generado before
                 // FileMode.Create opens the file. An existing Pr499.pdf from an earlier run is
                 // replaced.
-                PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(pdf_generado = Direcion_Generar_pdf+"Pr499.pdf", FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(doc, fs = new FileStream(pdf_generado = Direcion_Generar_pdf+"Pr499.pdf", FileMode.Create));
                 doc.Open();
                 PdfContentByte cb = writer.DirectContent;
 
@@ -853,12 +855,15 @@ namespace Dalberio
                 // Closing the document finishes the PDF. The method returns true only when
                 // execution gets past this call.
                 doc.Close();
+                reader.Close();
             }
             catch (Exception dera)
             {
                 // A failure at any point, from a missing resource to an out-of-range index, ends
                 // up here. The message is passed with code 1 to aCautom.trampa, the caller sees
                 // only false, and pdf_generado still holds the path.
+                if (fs != null) fs.Close();
+                if (reader != null) reader.Close();
                 aCautom oda = new aCautom();
                 oda.trampa(1, dera.Message + ".errror  creando d1");
                 return false;
@@ -873,11 +878,13 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas499Nueva(string[] CompanyData, string[] datas)
         {
+            PdfReader reader = null;
+            FileStream fs = null;
             try
             {
                 var assembly = Assembly.GetExecutingAssembly();
                 var fileName = "Dalberio.pdfs.h499.499R4.pdf";
-                PdfReader reader = new PdfReader(assembly.GetManifestResourceStream(fileName));
+                reader = new PdfReader(assembly.GetManifestResourceStream(fileName));
                 Rectangle pageSize = reader.GetPageSize(1);
                 float width = pageSize.Width;
                 float height = pageSize.Height;
@@ -885,7 +892,7 @@ namespace Dalberio
                 float r = height;
                 Document doc = new Document(pageSize, 50, 50, 50, 50);
 
-                PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(pdf_generado = Direcion_Generar_pdf + "Pr499.pdf", FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(doc, fs = new FileStream(pdf_generado = Direcion_Generar_pdf + "Pr499.pdf", FileMode.Create));
                 doc.Open();
                 PdfContentByte cb = writer.DirectContent;
 
@@ -910,7 +917,6 @@ namespace Dalberio
                         float roce = 10;
                         cb.BeginText();
                         cb.SetFontAndSize(font, 7);
-                        cb.BeginText();
                         cb.Esenatextoalineado(0, datas[x + 1], y, u, 0); //arriawh
                         cb.Esenatextoalineado(0, datas[x + 1], y + 300, u, 0); //abjowh
 
@@ -1009,9 +1015,12 @@ namespace Dalberio
                     }
                 }
                 doc.Close();
+                reader.Close();
             }
             catch (Exception dera)
             {
+                if (fs != null) fs.Close();
+                if (reader != null) reader.Close();
                 aCautom oda = new aCautom();
                 oda.trampa(1, dera.Message + ".errror  creando d1");
                 return false;
