@@ -115,12 +115,15 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas940pr(string[] CompanyData , string[] datas)
         {            
+            System.IO.Stream resStream = null;
+            PdfReader reader = null;
+            System.IO.FileStream outStream = null;
             try {
                 Assembly currentAssembly = System.Reflection.Assembly.GetExecutingAssembly();
                 // Manifest resource names are the default namespace, folder and file name joined
                 // by dots, so moving or renaming the template means changing this string.
                 string resname = "Dalberio.pdfs.f940sp.pdf";
-                PdfReader reader = new TributaLib.text.pdf.PdfReader(currentAssembly.GetManifestResourceStream(resname));
+                reader = new TributaLib.text.pdf.PdfReader(resStream = currentAssembly.GetManifestResourceStream(resname));
                 
                 // The output pages take the template's first-page size, so overlay coordinates
                 // land on the same spots as on the printed form; page 2 uses the same size.
@@ -140,7 +143,7 @@ namespace Dalberio
 
                 // FileMode.Create replaces any existing file of the same name. pdf_generado is
                 // assigned while the argument is built, before the stream opens.
-                PdfWriter writer = PdfWriter.GetInstance(document, new System.IO.FileStream( pdf_generado = Direcion_Generar_pdf +  "Feds940.pdf", System.IO.FileMode.Create));
+                PdfWriter writer = PdfWriter.GetInstance(document, outStream = new System.IO.FileStream( pdf_generado = Direcion_Generar_pdf +  "Feds940.pdf", System.IO.FileMode.Create));
 
                 document.Open();
 
@@ -953,6 +956,12 @@ namespace Dalberio
 
                 return false;
 
+            }
+            finally
+            {
+                if (outStream != null) outStream.Close();
+                if (reader != null) reader.Close();
+                if (resStream != null) resStream.Close();
             }
         }
     }
