@@ -116,6 +116,9 @@ namespace Dalberio
         /// </summary>
         protected internal bool Cplanilla941B1(string[] CompanyData, string[] datas)
         {
+            PdfReader pdfReader1 = null;
+            Stream plantilla = null;
+            FileStream salida = null;
             try
             {
                 // leer tamano de la pagina
@@ -123,7 +126,7 @@ namespace Dalberio
                 // Must match the embedded resource name exactly, including the namespace and
                 // folder prefix.
                 string MyResource = "Dalberio.pdfs.f941prb.pdf";
-                PdfReader pdfReader1 = new PdfReader(thisAssembly.GetManifestResourceStream(MyResource));
+                pdfReader1 = new PdfReader(plantilla = thisAssembly.GetManifestResourceStream(MyResource));
 
                 // Page 1's size sets the new document's page size and the position of the VOID
                 // stamp, so the output pages match the template.
@@ -142,7 +145,7 @@ namespace Dalberio
                 // FileMode.Create replaces an existing file of the same name. The assignment
                 // inside the argument records the path in pdf_generado before the writer exists.
                 PdfWriter pdfWriter = PdfWriter.GetInstance(document,
-                     new FileStream(pdf_generado = this.Direcion_Generar_pdf + "Feds941b.pdf",
+                     salida = new FileStream(pdf_generado = this.Direcion_Generar_pdf + "Feds941b.pdf",
                             FileMode.Create));
 
                 // The document must be open before the writer's direct content is used and before
@@ -923,6 +926,12 @@ namespace Dalberio
                 c.trampa(1, ex.Message + ".errror  creando d1");
                 return false;
             }
+            finally
+            {
+                if (salida != null) salida.Close();
+                if (pdfReader1 != null) pdfReader1.Close();
+                if (plantilla != null) plantilla.Close();
+            }
 
         }
 
@@ -941,6 +950,9 @@ namespace Dalberio
             // adjustment guarded by it below always applies. Every coordinate traced in these
             // comments includes those adjustments.
             bool femeleresmijer = true;
+            PdfReader pdfReader1 = null;
+            Stream plantilla = null;
+            FileStream salida = null;
             try
             {
                 // leer tamano de la pagina
@@ -948,7 +960,7 @@ namespace Dalberio
                 // This template must have at least three pages, because pages 2 and 3 are imported
                 // further down.
                 string MyResource = "Dalberio.pdfs.f941pr.pdf";
-                PdfReader pdfReader1 = new PdfReader(thisAssembly.GetManifestResourceStream(MyResource));
+                pdfReader1 = new PdfReader(plantilla = thisAssembly.GetManifestResourceStream(MyResource));
 
                 Rectangle pagesize = pdfReader1.GetPageSize(1);
 
@@ -961,7 +973,7 @@ namespace Dalberio
                 Document document = new Document(pagesize, 50, 50, 50, 50);
 
                 PdfWriter pdfWriter = PdfWriter.GetInstance(document,
-                     new FileStream(pdf_generado = this.Direcion_Generar_pdf + "Feds941.pdf",
+                     salida = new FileStream(pdf_generado = this.Direcion_Generar_pdf + "Feds941.pdf",
                             FileMode.Create));
 
                 document.Open();
@@ -1979,6 +1991,12 @@ namespace Dalberio
                 aCautom c = new aCautom();
                 c.trampa(1, ex.Message + ".errror  creando d1");
                 return false;
+            }
+            finally
+            {
+                if (salida != null) salida.Close();
+                if (pdfReader1 != null) pdfReader1.Close();
+                if (plantilla != null) plantilla.Close();
             }
 
         }
