@@ -84,10 +84,10 @@ namespace Dalberio
                              if (transfVOLUMEN >= 5001 && transfVOLUMEN <= 8334) { TipoMinimoacobrarOtrosnegocios = "25"; }
                              // These are separate ifs, not else-if, but their ranges do not
                              // overlap, so at most one export rate is written per call. Example:
-                             // 150000 fails this test (not below 100000), passes the next and gets
+                             // 150000 fails this test (above 100000), passes the next and gets
                              // .004; 250000 passes only the last test and gets .005.
-                             if (transfVOLUMEN >= 8335 && transfVOLUMEN < 100000) { TipoContributivoaExportarOtroPat = ".003"; }
-                             if (transfVOLUMEN >= 100001 && transfVOLUMEN < 200000) { TipoContributivoaExportarOtroPat = ".004"; }
+                             if (transfVOLUMEN >= 8335 && transfVOLUMEN <= 100000) { TipoContributivoaExportarOtroPat = ".003"; }
+                             if (transfVOLUMEN >= 100001 && transfVOLUMEN <= 200000) { TipoContributivoaExportarOtroPat = ".004"; }
                              if (transfVOLUMEN > 200000) { TipoContributivoaExportarOtroPat = ".005"; }
                              // Municipal codes are kept as text with leading zeros, such as "01"
                              // for Aguadilla and "06" for Arecibo. Converting them to numbers
@@ -204,7 +204,7 @@ namespace Dalberio
                              // This first test has no lower bound, so a converted volume of zero
                              // or below also gets .003.
                              if (transfVOLUMEN <= 300000) { TipoContributivoaExportarOtroPat = ".003"; } 
-                             if (transfVOLUMEN >= 300001 && transfVOLUMEN < 1000000) { TipoContributivoaExportarOtroPat = ".0035"; }
+                             if (transfVOLUMEN >= 300001 && transfVOLUMEN <= 1000000) { TipoContributivoaExportarOtroPat = ".0035"; }
                              if (transfVOLUMEN > 1000000) { TipoContributivoaExportarOtroPat = ".004"; }
                       
                              break;
@@ -246,8 +246,8 @@ namespace Dalberio
                          {
                              CodigopuebloCrim = "53"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "5.80";
                              transfVOLUMEN = c.tranformacadealong(VolumendeVentas);
-                             if (transfVOLUMEN >= 5000 && transfVOLUMEN < 70000) { TipoContributivoaExportarOtroPat = ".0035"; }
-                             if (transfVOLUMEN >= 70001 && transfVOLUMEN < 100000) { TipoContributivoaExportarOtroPat = ".004"; }
+                             if (transfVOLUMEN >= 5000 && transfVOLUMEN <= 70000) { TipoContributivoaExportarOtroPat = ".0035"; }
+                             if (transfVOLUMEN >= 70001 && transfVOLUMEN <= 100000) { TipoContributivoaExportarOtroPat = ".004"; }
                              if (transfVOLUMEN > 100000) { TipoContributivoaExportarOtroPat = ".0045"; }
                          
                              break;
@@ -328,8 +328,8 @@ namespace Dalberio
                          {
                              CodigopuebloCrim = "71"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "8.08";
                              transfVOLUMEN = c.tranformacadealong(VolumendeVentas);
-                             if (transfVOLUMEN >= 5000 && transfVOLUMEN < 500000) { TipoContributivoaExportarOtroPat = ".003"; }
-                             if (transfVOLUMEN >= 500001 && transfVOLUMEN < 999999) { TipoContributivoaExportarOtroPat = ".004"; }
+                             if (transfVOLUMEN >= 5000 && transfVOLUMEN <= 500000) { TipoContributivoaExportarOtroPat = ".003"; }
+                             if (transfVOLUMEN >= 500001 && transfVOLUMEN < 1000000) { TipoContributivoaExportarOtroPat = ".004"; }
                              if (transfVOLUMEN >= 1000000) { TipoContributivoaExportarOtroPat = ".005"; }
                             
                              break;
@@ -362,7 +362,7 @@ namespace Dalberio
                             CodigopuebloCrim = "05"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "5.80";
                             transfVOLUMEN = c.tranformacadealong(VolumendeVentas);
                             if (transfVOLUMEN <= 250000) { TipoContributivoaExportarOtroPat = ".003"; }
-                            if (transfVOLUMEN >= 250001 && transfVOLUMEN < 1000000) { TipoContributivoaExportarOtroPat = ".004"; }
+                            if (transfVOLUMEN >= 250001 && transfVOLUMEN <= 1000000) { TipoContributivoaExportarOtroPat = ".004"; }
                             if (transfVOLUMEN > 1000000) { TipoContributivoaExportarOtroPat = ".005"; }
                             break;
                         }
@@ -400,7 +400,7 @@ namespace Dalberio
                             CodigopuebloCrim = "64"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "6.83";
                             
                              transfVOLUMEN = c.tranformacadealong(VolumendeVentas);
-                             if (transfVOLUMEN >= 5000 && transfVOLUMEN < 150000) { TipoContributivoaExportarOtroPat= ".004"; }
+                             if (transfVOLUMEN >= 5000 && transfVOLUMEN <= 150000) { TipoContributivoaExportarOtroPat= ".004"; }
                              if (transfVOLUMEN > 150000) { TipoContributivoaExportarOtroPat = ".005"; }
                             break;
                         }
@@ -417,9 +417,8 @@ namespace Dalberio
                             TipoContributivoaExportarOtroPat = ".005";
                             break;
                         }
-                    // Lares follows the same pattern as Aguada, except that its middle band
-                    // includes 200000 itself. Example: 200000 gives .004 here, while 200001 gives
-                    // .005.
+                    // Lares follows the same pattern as Aguada. Example: 200000 gives .004, while
+                    // 200001 gives .005.
                     case "Lares":
                         {
                             CodigopuebloCrim = "33"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "8.08";
@@ -427,7 +426,7 @@ namespace Dalberio
                              // Volumes from 5001 to 8334 set only the minimum charge; in that
                              // range none of the export tests below pass.
                              if (transfVOLUMEN >= 5001 && transfVOLUMEN <= 8334) { TipoMinimoacobrarOtrosnegocios = "25"; }
-                             if (transfVOLUMEN >= 8335 && transfVOLUMEN < 100000) { TipoContributivoaExportarOtroPat = ".003"; }
+                             if (transfVOLUMEN >= 8335 && transfVOLUMEN <= 100000) { TipoContributivoaExportarOtroPat = ".003"; }
                              if (transfVOLUMEN >= 100001 && transfVOLUMEN <= 200000) { TipoContributivoaExportarOtroPat = ".004"; }
                              if (transfVOLUMEN > 200000) { TipoContributivoaExportarOtroPat = ".005"; }
                             break;
@@ -685,7 +684,7 @@ namespace Dalberio
                         }
                     case "Vega Baja":
                         {
-                            CodigopuebloCrim = "9"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "8.33";
+                            CodigopuebloCrim = "09"; TipoContriFinancieroPat = ".015"; TipoContributivoCrim = "8.33";
                             TipoContributivoaExportarOtroPat = ".005";
                            
                             break;
