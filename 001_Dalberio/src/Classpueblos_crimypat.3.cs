@@ -158,7 +158,7 @@ namespace Dalberio
                         {
                             result = true;
                         }
-                        if (zip == arreglo[1])
+                        if (arreglo[1] != null && zip == arreglo[1])
                         {
                             result = true;
                         }
@@ -175,7 +175,7 @@ namespace Dalberio
                         {
                             result = true;
                         }
-                        if (zip == arreglo[1])
+                        if (arreglo[1] != null && zip == arreglo[1])
                         {
                             result = true;
                         }
