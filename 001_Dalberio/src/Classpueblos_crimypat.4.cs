@@ -251,7 +251,7 @@ namespace Dalberio
                   "532210 Consumer Electronics and Appliances Rental",
                   "532220 Formal Wear and Costume Rental",
                   "532230 Video Tape and Disc Rental",
-                  "53229O ther Consumer Goods Rental",
+                  "532290 Other Consumer Goods Rental",
                   "532291 Home Health Equipment Rental",
                   "532310 General Rental Centers",
                   "532400 Commercial and Industrial Machinery and Equipment Rental and Leasing",
