@@ -811,7 +811,7 @@ namespace Dalberio
                   codmubn[14] = "Cataño"; c++;
                   codmubn[15] = "Cayey"; c++;
                   codmubn[16] = "Ceiba"; c++;
-                  codmubn[17] = " Ciales"; c++;
+                  codmubn[17] = "Ciales"; c++;
                   codmubn[18] = "Cidra"; c++;
                   codmubn[19] = "Coamo"; c++;
                   codmubn[20] = "Comerío"; c++;
