@@ -586,11 +586,12 @@ namespace Dalberio
             if (predata != 0) System.Windows.Forms.MessageBox.Show("Función no disponible aun.");
                 if (predata == 0)
             {
+                aFormFavorEsperer pw = null;
                 try
                 {
                     // The wait form is shown and DoEvents lets it paint before the long export
                     // blocks the UI thread; pw.parar closes it at the end.
-                    aFormFavorEsperer pw = new aFormFavorEsperer();
+                    pw = new aFormFavorEsperer();
 
                     pw.label1.Left = 20;
                     pw.label1.Text = "FAVOR ESPERAR ";
@@ -748,6 +749,7 @@ namespace Dalberio
                 {
                     // Any failure, including dialog or writer errors, ends the export and is
                     // passed to c.trampa with the exception text.
+                    if (pw != null) pw.parar();
                     c.trampa(fallo.Message + "El file fallo? ");
                 }
             }
@@ -767,9 +769,10 @@ namespace Dalberio
             if (predata != 0) System.Windows.Forms.MessageBox.Show("PRONTO");
             if (predata == 0)
             {
+                aFormFavorEsperer pw = null;
                 try
                 {
-                    aFormFavorEsperer pw = new aFormFavorEsperer();
+                    pw = new aFormFavorEsperer();
 
                     pw.label1.Left = 20;
                     pw.label1.Text = "FAVOR ESPERAR ";
@@ -844,6 +847,7 @@ namespace Dalberio
                 }
                 catch (Exception fallo)
                 {
+                    if (pw != null) pw.parar();
                     c.trampa(fallo.Message + "El file fallo? ");
                 }
             }
