@@ -259,12 +259,14 @@ namespace Dalberio
                 {
                         try
                         {
-                                Opciones op = new Opciones();
+                                using (Opciones op = new Opciones())
+                                {
                                 op.ShowDialog(this);
                                 // Both assignments run only after ShowDialog returns, so the
                                 // fields change only once the dialog has been dismissed.
                                 Unolanscapedosregu = op.Unolanscapedosregu;
                                 UnoTitulodosnot = op.UnoTitulodosnot;
+                                }
                         }
                         catch (Exception err) { c.trampa(1, "err" + err.Message); }
                 }
