@@ -365,6 +365,7 @@ namespace Dalberio
 					listView1.SelectedItems[0].SubItems[11].Text = frComPanies.textBox18.Text;
 					frComPanies.Top = 0;
 					frComPanies.Left = 0;
+					frComPanies.Dispose();
 				}
 				//reporteempleados
 				if(reporteempleados == true)
@@ -392,6 +393,7 @@ namespace Dalberio
 					listView1.SelectedItems[0].SubItems[7].Text = frem.textBox19.Text;
 					frem.Top = 0;
 					frem.Left = 0;
+					frem.Dispose();
 				}
 				//Terecerso con retencion
 				if(tercerosyrep == true)
@@ -419,6 +421,7 @@ namespace Dalberio
 					listView1.SelectedItems[0].SubItems[7].Text = frterceros.textBox12.Text;
 					frterceros.Top = 0;
 					frterceros.Left = 0;
+					frterceros.Dispose();
 				}
 				//detalletransaccion
 				if(detalletransacion == true)
@@ -457,6 +460,7 @@ namespace Dalberio
 					frcompw2.ShowDialog(this);
 					frcompw2.Top = 0;
 					frcompw2.Left = 0;
+					frcompw2.Dispose();
 					buttonW.Text = "Refresh";
 				}
 			}
@@ -505,7 +509,7 @@ namespace Dalberio
 						cadena = "";
 						for(int i1 = 0; i1 < listView1.Items[i].SubItems.Count;i1++)
 						{
-							cadena += "\"" + listView1.Items[i].SubItems[i1].Text + "\",";
+							cadena += "\"" + listView1.Items[i].SubItems[i1].Text.Replace("\"", "\"\"") + "\",";
 						}
 						sw.WriteLine(cadena);
 					}
