@@ -28,7 +28,8 @@ namespace Dalberio
 			// The increment comes before drawing, so a job that starts with Numerodepaginas at 0
 			// labels its first page "PAG  1".
 			Numerodepaginas++;
-			// Starts true and is replaced by imprimiendo only when the try block completes.
+			// Starts true and is replaced by imprimiendo when the try block completes, or set
+			// to false when it fails.
 			bool Nomaspaginas = true;
 			// Read again on every page, so the loop bound follows the list as it is now.
 			cantidaditems = listView1.Items.Count;
@@ -746,6 +747,7 @@ namespace Dalberio
 				// The exception message is passed to c.trampa along with a note that there may be
 				// no saved data to print.
 				c.trampa("Error Posible No Hay Data Guardada para imprimir o"+er.Message);
+				Nomaspaginas = false;
 			}
 			ev.HasMorePages = Nomaspaginas;
 		}
@@ -842,6 +844,7 @@ namespace Dalberio
 			frma.ShowDialog(this);
 			Unolanscapedosregu=frma.Unolanscapedosregu;
 			UnoTitulodosnot=frma.UnoTitulodosnot;
+			frma.Dispose();
 		}
 
 
