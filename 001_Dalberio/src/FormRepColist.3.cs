@@ -545,11 +545,11 @@ namespace Dalberio
 														arrayList.Add(lismakecheckfile[i]);
 														arrayList.Add(record1[i1 + 40]);
 														arrayList.Add("");
-														// Slots 37 to 44 hold +11, the capped sstotal8, +42,
-														// +43, +44, +12, +19 and +56. Slots 37 to 41 display
+														// Slots 37 to 44 hold the capped sstotal, the capped
+														// sstotal8, +42, +43, +44, +12, +19 and +56. Slots 37 to 41 display
 														// under the answer[30] to answer[34] columns, and
 														// slots 42 to 44 under the three fixed columns.
-														arrayList.Add(record1[i1 + 11]);
+														arrayList.Add(c.FormatNumeroComayCent(sstotal.ToString(),5));
 														arrayList.Add(c.FormatNumeroComayCent(sstotal8.ToString(),5));
 														arrayList.Add(record1[i1 + 42]);
 														arrayList.Add(record1[i1 + 43]);
@@ -577,7 +577,7 @@ namespace Dalberio
 									// SUBTOTAL row for this employee, written only when record1 is
 									// not null. Slot 2 is index 27, slots 3 to 26 are indexes 1 to
 									// 24, and then 26, 35, 36, 37 and 25 follow. Slots 37 to 44
-									// read indexes 18, 30, 42, 43, 44, 20, 21 and 38.
+									// read indexes 29, 30, 42, 43, 44, 20, 21 and 38.
 									arrayList.Add("reporteeeeeeeeeee");
 									arrayList.Add("SUBTOTAL");
 									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[27].ToString(),5));
@@ -615,7 +615,7 @@ namespace Dalberio
 									arrayList.Add("");
 									arrayList.Add("");
 									arrayList.Add("");
-									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[18].ToString(),5));
+									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[29].ToString(),5));
 									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[30].ToString(),5));
 									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[42].ToString(),5));
 									arrayList.Add(c.FormatNumeroComayCent(_totalCompany[43].ToString(),5));
@@ -832,7 +832,7 @@ namespace Dalberio
 					arrayList.Add(str);
 					arrayList.Add(str);
 					arrayList.Add(str);
-					arrayList.Add(c.FormatNumeroComayCent(susbtotales[18].ToString(),5));
+					arrayList.Add(c.FormatNumeroComayCent(susbtotales[29].ToString(),5));
 					arrayList.Add(c.FormatNumeroComayCent(susbtotales[30].ToString(),5));
 					arrayList.Add(c.FormatNumeroComayCent(susbtotales[42].ToString(),5));
 					arrayList.Add(c.FormatNumeroComayCent(susbtotales[43].ToString(),5));
