@@ -27,10 +27,12 @@ namespace Dalberio
          protected internal void REporteBacasionesEnferm()
          {
              // The wait form opens as a child of the same MDI parent before the long employee loop
-             // starts; ff.parar is called only after the display loop finishes.
+             // starts; ff.parar is called in the finally block once the method ends.
              aFormFavorEsperer ff = new aFormFavorEsperer() ;
              ff.MdiParent = this.MdiParent;
              ff.Show();
+             try
+             {
 
              // Only slots 1 to 12 of these arrays are ever filled, one slot for each
              // fecNN_01/fecNN_31 pair with the matching number NN; slots 0, 13 and 14 stay at
@@ -618,7 +620,11 @@ namespace Dalberio
                      }
                  }
              }
-             ff.parar();
+             }
+             finally
+             {
+                 ff.parar();
+             }
          }
 
          /// <summary>
@@ -859,9 +865,9 @@ namespace Dalberio
                label7.Visible = true;
                label7.Text = nombreempleado1 + "  " + ss1;
                // Positions are built up from label widths. For example, with label7 200 wide,
-               // proxleft becomes 205 and label2 starts at 210. With label2 30 wide, proxleft
-               // becomes 240, which is where dateTimePicker1 goes.
-               proxleft = label7.Width + 5;
+               // proxleft becomes 220 and label2 starts at 225. With label2 30 wide, proxleft
+               // becomes 255, which is where dateTimePicker1 goes.
+               proxleft = label7.Left + label7.Width + 5;
 
                label2.Left = proxleft + 5;
                label2.Text = "DE:";
