@@ -115,6 +115,7 @@ namespace Dalberio
 
             this.Unolanscapedosregu = opciones.Unolanscapedosregu;
             this.UnoTitulodosnot = opciones.UnoTitulodosnot;
+            opciones.Dispose();
         }
         /// <summary>
         /// lansa escojido comprobante
@@ -249,6 +250,7 @@ namespace Dalberio
 
                 this.Unolanscapedosregu = opciones.Unolanscapedosregu;
                 this.UnoTitulodosnot = opciones.UnoTitulodosnot;
+                opciones.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -693,6 +695,7 @@ namespace Dalberio
             this.answer[34] = opciones.OpciononOF[34];
             this.Unolanscapedosregu = opciones.Unolanscapedosregu;
             this.UnoTitulodosnot = opciones.UnoTitulodosnot;
+            opciones.Dispose();
 
         }
 
