@@ -39,7 +39,10 @@ namespace Dalberio
                     actividad[i] = "";
                 }
             }
-            comboBox1.Items.AddRange(actividad);
+            for (i = 0; i < clave.Length && clave[i] != null; i++)
+            {
+                comboBox1.Items.Add(actividad[i]);
+            }
         }
         public string Clave
         {
@@ -120,7 +123,7 @@ namespace Dalberio
             clave[13] = "2081";
             clave[14] = "2089";
             clave[15] = "2095";
-            clave[16] = " 2105";
+            clave[16] = "2105";
             clave[17] = "2111";
             clave[18] = "2113";
             clave[19] = "2121";
