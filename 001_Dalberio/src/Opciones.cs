@@ -980,6 +980,16 @@ namespace Dalberio
 						OpciononOF[28]=true;
 						break;
 				}
+				val = ck291.CheckState;
+				switch(val)
+				{
+					case CheckState.Unchecked:
+						OpciononOF[29]=false;
+						break;
+					case CheckState.Checked:
+						OpciononOF[29]=true;
+						break;
+				}
 				// ck2911 shows Opcion[30], so it writes slot 30.
 				val = ck2911.CheckState;
 				switch(val)
