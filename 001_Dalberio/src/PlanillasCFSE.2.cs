@@ -268,6 +268,7 @@ namespace Dalberio
             textBox6.Text = sfmClasifificacion.Clave;
             textBox7.Text = sfmClasifificacion.Grupo;
             textBox8.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             // Calculoplanilla is keyed on the activity text just copied into textBox8, so it must
             // run after that assignment. Index 0 of its result feeds the amounts and index 2 the
@@ -307,6 +308,7 @@ namespace Dalberio
             textBox233.Text = sfmClasifificacion.Clave;
             textBox234.Text = sfmClasifificacion.Grupo;
             textBox235.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox235.Text);
             textBox236.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -327,6 +329,7 @@ namespace Dalberio
             textBox238.Text = sfmClasifificacion.Clave;
             textBox239.Text = sfmClasifificacion.Grupo;
             textBox240.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox240.Text);
             textBox241.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -348,6 +351,7 @@ namespace Dalberio
             textBox243.Text = sfmClasifificacion.Clave;
             textBox244.Text = sfmClasifificacion.Grupo;
             textBox245.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox245.Text);
             textBox246.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -368,6 +372,7 @@ namespace Dalberio
             textBox248.Text = sfmClasifificacion.Clave;
             textBox249.Text = sfmClasifificacion.Grupo;
             textBox250.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox250.Text);
             textBox251.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -389,6 +394,7 @@ namespace Dalberio
             textBox253.Text = sfmClasifificacion.Clave;
             textBox254.Text = sfmClasifificacion.Grupo;
             textBox255.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
 
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox255.Text);
@@ -410,6 +416,7 @@ namespace Dalberio
             textBox258.Text = sfmClasifificacion.Clave;
             textBox259.Text = sfmClasifificacion.Grupo;
             textBox260.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox260.Text);
             textBox261.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -430,6 +437,7 @@ namespace Dalberio
             textBox263.Text = sfmClasifificacion.Clave;
             textBox264.Text = sfmClasifificacion.Grupo;
             textBox265.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox265.Text);
             textBox266.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -450,6 +458,7 @@ namespace Dalberio
             textBox268.Text = sfmClasifificacion.Clave;
             textBox269.Text = sfmClasifificacion.Grupo;
             textBox270.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox270.Text);
             textBox271.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -470,6 +479,7 @@ namespace Dalberio
             textBox273.Text = sfmClasifificacion.Clave;
             textBox274.Text = sfmClasifificacion.Grupo;
             textBox275.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox275.Text);
             textBox276.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -490,6 +500,7 @@ namespace Dalberio
             textBox278.Text = sfmClasifificacion.Clave;
             textBox279.Text = sfmClasifificacion.Grupo;
             textBox280.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox280.Text);
             textBox281.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -510,6 +521,7 @@ namespace Dalberio
             textBox283.Text = sfmClasifificacion.Clave;
             textBox284.Text = sfmClasifificacion.Grupo;
             textBox285.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox285.Text);
             textBox286.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -530,6 +542,7 @@ namespace Dalberio
             textBox288.Text = sfmClasifificacion.Clave;
             textBox289.Text = sfmClasifificacion.Grupo;
             textBox290.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox290.Text);
 
@@ -551,6 +564,7 @@ namespace Dalberio
             textBox293.Text = sfmClasifificacion.Clave;
             textBox294.Text = sfmClasifificacion.Grupo;
             textBox295.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox295.Text);
             textBox296.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -571,6 +585,7 @@ namespace Dalberio
             textBox298.Text = sfmClasifificacion.Clave;
             textBox299.Text = sfmClasifificacion.Grupo;
             textBox300.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox300.Text);
             textBox301.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -591,6 +606,7 @@ namespace Dalberio
             textBox303.Text = sfmClasifificacion.Clave;
             textBox304.Text = sfmClasifificacion.Grupo;
             textBox305.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox305.Text);
             textBox306.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
@@ -611,6 +627,7 @@ namespace Dalberio
             textBox308.Text = sfmClasifificacion.Clave;
             textBox309.Text = sfmClasifificacion.Grupo;
             textBox310.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
 
 
@@ -633,6 +650,7 @@ namespace Dalberio
             textBox313.Text = sfmClasifificacion.Clave;
             textBox314.Text = sfmClasifificacion.Grupo;
             textBox315.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             recalculadescansosexdias = Calculoplanilla(textBox315.Text);
 
@@ -655,13 +673,14 @@ namespace Dalberio
             textBox318.Text = sfmClasifificacion.Clave;
             textBox319.Text = sfmClasifificacion.Grupo;
             textBox320.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
 
             recalculadescansosexdias = Calculoplanilla(textBox320.Text);
 
             textBox321.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox322.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
-            numerodeempleados[20] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 5);
+            numerodeempleados[20] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 0);
             suma();
         }
 
@@ -680,13 +699,14 @@ namespace Dalberio
             textBox323.Text = sfmClasifificacion.Clave;
             textBox324.Text = sfmClasifificacion.Grupo;
             textBox325.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
 
             recalculadescansosexdias = Calculoplanilla(textBox325.Text);
 
             textBox326.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox327.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
-            numerodeempleados[21] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 5);
+            numerodeempleados[21] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 0);
             suma();
         }
 
@@ -714,6 +734,7 @@ namespace Dalberio
             pdc.Servidor=Servidor;
            pdc.Companyid=Companyid;
             pdc.ShowDialog(this);
+            pdc.Dispose();
         }
       
         /// <summary>
@@ -728,6 +749,7 @@ namespace Dalberio
             textBox1.Text = sfmClasifificacion.Clave;
             textBox2.Text = sfmClasifificacion.Grupo;
             textBox3.Text = sfmClasifificacion.Actividad;
+            sfmClasifificacion.Dispose();
             double[] recalculadescansosexdias;
             // textBox3 has just received the selected Actividad, so the calculation uses the new
             // activity.
@@ -735,7 +757,7 @@ namespace Dalberio
             textBox4.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
             textBox5.Text = c.FormatNumeroComayCent(recalculadescansosexdias[0].ToString(), 5);
 
-            numerodeempleados[1] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 5);
+            numerodeempleados[1] = c.FormatNumeroComayCent(recalculadescansosexdias[2].ToString(), 0);
             suma();
             
         }
@@ -833,6 +855,14 @@ namespace Dalberio
                     textBox277.Text = c.FormatNumeroComayCent(textBox277.Text, 5);
                     textBox282.Text = c.FormatNumeroComayCent(textBox282.Text, 5);
                     textBox287.Text = c.FormatNumeroComayCent(textBox287.Text, 5);
+                    textBox292.Text = c.FormatNumeroComayCent(textBox292.Text, 5);
+                    textBox297.Text = c.FormatNumeroComayCent(textBox297.Text, 5);
+                    textBox302.Text = c.FormatNumeroComayCent(textBox302.Text, 5);
+                    textBox307.Text = c.FormatNumeroComayCent(textBox307.Text, 5);
+                    textBox312.Text = c.FormatNumeroComayCent(textBox312.Text, 5);
+                    textBox317.Text = c.FormatNumeroComayCent(textBox317.Text, 5);
+                    textBox322.Text = c.FormatNumeroComayCent(textBox322.Text, 5);
+                    textBox327.Text = c.FormatNumeroComayCent(textBox327.Text, 5);
 
 
 
@@ -886,6 +916,8 @@ namespace Dalberio
                     textBox301.Text = c.FormatNumeroComayCent(textBox301.Text, 5);
                     textBox306.Text = c.FormatNumeroComayCent(textBox306.Text, 5);
                     textBox311.Text = c.FormatNumeroComayCent(textBox311.Text, 5);
+                    textBox316.Text = c.FormatNumeroComayCent(textBox316.Text, 5);
+                    textBox321.Text = c.FormatNumeroComayCent(textBox321.Text, 5);
                     textBox326.Text = c.FormatNumeroComayCent(textBox326.Text, 5);
                 }
             }
