@@ -278,10 +278,10 @@ namespace Dalberio
                             }
                         }
 
-                        // When soyreporte is set, the pay record is read again for every employee
-                        // with a record, whatever its class. Only the four quarter totals are
-                        // added to here; anoant, cont2 and the fee are not touched.
-                        if (soyreporte)
+                        // When soyreporte is set, the pay record is read here for every employee
+                        // with a record whose quarters were not already summed above. Only the four
+                        // quarter totals are added to here; anoant, cont2 and the fee are not touched.
+                        if (soyreporte && !((Cadendescrip == diratoc[28]) && ("" != diratoc[28])))
                         {
                             // Same read as above, with the same converted company key.
                             string[] gato = cc.BinRecordLectorw2(kua, Servidor, Companyid.Replace(" ", "_"));
