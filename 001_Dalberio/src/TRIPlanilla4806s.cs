@@ -642,6 +642,7 @@ namespace Dalberio {
         /// text.
         /// </summary>
         string[] datas499 = new string[800];
+        bool carga499fallo = false;
 
         /// <summary>
         /// Adds the four quarter items and then loads the stored data. calcular499 compares these
@@ -1343,6 +1344,7 @@ namespace Dalberio {
                 // shows which year's data is loaded.
                 this.Text = AnO;
             } catch( Exception e ) {
+                carga499fallo = true;
                 c.trampa( 1, e.Message );
             }
         }
@@ -1353,6 +1355,9 @@ namespace Dalberio {
         /// </summary>
         private void guarda499() {
             try {
+                if( carga499fallo == true ) {
+                    return;
+                }
                 cc.GuardadataPlanillas( datas499, Companyid.Replace( " ", "_" ) + AnO + "499a", Servidor, Companyid.Replace( " ", "_" ) );
             } catch( Exception e ) {
                 c.trampa( 1, e.Message );
@@ -1411,7 +1416,8 @@ namespace Dalberio {
             uw.parar();
         }
         /// <summary>
-        /// The form data is saved on every close, whether or not the user changed anything.
+        /// The form data is saved on every close, whether or not the user changed anything, unless
+        /// it could not be loaded.
         /// </summary>
         private void Planilla499R1B_FormClosing( object sender, FormClosingEventArgs e ) {
             guarda499();
