@@ -149,5 +149,40 @@ namespace Dalberio.Tests
             Assert.Contains("PAGO6C", Pdf.Texto(c));
             Assert.Equal(b, fp.Formulario4806B());
         }
+
+        /// <summary>
+        /// The unemployment detail pages hold 24 rows and the COSVI listing pages 19: that many
+        /// rows make one page, and 25 rows go on to a second page that holds the last ones.
+        /// </summary>
+        [Theory]
+        [InlineData("Desempleo", 24)]
+        [InlineData("Cosvi", 19)]
+        public void UnaPaginaLlenaNoCuentaOtraYLasFilasQueSiguenSalenEnLaSegunda(string job, int filasPorPagina)
+        {
+            string dir;
+            FormPrincipal fp = Principal(out dir);
+            Siembra(dir, job == "Cosvi" ? "COSVI" : "DESC", 1);
+
+            Semilla.Record(dir, "ACME/PLAN/ACME2016DESP2", Detalle(filasPorPagina));
+            string texto = Pdf.Texto(Corre(fp, job));
+            Assert.Contains("PAGINA: 1 DE 1", texto);
+            Assert.Contains("EMPLEADO " + filasPorPagina, texto);
+
+            Semilla.Record(dir, "ACME/PLAN/ACME2016DESP2", Detalle(25));
+            texto = Pdf.Texto(Corre(fp, job));
+            Assert.Contains("PAGINA: 1 DE 2", texto);
+            Assert.Contains("PAGINA: 2 DE 2", texto);
+            Assert.Contains("EMPLEADO 25", texto);
+        }
+
+        /// <summary>
+        /// A DESP2 list of n rows as the detail page saves it: the marker, four values, three empty slots.
+        /// </summary>
+        private static string[] Detalle(int n)
+        {
+            return Enumerable.Range(1, n)
+                .SelectMany(i => new[] { "r2@16", "581-22-" + (3300 + i), "EMPLEADO " + i, "1200.00", "NO", "", "", "" })
+                .ToArray();
+        }
     }
 }
