@@ -172,6 +172,7 @@ namespace Dalberio
 		/// comboBox14 reason as a code from 0 to 5.
 		/// </summary>
 		string[] DEscudata = new string[450];
+		bool cargaDESCfallo = false;
 		// desempleo array:
 		//1ER TRIMESTRE 0
 		//2DO TRIMESTRE 100
@@ -2246,6 +2247,7 @@ namespace Dalberio
                 // A failure part way leaves the earlier steps applied. A null Companyid, for
                 // example, throws at the first Replace after the cap and quarter list are already
                 // set.
+                cargaDESCfallo = true;
                 c.trampa(1, exc.Message);
             }
 
@@ -2460,6 +2462,10 @@ namespace Dalberio
         {
             try
             {
+                if (cargaDESCfallo)
+                {
+                    return;
+                }
                 // Only slot 1 is set, and it is the slot CargaDESC reads back into comboBox1.
                 string[] s = new string[10];
                 s[1] = comboBox1.Text;
@@ -2669,7 +2675,8 @@ namespace Dalberio
 		
 	#endregion
 		/// <summary>
-		/// Every close saves, whether or not anything changed.
+		/// Every close saves, whether or not anything changed, unless the stored data could not be
+		/// loaded.
 		/// </summary>
 		void PlanillaDEsemple_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
