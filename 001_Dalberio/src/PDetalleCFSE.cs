@@ -24,6 +24,7 @@ namespace Dalberio
         private CheckBox checkBox1;
         private Button button1;
         private int tabulador = 0;
+        private bool cargafallo = false;
 
         public PDetalleCFSE()
         {
@@ -60,6 +61,7 @@ namespace Dalberio
             }
             catch (Exception er)
             {
+                cargafallo = true;
                 c.trampa(1, er.Message);
             }
         }
@@ -68,6 +70,10 @@ namespace Dalberio
         {
             try
             {
+                if (cargafallo)
+                {
+                    return;
+                }
                 string[] nd = new string[101];
                 for (int i = 1; i < cajas.Length; i++)
                 {
