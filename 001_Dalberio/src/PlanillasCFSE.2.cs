@@ -26,6 +26,10 @@ namespace Dalberio
         {
             try
             {
+                if (cargaCFSEfallo)
+                {
+                    return;
+                }
                 // 20 * 20 gives 400 slots, indexed 0 to 399. The highest index written below is
                 // 211, so later slots stay null.
                 string[] nd = new string[20 * 20];
@@ -714,8 +718,9 @@ namespace Dalberio
         #endregion
 
         /// <summary>
-        /// Saves on every close, whatever the reason for closing. e.Cancel is never set and
-        /// guardaCFSE catches its own exceptions, so a failed save does not keep the form open.
+        /// Saves on every close, whatever the reason for closing, unless the record could not be
+        /// loaded. e.Cancel is never set and guardaCFSE catches its own exceptions, so a failed
+        /// save does not keep the form open.
         /// </summary>
         private void PlanillasCFSE_FormClosing(object sender, FormClosingEventArgs e)
         {

@@ -26,6 +26,8 @@ namespace Dalberio
 			cargaCFSE();
 		}
 
+		bool cargaCFSEfallo = false;
+
 
 
 		/// <summary>
@@ -656,7 +658,8 @@ namespace Dalberio
 				// Any failure in the fetch or in an index lands here. Only the exception's message
 				// is passed on, with 1 as the first argument to `c.trampa`. Nothing is rethrown,
 				// so the load handler finishes normally and the form opens with whatever was
-				// copied before the failure.
+				// copied before the failure; guardaCFSE then does not save it.
+				cargaCFSEfallo = true;
 				c.trampa(1,CaughtException.Message);
 			}
 		}
