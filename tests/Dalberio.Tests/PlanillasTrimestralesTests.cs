@@ -1,5 +1,6 @@
 // Tests of the quarterly returns of the Planillas menu (F2 499 R-1B, F3 unemployment and
 // disability with its page 2), and of the forms that read their .resx resources.
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -138,6 +139,32 @@ namespace Dalberio.Tests
                     Assert.Equal(esperado[q - 1], new[] { Caja<TextBox>(f, "textBox165").Text, Caja<TextBox>(f, "textBox166").Text });
                 }
                 f.Close();
+            }
+        }
+
+        [Fact]
+        public void UnRecordQueNoSePudoLeerNoSeBorraAlCerrar()
+        {
+            string dir = Semilla.Carpeta();
+            Semilla.Record(dir, "ACME/PLAN/ACME2016499a", Semilla.Slots(800, 53, "75.50"));
+            Semilla.Record(dir, "ACME/PLAN/ACME2016DESC", Semilla.Slots(450, 4, "11,000.00"));
+            using (FormPrincipal fp = Principal(dir))
+            {
+                // Each record is held by another program while its form opens, and free when it closes.
+                Form f;
+                using (File.Open(Path.Combine(dir, "ACME/PLAN/ACME2016499a"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    f = fp.AbrePlanilla499();
+                }
+                f.Close();
+                using (File.Open(Path.Combine(dir, "ACME/PLAN/ACME2016DESC"), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    f = fp.AbrePlanillaDesempleo();
+                }
+                f.Close();
+
+                Assert.Equal("75.50", fp.RecordPlanilla("499a")[53]);
+                Assert.Equal("11,000.00", fp.RecordPlanilla("DESC")[4]);
             }
         }
     }
