@@ -1,6 +1,7 @@
 // The CFSE return (F1): rows filled from the class picker and the seeded pay records, the stored
 // record "CFSE", and the detail page PDetalleCFSE with its record "CFSE2".
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -171,6 +172,35 @@ namespace Dalberio.Tests
             }
             cfse.Dispose();
             selector.Dispose();
+        }
+
+        [Fact]
+        public void UnRecordQueNoSePudoLeerNoSeBorraAlCerrar()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                string plan = Path.Combine(fp.Servidor, "ACME/PLAN/");
+                Semilla.Record(fp.Servidor, "ACME/PLAN/ACME2024CFSE", Semilla.Slots(400, 1, "8863"));
+                Semilla.Record(fp.Servidor, "ACME/PLAN/ACME2024CFSE2", Semilla.Slots(101, 1, "PAGINA DOS"));
+                // Each record is held by another program while its form opens, and free when it closes.
+                PlanillasCFSE cfse;
+                using (File.Open(plan + "ACME2024CFSE", FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    cfse = fp.AbreCFSE();
+                }
+                LinkLabel enlace = (LinkLabel)cfse.Controls.Find("linkLabel10", true)[0];
+                MethodInfo clic = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                FileStream retenido = File.Open(plan + "ACME2024CFSE2", FileMode.Open, FileAccess.Read, FileShare.None);
+                Atiende<PDetalleCFSE>(() => clic.Invoke(enlace, new object[] { new LinkLabelLinkClickedEventArgs(enlace.Links[0]) }), d =>
+                {
+                    retenido.Close();
+                    d.Close();
+                });
+                cfse.Close();
+
+                Assert.Equal("8863", fp.RecordPlanilla("CFSE")[1]);
+                Assert.Equal("PAGINA DOS", fp.RecordPlanilla("CFSE2")[1]);
+            }
         }
     }
 }
