@@ -184,5 +184,18 @@ namespace Dalberio.Tests
                 .SelectMany(i => new[] { "r2@16", "581-22-" + (3300 + i), "EMPLEADO " + i, "1200.00", "NO", "", "", "" })
                 .ToArray();
         }
+
+        [Fact]
+        public void UnFormularioQueFallaNoImpideElSiguiente()
+        {
+            string dir;
+            FormPrincipal fp = Principal(out dir);
+            // A 499R-4 list whose only entry has no fields fails; the 499R-1B then writes the same file.
+            Semilla.Record(dir, "ACME/PLAN/ACME2016499R4", "separador");
+            Siembra(dir, "499a", 201);
+
+            Assert.Equal("No se pudo generar el formulario 499R-4.", fp.Formulario499R4());
+            Assert.Contains("ZK4711", Pdf.Texto(fp.Formulario499R1B()));
+        }
     }
 }
