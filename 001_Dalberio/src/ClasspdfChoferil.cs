@@ -122,6 +122,7 @@ namespace Dalberio
         /// </summary>
         public bool CplanillasChoferil(string[] CompanyData, string[] datas, int cuarto)
         {
+            FileStream salida = null;
             try
             {
 
@@ -151,7 +152,7 @@ namespace Dalberio
                 Document Doc = new Document(pageSize, 50, 50, 50, 50);
 
                 //Se usa un objeto de la clase "PdfWriter" con el fin de escribir el archivo
-                PdfWriter Escitor = PdfWriter.GetInstance(Doc, new FileStream(pdf_generado = Direcion_Generar_pdf + "Desempleo.pdf", FileMode.Create));
+                PdfWriter Escitor = PdfWriter.GetInstance(Doc, salida = new FileStream(pdf_generado = Direcion_Generar_pdf + "Desempleo.pdf", FileMode.Create));
 
                 // The writer created just above uses FileMode.Create, so an existing file with the
                 // same name in that folder is replaced rather than appended to.
@@ -2879,6 +2880,10 @@ namespace Dalberio
                 // Any exception ends here, for example a short array or an output path FileStream
                 // cannot open. The message with a fixed suffix is passed to trampa on a new
                 // aCautom, and false is returned.
+                if (salida != null)
+                {
+                    salida.Close();
+                }
                 aCautom c = new aCautom();
                 c.trampa(1, ex.Message + ".errror  creando d1");
                 return false;
