@@ -512,10 +512,11 @@ namespace Dalberio
         private void button4_Click(object sender, System.EventArgs e)
         {
 
+            aFormFavorEsperer formulario_favor_espes = null;
             try
             {
 
-                aFormFavorEsperer formulario_favor_espes = new aFormFavorEsperer();
+                formulario_favor_espes = new aFormFavorEsperer();
                 formulario_favor_espes.label1.Left = 20;
                 formulario_favor_espes.label1.Text = "FAVOR ESPERAR ";
                 formulario_favor_espes.MdiParent = this.MdiParent;
@@ -610,6 +611,7 @@ namespace Dalberio
             }
             catch (Exception a)
             {
+                if (formulario_favor_espes != null) formulario_favor_espes.parar();
                 c.trampa(1, a.Message);
             }
 
