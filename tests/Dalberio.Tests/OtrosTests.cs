@@ -281,5 +281,13 @@ namespace Dalberio.Tests
                 Assert.Contains("Aguas_Buenas", listas[2].Items.Cast<string>());
             }
         }
+
+        [Fact]
+        public void LosTopesDeLasBandasDeVolumenTienenTasa()
+        {
+            FormPrincipal fp = new FormPrincipal(Semilla.Carpeta());
+            Assert.Equal(".003", fp.CodigosPueblo("Aguada", "100,000").TipoContributivoaExportarOtroPat);
+            Assert.Equal(".004", fp.CodigosPueblo("Aguada", "200,000").TipoContributivoaExportarOtroPat);
+        }
     }
 }
