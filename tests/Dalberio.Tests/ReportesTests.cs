@@ -399,5 +399,21 @@ namespace Dalberio.Tests
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
         }
+
+        [Fact]
+        public void ElHistorialSinPagoTotalEnSetupNoMuestraEsaColumna()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteHistorial("168600");
+                Dialogos.Atiende(() => Boton(f, "SETUP").PerformClick(), o =>
+                {
+                    o.Controls.OfType<CheckBox>().Single(x => x.Text == "PAGO TOTAL").Checked = false;
+                    o.Close();
+                });
+                Refresca(f);
+                Assert.DoesNotContain("PAGO TOTAL", Lista(f).Columns.Cast<ColumnHeader>().Select(x => x.Text));
+            }
+        }
     }
 }
