@@ -202,5 +202,18 @@ namespace Dalberio.Tests
                 Assert.Equal("PAGINA DOS", fp.RecordPlanilla("CFSE2")[1]);
             }
         }
+
+        [Fact]
+        public void LaUltimaOpcionDelSelectorEsUnaClase()
+        {
+            using (Formclasificasion selector = new Formclasificasion())
+            {
+                selector.Show();
+                ComboBox lista = (ComboBox)selector.Controls["comboBox1"];
+                lista.SelectedIndex = lista.Items.Count - 1;
+                ((Button)selector.Controls["button1"]).PerformClick();
+                Assert.Equal("9425", selector.Clave);
+            }
+        }
     }
 }
