@@ -415,5 +415,20 @@ namespace Dalberio.Tests
                 Assert.DoesNotContain("PAGO TOTAL", Lista(f).Columns.Cast<ColumnHeader>().Select(x => x.Text));
             }
         }
+
+        [Fact]
+        public void HistorialMuestraElSeguroSocialDelPatronoCalculado()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteHistorial("168600");
+                f.ck.Checked = true;
+                string[][] filas = Refresca(f);
+                int col = Lista(f).Columns.Cast<ColumnHeader>().ToList().FindIndex(h => h.Text == "SS RET EMPLOYER");
+                Assert.Equal(new[] { "186.00", "372.00" }, filas.Where(r => r[0] == "02-15-2024" || r[0] == "05-15-2024").Select(r => r[col]));
+                Assert.Equal(new[] { "558.00", "0.00", "558.00" }, filas.Where(r => r[0] == "SUBTOTAL").Select(r => r[col]));
+                Assert.Equal("1,116.00", filas.Last()[col]);
+            }
+        }
     }
 }
