@@ -682,6 +682,7 @@ namespace Dalberio
                frm2.ShowDialog(this);
                this.Unolanscapedosregu = frm2.Unolanscapedosregu;
                this.UnoTitulodosnot = frm2.UnoTitulodosnot;
+               frm2.Dispose();
 
            
            }
@@ -963,6 +964,7 @@ namespace Dalberio
            // The page settings are copied back the same way evetolista copies them.
            Unolanscapedosregu = frm.Unolanscapedosregu;
            this.UnoTitulodosnot = frm.UnoTitulodosnot;
+           frm.Dispose();
 
        }
     }
