@@ -136,6 +136,7 @@ namespace Dalberio
                 // Two layout flags are also taken from the dialog and kept in form fields.
                 Unolanscapedosregu=x.Unolanscapedosregu;
                 UnoTitulodosnot=x.UnoTitulodosnot;                
+                x.Dispose();
             }catch(Exception err){c.trampa(1,"err"+err.Message);}
         }
         /// <summary>
