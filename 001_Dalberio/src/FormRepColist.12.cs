@@ -241,6 +241,7 @@ namespace Dalberio
                 // doesn't use them.
                 Unolanscapedosregu = op.Unolanscapedosregu;
                 UnoTitulodosnot = op.UnoTitulodosnot;
+                op.Dispose();
             }
             catch (Exception ex)
             {
