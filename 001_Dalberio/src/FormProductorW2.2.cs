@@ -766,10 +766,15 @@ namespace Dalberio
         /// Saves extra settings in a 100-slot array: slot 1 empty, slot 4 "1" or "0" from
         /// checkBox4, slot 22 the confirmation number from textBox56, slot 45 textBox45. All other
         /// slots are null. The key is Companyid with spaces turned to underscores, then Ano, then
-        /// "wdextra"; "A B" and "10" give "A_B10wdextra".
+        /// "wdextra"; "A B" and "10" give "A_B10wdextra". Nothing is saved when the form could not
+        /// load the stored records.
         /// </summary>
         private void FormProductorW2_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            if (cargaW2fallo)
+            {
+                return;
+            }
             try
             {
                 string[] datos = new string[100];

@@ -12,6 +12,8 @@ namespace Dalberio
 {
     public partial class FormProductorW2
     {
+        bool cargaW2fallo = false;
+
         private void FormProductorW2_Load(object sender, EventArgs e)
         {
             try
@@ -33,6 +35,7 @@ namespace Dalberio
             }
             catch (Exception a)
             {
+                cargaW2fallo = true;
                 c.trampa(1, a.Message);
             }
             inyelcombo();
