@@ -187,5 +187,24 @@ namespace Dalberio.Tests
                 Responde(() => w2.Close());
             }
         }
+
+        [Fact]
+        public void UnaListaQueNoSePudoLeerNoSeBorraAlCerrar()
+        {
+            string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"));
+            string lista = Path.Combine(dir, "ACME", "PLAN", "W2out2023");
+            using (FormPrincipal fp = Semilla.Principal(dir, "ACME", "2023"))
+            {
+                fp.Show();
+                FormProductorW2 w2 = null;
+                // The list is held by another program while the editor opens, and free when it closes.
+                using (File.Open(lista, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Responde(() => w2 = fp.AbreW2("168600"));
+                }
+                Responde(() => w2.Close());
+                Assert.StartsWith("separador^123-45-6789^", File.ReadAllText(lista));
+            }
+        }
     }
 }
