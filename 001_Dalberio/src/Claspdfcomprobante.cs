@@ -2452,14 +2452,14 @@ namespace Dalberio
 
         /// <summary>
         /// Writes w2.pdf from the W2_EMPLOYEE template with one or two pages per record, where
-        /// records start at entries equal to dt.DSP and use offsets up to 73. nuevamierda is
+        /// records start at entries equal to dt.DSP and use offsets up to 73. numeroconfirmacion is
         /// printed on every page and, when empty, adds a large grey warning; nombremesclaadres adds
         /// a combined name line and leaves the next lines in 7-point type. The two instruction
         /// resources are added per record, once at the end, or not at all, depending on
         /// Instruciones and InstrucionesSolamente. Amounts pass through c.FormatNumeroComayCent;
         /// other values are drawn as given.
         /// </summary>
-        public bool CW2pdf(string[] CompanyData, string[] datas, string nuevamierda, bool nombremesclaadres)
+        public bool CW2pdf(string[] CompanyData, string[] datas, string numeroconfirmacion, bool nombremesclaadres)
         {
             FileStream stream = null;
             try
@@ -2599,11 +2599,11 @@ namespace Dalberio
                                 directContent.Esenatextoalineado(0, CompanyData[16], textX + 39f, textY - 5f, 0f);
                                 textY -= lineStep * 2f;
                                 directContent.Esenatextoalineado(0, CompanyData[14], textX + 87f, textY - 5f, 0f);
-                                // nuevamierda goes at (55, 461.7) in 9-point type and offset 38 at
+                                // numeroconfirmacion goes at (55, 461.7) in 9-point type and offset 38 at
                                 // (55, 436.7); the font then returns to 8 points.
                                 directContent.SetFontAndSize(font, 9f);
                                 textY -= lineStep * 4f;
-                                directContent.Esenatextoalineado(0, nuevamierda, textX, textY, 0f);
+                                directContent.Esenatextoalineado(0, numeroconfirmacion, textX, textY, 0f);
                                 textY -= lineStep * 2.5f;
                                 directContent.Esenatextoalineado(0, datas[index + 38], textX, textY, 0f);
                                 directContent.SetFontAndSize(font, 8f);
@@ -2720,10 +2720,10 @@ namespace Dalberio
                                 directContent.Esenatextoalineado(2, this.c.FormatNumeroComayCent(datas[index + 14], 5), textX, textY, 0f);
                                 textY -= lineStep * 4f;
                                 directContent.Esenatextoalineado(2, this.c.FormatNumeroComayCent(datas[index + 15], 5), textX, textY, 0f);
-                                // An empty nuevamierda adds two lines of 35-point text in light
+                                // An empty numeroconfirmacion adds two lines of 35-point text in light
                                 // grey (0.85) at (10, 410) and (10, 300) with the regular font bf;
                                 // ResetGrayFill then resets the grey fill before the watermark.
-                                if (nuevamierda == "")
+                                if (numeroconfirmacion == "")
                                 {
                                     directContent.SetFontAndSize(bf, 35f);
                                     directContent.SetGrayFill(0.85f);
@@ -3629,9 +3629,9 @@ namespace Dalberio
         /// records start at entries equal to dt.DSP and use offsets up to 68. Page one gets a white
         /// ellipse, check boxes, company and payee blocks, two columns of formatted amounts and a
         /// footer with c.Company; page two is the template's second page with c.Company near its
-        /// bottom. nuevamierda is printed near the top and, when empty, triggers the grey warning.
+        /// bottom. numeroconfirmacion is printed near the top and, when empty, triggers the grey warning.
         /// </summary>
-        public bool C4807cpdf(string[] CompanyData, string[] datas, string nuevamierda)
+        public bool C4807cpdf(string[] CompanyData, string[] datas, string numeroconfirmacion)
         {
             FileStream stream = null;
             try
@@ -3739,9 +3739,9 @@ namespace Dalberio
                         directContent.Esenatextoalineado(0, datas[index + 49], markX += 224f, markY, 0f);
                         directContent.Esenatextoalineado(0, datas[index + 50], markX + 44f, markY, 0f);
                         directContent.Esenatextoalineado(0, datas[index + 51], markX + 86f, markY, 0f);
-                        // nuevamierda goes at (455, 740), 400 points right of and 20 above the
+                        // numeroconfirmacion goes at (455, 740), 400 points right of and 20 above the
                         // text origin (55, 720).
-                        directContent.Esenatextoalineado(0, nuevamierda, textX + 400f, textY + 20f, 0f);
+                        directContent.Esenatextoalineado(0, numeroconfirmacion, textX + 400f, textY + 20f, 0f);
                         // Company block at x 55 from row 660, kept in topY: CompanyData[12], then
                         // [37] at 640, [1] at 610, [2] only 5 points lower at 605, and [35] with
                         // [3] at 595, with [4] and [48] at x 255.
@@ -3822,7 +3822,7 @@ namespace Dalberio
                         directContent.Esenatextoalineado(0, this.c.FormatNumeroComayCent(datas[index + 19], 5), colX + 200f, textY, 0f);
                         directContent.Esenatextoalineado(0, this.c.FormatNumeroComayCent(datas[index + 48], 5), colX + 410f, textY, 0f);
                         // The grey warning uses the same text, size and positions as in CW2pdf.
-                        if (nuevamierda == "")
+                        if (numeroconfirmacion == "")
                         {
                             directContent.SetFontAndSize(bf, 35f);
                             directContent.SetGrayFill(0.85f);
