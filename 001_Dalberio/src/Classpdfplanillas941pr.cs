@@ -946,10 +946,10 @@ namespace Dalberio
         /// </summary>
         public bool Cplanillas941prnew(string[] CompanyData, string[] datas)
         {
-            // femeleresmijer is set to true here and never reassigned, so every position
+            // ajustaposiciones is set to true here and never reassigned, so every position
             // adjustment guarded by it below always applies. Every coordinate traced in these
             // comments includes those adjustments.
-            bool femeleresmijer = true;
+            bool ajustaposiciones = true;
             PdfReader pdfReader1 = null;
             Stream plantilla = null;
             FileStream salida = null;
@@ -1000,7 +1000,7 @@ namespace Dalberio
                 // adjustment below.
                 htitrini -= 104;
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     htitrini -= hizq * 1.2f;
                 }
@@ -1012,7 +1012,7 @@ namespace Dalberio
                 int tind = 12;
 
                 //EIN
-                float lateralizq = 160; float alturaytxt = htitrini = htitrini + 30;  if (femeleresmijer){alturaytxt += 3;} float increso = 25;
+                float lateralizq = 160; float alturaytxt = htitrini = htitrini + 30;  if (ajustaposiciones){alturaytxt += 3;} float increso = 25;
                 // The identifier is cleaned the same way as in Cplanilla941B1 and written back
                 // into CompanyData. Its last nine characters are then right-aligned into the nine
                 // boxes.
@@ -1123,7 +1123,7 @@ namespace Dalberio
                 y = 684; 
                 cb.SetFontAndSize(bf, 12);
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     x += 12;
                     y += 1;
@@ -1134,7 +1134,7 @@ namespace Dalberio
                 }
                 y -= hizq * 1.8f;
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     y+= 2;
                 }      
@@ -1146,7 +1146,7 @@ namespace Dalberio
                 }
                 y -= hizq * 1.8f;
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     y += 2;
                 }      
@@ -1157,7 +1157,7 @@ namespace Dalberio
                     cb.Esenatextoalineado(PdfContentByte.ALIGN_LEFT, "X", x, y, 0);
                 }
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     y += 2;
                 }      
@@ -1178,7 +1178,7 @@ namespace Dalberio
 
               //  id1, 3, info
                 wtitrini = 562.5f;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     wtitrini -= 2;
                 }      
@@ -1205,7 +1205,7 @@ namespace Dalberio
                 // x 447, 422.8 after the 2-point lift.
                 x = 431;
                 alturaytxt -= 26;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     x += 1;
                     alturaytxt +=2;
@@ -1227,7 +1227,7 @@ namespace Dalberio
                 float wtiini2 = 144;
 
                 cb.SetFontAndSize(bf, 9);
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     wtitrini +=5;
                     alturaytxt -= 2;
@@ -1245,7 +1245,7 @@ namespace Dalberio
 
                 //7, 269, textbox
                 alturaytxt -= hizq * 2.3f;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += 2;
                 }     
@@ -1260,7 +1260,7 @@ namespace Dalberio
                 
 
                 //9, 271, textbox
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += 2;
                 }
@@ -1293,7 +1293,7 @@ namespace Dalberio
                 //12, 3192, textbox
                 wtitrini += 128.5f;
                 alturaytxt -= hizq * 2.5f;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += 2;
                     wtitrini += 1.3f;
@@ -1304,7 +1304,7 @@ namespace Dalberio
                 alturaytxt -= hizq * 2.5f;
                 // hizq drops from 10 to 9.99 here. Every later step that multiplies hizq on this
                 // page and page 2 uses the new value. datas[12] lands at 284.8.
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0.7f;
                     hizq -= 0.01f;
@@ -1330,7 +1330,7 @@ namespace Dalberio
 
                 //17, 3199, textbox
                 alturaytxt -= hizq * 2.3f;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0.2f;
                 }     
@@ -1346,7 +1346,7 @@ namespace Dalberio
 
                 //19, textbox
                 alturaytxt -= hizq * 2.4f;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0.3f;
                 }     
@@ -1355,7 +1355,7 @@ namespace Dalberio
 
                 //20, textbox
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0.4f;
                 }     
@@ -1366,7 +1366,7 @@ namespace Dalberio
 
 
                 //21, 332, textbox
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0.8f;
                 }     
@@ -1375,7 +1375,7 @@ namespace Dalberio
                 cb.Esenatextoalineado(PdfContentByte.ALIGN_RIGHT, datas[18].Replace(".", "  "), wtitrini, alturaytxt, 0);
 
                 //22, 333, textbox
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt += hizq * 0;
                 }       
@@ -1395,7 +1395,7 @@ namespace Dalberio
 
                 //24,334, checkbox
                 x = 409;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt -= 0;
                     x += 38.9f;
@@ -1408,7 +1408,7 @@ namespace Dalberio
 
                 //240, checkbox
                 x = 499;
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     alturaytxt -= 0;
                     x += 24.5f;
@@ -1452,7 +1452,7 @@ namespace Dalberio
                 htitrini = 736;
                 cb.BeginText();
 
-                if (femeleresmijer)
+                if (ajustaposiciones)
                 {
                     htitrini -= 10;
                     wtitrini += 0;
@@ -1479,7 +1479,7 @@ namespace Dalberio
                     x = 124;
                     y = 562;
                     cb.SetFontAndSize(bf, 10);
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini -= 2;
                         x -= 11;
@@ -1503,7 +1503,7 @@ namespace Dalberio
                     // The subtraction 612 − 588 is simply 24. With the extra 6 it puts the first
                     // amount at 595.
                     htitrini -= 612 - 588;
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini-=6;
                         wtitrini -= 56;
@@ -1543,7 +1543,7 @@ namespace Dalberio
                     // The next mark moves to x 482 (113 + 355 + 14) and stays there for datas[44]
                     // and datas[45].
                     x = x+355;
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         x += 14;
                     }      
@@ -1594,7 +1594,7 @@ namespace Dalberio
                     htitrini -= hizq * 1.3f;
                     // The row rises to about 371.1 (down 15.587, then up 14), and datas[35] is
                     // printed at x 259.
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini += 14;
                         wtitrini += 59;
@@ -1619,7 +1619,7 @@ namespace Dalberio
                     fechita = fechita.Replace("(", "");
                     fechita = fechita.Replace("-", "");
                     fechita = fechita.Replace(")", "");
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini += 0;
                         wtitrini -= 37;
@@ -1640,7 +1640,7 @@ namespace Dalberio
                     float maxtop = htitrini;
                     maxtop -= 25; minleft += increso;
                     increso -= 3.1f;
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         maxtop += 3;
                         minleft -= 35;
@@ -1698,7 +1698,7 @@ namespace Dalberio
                     }
 
                     //44,352, textbox
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini +=2;
                         minleft -= 0;
@@ -1718,7 +1718,7 @@ namespace Dalberio
 
                     //46, 2554, textbox
 
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         htitrini -= 3;
                         minleft -= 0;
@@ -1756,7 +1756,7 @@ namespace Dalberio
                     string[] cds= cc.BinRecordLectorConfig(dt.SetupCdomina, "");
 
 
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         x -= 9;
                         y -= 0;
@@ -1787,7 +1787,7 @@ namespace Dalberio
                     // about 121.3.
                     x -= hizq * 4.9f;
 
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         x += hizq * 1;
                         minleft -= 0;
@@ -1797,7 +1797,7 @@ namespace Dalberio
                     cb.Esenatextoalineado(PdfContentByte.ALIGN_LEFT, cds[3], y, x, 0);
                     cb.Esenatextoalineado(PdfContentByte.ALIGN_LEFT, cds[8], y + 315, x, 0);
 
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         x += hizq * 0.4f;
                         y -= 0;
@@ -1829,7 +1829,7 @@ namespace Dalberio
                     y = 45+100;
                     x -= hizq * 2.3f;
 
-                    if (femeleresmijer)
+                    if (ajustaposiciones)
                     {
                         x += hizq * 0.2f;
                         y -= 0;
