@@ -1,6 +1,6 @@
 /*
  * Builds the reports shown in listView1 and the control layouts that lead to them. The vacation
- * and sick-leave report works in three steps. First it loads each employee's records from caca and
+ * and sick-leave report works in three steps. First it loads each employee's records from pagos and
  * sums them per period. Then it turns those sums into hour balances and money amounts and writes
  * them into a flat export list, where every row starts with the text "reporteeeeeeeeeee". Last, it
  * rebuilds the list view from that export list and keeps the list in cadenaexportBacasiones. The
@@ -120,28 +120,28 @@ namespace Dalberio
                      totalvacas = 0;
                      totalenferm = 0;
 
-                     // Both records are fetched by the same employee ID. If caca is null, no
+                     // Both records are fetched by the same employee ID. If pagos is null, no
                      // accumulation happens, and the balances come only from empleado[60] and
                      // empleado[61] in the steps below.
                      string[] empleado = cc.BinRecordLectorIEmpleado(listaempleados[i], Servidor, Companyid.Replace(" ", "_"));
-                     string[] caca = cc.BinRecordLectorw2(listaempleados[i], Servidor, Companyid.Replace(" ", "_"));
+                     string[] pagos = cc.BinRecordLectorw2(listaempleados[i], Servidor, Companyid.Replace(" ", "_"));
                      double hora; double hora1;
                      bool seimprime;
 
-                     if (caca != null)
+                     if (pagos != null)
                      {
 
                          // Each "separador" entry starts one record, and that record's fields are
                          // read at fixed offsets from it: the date at xx+1, and amounts at xx+22,
                          // 23, 45, 46, 51 and 53. Entries that are not separators are skipped.
-                         for (int xx = 0; xx < caca.Length; xx++)
+                         for (int xx = 0; xx < pagos.Length; xx++)
                          {
 
-                             if ("separador" == caca[xx])
+                             if ("separador" == pagos[xx])
                              {
                              #region  acumula
                                  // The try covers a single record. If an exception occurs, for
-                                 // example because an offset runs past the end of caca, the
+                                 // example because an offset runs past the end of pagos, the
                                  // exception goes to c.trampa and the scan moves on to the next
                                  // entry. Any sums that record had already added stay in place.
                                  try
@@ -150,7 +150,7 @@ namespace Dalberio
                                      // true for empleado[75], the text of dateTimePicker1 and the
                                      // record's date; otherwise none of the twelve period tests
                                      // below run for it.
-                                     if (fc.Enrangoactivo(empleado[75], this.dateTimePicker1.Text, caca[xx + 1]))
+                                     if (fc.Enrangoactivo(empleado[75], this.dateTimePicker1.Text, pagos[xx + 1]))
                                      {
 
                                          // Each period test that passes adds the record to its own
@@ -158,91 +158,91 @@ namespace Dalberio
                                          // that passes several period tests is added to the totals
                                          // once for each test it passes, and a record that passes
                                          // none adds nothing.
-                                         if (fc.Enrangoactivo(fec01_01 + Ano, fec01_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec01_01 + Ano, fec01_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[1] = vacacionesHoras[1] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[1] = vacacionesMinuto[1] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[1] = vacacionesHoras[1] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[1] = vacacionesMinuto[1] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
 
-                                         if (fc.Enrangoactivo(fec02_01 + Ano, fec02_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec02_01 + Ano, fec02_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[2] = vacacionesHoras[2] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[2] = vacacionesMinuto[2] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[2] = vacacionesHoras[2] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[2] = vacacionesMinuto[2] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec03_01 + Ano, fec03_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec03_01 + Ano, fec03_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[3] = vacacionesHoras[3] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[3] = vacacionesMinuto[3] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[3] = vacacionesHoras[3] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[3] = vacacionesMinuto[3] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec04_01 + Ano, fec04_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec04_01 + Ano, fec04_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[4] = vacacionesHoras[4] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[4] = vacacionesMinuto[4] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[4] = vacacionesHoras[4] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[4] = vacacionesMinuto[4] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec05_01 + Ano, fec05_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec05_01 + Ano, fec05_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[5] = vacacionesHoras[5] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[5] = vacacionesMinuto[5] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[5] = vacacionesHoras[5] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[5] = vacacionesMinuto[5] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec06_01 + Ano, fec06_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec06_01 + Ano, fec06_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[6] = vacacionesHoras[6] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[6] = vacacionesMinuto[6] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[6] = vacacionesHoras[6] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[6] = vacacionesMinuto[6] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec07_01 + Ano, fec07_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec07_01 + Ano, fec07_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[7] = vacacionesHoras[7] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[7] = vacacionesMinuto[7] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[7] = vacacionesHoras[7] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[7] = vacacionesMinuto[7] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
 
-                                         if (fc.Enrangoactivo(fec08_01 + Ano, fec08_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec08_01 + Ano, fec08_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[8] = vacacionesHoras[8] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[8] = vacacionesMinuto[8] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[8] = vacacionesHoras[8] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[8] = vacacionesMinuto[8] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec09_01 + Ano, fec09_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec09_01 + Ano, fec09_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[9] = vacacionesHoras[9] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[9] = vacacionesMinuto[9] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[9] = vacacionesHoras[9] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[9] = vacacionesMinuto[9] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec10_01 + Ano, fec10_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec10_01 + Ano, fec10_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[10] = vacacionesHoras[10] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[10] = vacacionesMinuto[10] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[10] = vacacionesHoras[10] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[10] = vacacionesMinuto[10] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec11_01 + Ano, fec11_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec11_01 + Ano, fec11_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[11] = vacacionesHoras[11] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[11] = vacacionesMinuto[11] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[11] = vacacionesHoras[11] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[11] = vacacionesMinuto[11] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
-                                         if (fc.Enrangoactivo(fec12_01 + Ano, fec12_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec12_01 + Ano, fec12_31 + Ano, pagos[xx + 1]))
                                          {
-                                             vacacionesHoras[12] = vacacionesHoras[12] + (c.tranformacadeainte(caca[xx + 53]));
-                                             vacacionesMinuto[12] = vacacionesMinuto[12] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total1hora = total1hora + (c.tranformacadeadouble(caca[xx + 45]));
-                                             total1minuto = total1minuto + (c.tranformacadeainte(caca[xx + 22]));
+                                             vacacionesHoras[12] = vacacionesHoras[12] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             vacacionesMinuto[12] = vacacionesMinuto[12] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total1hora = total1hora + (c.tranformacadeadouble(pagos[xx + 45]));
+                                             total1minuto = total1minuto + (c.tranformacadeainte(pagos[xx + 22]));
                                          }
                                      }
 
@@ -250,94 +250,94 @@ namespace Dalberio
                                      // gated on empleado[76], and its totals come from offsets 46
                                      // and 23. Its per-period slots read the same offsets, 53 and
                                      // 51, as the vacation slots.
-                                     if (fc.Enrangoactivo(empleado[76], this.dateTimePicker1.Text, caca[xx + 1]))
+                                     if (fc.Enrangoactivo(empleado[76], this.dateTimePicker1.Text, pagos[xx + 1]))
                                      {
 
-                                         if (fc.Enrangoactivo(fec01_01 + Ano, fec01_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec01_01 + Ano, fec01_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[1] = enfermedadHoras[1] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[1] = enfermedadMinuto[1] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[1] = enfermedadHoras[1] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[1] = enfermedadMinuto[1] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
 
-                                         if (fc.Enrangoactivo(fec02_01 + Ano, fec02_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec02_01 + Ano, fec02_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[2] = enfermedadHoras[2] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[2] = enfermedadMinuto[2] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[2] = enfermedadHoras[2] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[2] = enfermedadMinuto[2] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec03_01 + Ano, fec03_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec03_01 + Ano, fec03_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[3] = enfermedadHoras[3] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[3] = enfermedadMinuto[3] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[3] = enfermedadHoras[3] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[3] = enfermedadMinuto[3] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec04_01 + Ano, fec04_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec04_01 + Ano, fec04_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[4] = enfermedadHoras[4] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[4] = enfermedadMinuto[4] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[4] = enfermedadHoras[4] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[4] = enfermedadMinuto[4] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec05_01 + Ano, fec05_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec05_01 + Ano, fec05_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[5] = enfermedadHoras[5] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[5] = enfermedadMinuto[5] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[5] = enfermedadHoras[5] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[5] = enfermedadMinuto[5] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec06_01 + Ano, fec06_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec06_01 + Ano, fec06_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[6] = enfermedadHoras[6] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[6] = enfermedadMinuto[6] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[6] = enfermedadHoras[6] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[6] = enfermedadMinuto[6] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec07_01 + Ano, fec07_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec07_01 + Ano, fec07_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[7] = enfermedadHoras[7] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[7] = enfermedadMinuto[7] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[7] = enfermedadHoras[7] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[7] = enfermedadMinuto[7] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
 
-                                         if (fc.Enrangoactivo(fec08_01 + Ano, fec08_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec08_01 + Ano, fec08_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[8] = enfermedadHoras[8] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[8] = enfermedadMinuto[8] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[8] = enfermedadHoras[8] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[8] = enfermedadMinuto[8] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec09_01 + Ano, fec09_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec09_01 + Ano, fec09_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[9] = enfermedadHoras[9] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[9] = enfermedadMinuto[9] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[9] = enfermedadHoras[9] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[9] = enfermedadMinuto[9] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec10_01 + Ano, fec10_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec10_01 + Ano, fec10_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[10] = enfermedadHoras[10] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[10] = enfermedadMinuto[10] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[10] = enfermedadHoras[10] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[10] = enfermedadMinuto[10] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec11_01 + Ano, fec11_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec11_01 + Ano, fec11_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[11] = enfermedadHoras[11] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[11] = enfermedadMinuto[11] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[11] = enfermedadHoras[11] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[11] = enfermedadMinuto[11] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
-                                         if (fc.Enrangoactivo(fec12_01 + Ano, fec12_31 + Ano, caca[xx + 1]))
+                                         if (fc.Enrangoactivo(fec12_01 + Ano, fec12_31 + Ano, pagos[xx + 1]))
                                          {
-                                             enfermedadHoras[12] = enfermedadHoras[12] + (c.tranformacadeainte(caca[xx + 53]));
-                                             enfermedadMinuto[12] = enfermedadMinuto[12] + (c.tranformacadeainte(caca[xx + 51]));
-                                             total2hora = total2hora + (c.tranformacadeadouble(caca[xx + 46]));
-                                             total2minuto = total2minuto + (c.tranformacadeainte(caca[xx + 23]));
+                                             enfermedadHoras[12] = enfermedadHoras[12] + (c.tranformacadeainte(pagos[xx + 53]));
+                                             enfermedadMinuto[12] = enfermedadMinuto[12] + (c.tranformacadeainte(pagos[xx + 51]));
+                                             total2hora = total2hora + (c.tranformacadeadouble(pagos[xx + 46]));
+                                             total2minuto = total2minuto + (c.tranformacadeainte(pagos[xx + 23]));
                                          }
                                      }
 

@@ -66,13 +66,13 @@ namespace Dalberio
                 string[] listaempleados = cc.CargalistaEmpleados(Companyid.Replace(" ", "_"), Servidor);
                 // Each id in this list is the key for both the employee record and the pay record
                 // below.
-                foreach (string kua in listaempleados)
+                foreach (string idempleado in listaempleados)
                 {
 
                     // Employee record: slot 28 holds the class description, and slots 1 and 24 are
                     // copied into the report row. A null record skips the employee entirely, with
                     // no total, no count and no row.
-                    string[] diratoc = cc.BinRecordLectorIEmpleado(kua, Servidor, Companyid.Replace(" ", "_"));
+                    string[] diratoc = cc.BinRecordLectorIEmpleado(idempleado, Servidor, Companyid.Replace(" ", "_"));
 
 
                     if (diratoc != null)
@@ -87,17 +87,17 @@ namespace Dalberio
                         if ((Cadendescrip == diratoc[28]) && ("" != diratoc[28]))
                         {
                             // Pay record, read here for matching employees only.
-                            string[] gato = cc.BinRecordLectorw2(kua, Servidor, Companyid.Replace(" ", "_"));
-                            if (gato != null)
+                            string[] pagos = cc.BinRecordLectorw2(idempleado, Servidor, Companyid.Replace(" ", "_"));
+                            if (pagos != null)
                             {
                                 // Scans every slot instead of stepping by a fixed width, so
                                 // entries can be any length as long as each begins with
                                 // "separador".
-                                for (int i = 0; i < gato.Length; i++)
+                                for (int i = 0; i < pagos.Length; i++)
                                 {
                                     // Only marker slots start an entry; every other slot is
                                     // reached through an offset from a marker.
-                                    if ("separador" == gato[i])
+                                    if ("separador" == pagos[i])
                                     {
                                         // Wraps one entry, so a failure in it skips only the rest
                                         // of that entry.
@@ -106,7 +106,7 @@ namespace Dalberio
                                             // Entry date, passed as the third argument to every
                                             // range test below; the range ends are built as
                                             // month-day-year strings.
-                                            string fechaemp = gato[i + 1];
+                                            string fechaemp = pagos[i + 1];
                                             // Ano becomes an int so the previous year can be
                                             // computed: for Ano "2024", anote is 2024 and the
                                             // fiscal year starts 07-01-2023.
@@ -130,18 +130,18 @@ namespace Dalberio
                                                     // If the record ends before offset 48, the read
                                                     // throws and the catch below takes it; amounts added
                                                     // before that read stay in the total.
-                                                    anoant += c.tranformacadeadouble(gato[i + 2]);
-                                                    anoant += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                    anoant += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                    anoant += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
-                                                    anoant += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                    anoant += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                    anoant += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                    anoant += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                    anoant += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                    anoant += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
-                                                    anoant += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                    anoant += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                    anoant += c.tranformacadeadouble(pagos[i + 2]);
+                                                    anoant += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                    anoant += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                    anoant += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
+                                                    anoant += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                    anoant += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                    anoant += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                    anoant += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                    anoant += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                    anoant += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
+                                                    anoant += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                    anoant += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
                                                 }
                                                 // Set even for the excluded medical class, so that
                                                 // class still gets its count and its fee.
@@ -154,20 +154,20 @@ namespace Dalberio
                                             // pay still shows in the quarter columns.
                                             if (fc.Enrangoactivo("07-01-" + (anote - 1), "09-30-" + (anote - 1), fechaemp))
                                             {
-                                                anopres += c.tranformacadeadouble(gato[i + 2]);
-                                                anopres += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anopres += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anopres += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anopres += c.tranformacadeadouble(pagos[i + 2]);
+                                                anopres += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anopres += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anopres += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anopres += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anopres += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anopres += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anopres += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anopres += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anopres += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anopres += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anopres += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anopres += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anopres += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anopres += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anopres += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anopres += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anopres += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anopres += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anopres += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -176,20 +176,20 @@ namespace Dalberio
                                             // calendar year.
                                             if (fc.Enrangoactivo("10-01-" + (anote - 1), "12-31-" + (anote - 1), fechaemp))
                                             {
-                                                anoprem += c.tranformacadeadouble(gato[i + 2]);
-                                                anoprem += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anoprem += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anoprem += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anoprem += c.tranformacadeadouble(pagos[i + 2]);
+                                                anoprem += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anoprem += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anoprem += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anoprem += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anoprem += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anoprem += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anoprem += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anoprem += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anoprem += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anoprem += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anoprem += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anoprem += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anoprem += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anoprem += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anoprem += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anoprem += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -197,20 +197,20 @@ namespace Dalberio
                                             // itself, so Ano is used here without conversion.
                                             if (fc.Enrangoactivo("01-01-" + Ano, "03-31-" + Ano, fechaemp))
                                             {
-                                                anopert += c.tranformacadeadouble(gato[i + 2]);
-                                                anopert += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anopert += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anopert += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anopert += c.tranformacadeadouble(pagos[i + 2]);
+                                                anopert += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anopert += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anopert += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anopert += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anopert += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anopert += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anopert += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anopert += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anopert += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anopert += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anopert += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anopert += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anopert += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anopert += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anopert += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anopert += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anopert += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anopert += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anopert += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -218,20 +218,20 @@ namespace Dalberio
                                             // same day as the fiscal year.
                                             if (fc.Enrangoactivo("04-01-" + Ano, "06-30-" + Ano, fechaemp))
                                             {
-                                                anocual += c.tranformacadeadouble(gato[i + 2]);
-                                                anocual += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anocual += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anocual += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anocual += c.tranformacadeadouble(pagos[i + 2]);
+                                                anocual += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anocual += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anocual += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anocual += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anocual += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anocual += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anocual += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anocual += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anocual += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anocual += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anocual += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anocual += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anocual += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anocual += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anocual += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anocual += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anocual += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anocual += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anocual += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -284,17 +284,17 @@ namespace Dalberio
                         if (soyreporte && !((Cadendescrip == diratoc[28]) && ("" != diratoc[28])))
                         {
                             // Same read as above, with the same converted company key.
-                            string[] gato = cc.BinRecordLectorw2(kua, Servidor, Companyid.Replace(" ", "_"));
+                            string[] pagos = cc.BinRecordLectorw2(idempleado, Servidor, Companyid.Replace(" ", "_"));
 
-                            if (gato != null)
+                            if (pagos != null)
                             {
-                                for (int i = 0; i < gato.Length; i++)
+                                for (int i = 0; i < pagos.Length; i++)
                                 {
-                                    if ("separador" == gato[i])
+                                    if ("separador" == pagos[i])
                                     {
                                         try
                                         {
-                                            string fechaemp = gato[i + 1];
+                                            string fechaemp = pagos[i + 1];
                                             int anote = c.tranformacadeainte(Ano);
                                             // anote now holds the previous year itself, so the
                                             // first two quarter ranges use it directly instead of
@@ -306,20 +306,20 @@ namespace Dalberio
                                             // offsets as in the block above.
                                             if (fc.Enrangoactivo("07-01-" + anote, "09-30-" + anote, fechaemp))
                                             {
-                                                anopres += c.tranformacadeadouble(gato[i + 2]);
-                                                anopres += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anopres += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anopres += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anopres += c.tranformacadeadouble(pagos[i + 2]);
+                                                anopres += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anopres += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anopres += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anopres += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anopres += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anopres += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anopres += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anopres += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anopres += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anopres += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anopres += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anopres += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anopres += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anopres += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anopres += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anopres += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anopres += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anopres += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anopres += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -327,20 +327,20 @@ namespace Dalberio
                                             // Second quarter: October to December of anote.
                                             if (fc.Enrangoactivo("10-01-" + anote, "12-31-" + anote, fechaemp))
                                             {
-                                                anoprem += c.tranformacadeadouble(gato[i + 2]);
-                                                anoprem += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anoprem += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anoprem += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anoprem += c.tranformacadeadouble(pagos[i + 2]);
+                                                anoprem += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anoprem += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anoprem += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anoprem += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anoprem += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anoprem += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anoprem += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anoprem += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anoprem += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anoprem += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anoprem += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anoprem += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anoprem += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anoprem += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anoprem += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anoprem += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anoprem += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
@@ -348,39 +348,39 @@ namespace Dalberio
                                             // third and fourth quarters.
                                             if (fc.Enrangoactivo("01-01-" + Ano, "03-31-" + Ano, fechaemp))
                                             {
-                                                anopert += c.tranformacadeadouble(gato[i + 2]);
-                                                anopert += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anopert += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anopert += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anopert += c.tranformacadeadouble(pagos[i + 2]);
+                                                anopert += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anopert += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anopert += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anopert += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anopert += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anopert += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anopert += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anopert += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anopert += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anopert += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anopert += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anopert += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anopert += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anopert += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anopert += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anopert += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anopert += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anopert += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anopert += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
                                             if (fc.Enrangoactivo("04-01-" + Ano, "06-30-" + Ano, fechaemp))
                                             {
-                                                anocual += c.tranformacadeadouble(gato[i + 2]);
-                                                anocual += c.tranformacadeadouble(gato[i + 33]); //Comisiones
-                                                anocual += c.tranformacadeadouble(gato[i + 47]); //Reb Impositivo
-                                                anocual += c.tranformacadeadouble(gato[i + 39]); //Horas Extras
+                                                anocual += c.tranformacadeadouble(pagos[i + 2]);
+                                                anocual += c.tranformacadeadouble(pagos[i + 33]); //Comisiones
+                                                anocual += c.tranformacadeadouble(pagos[i + 47]); //Reb Impositivo
+                                                anocual += c.tranformacadeadouble(pagos[i + 39]); //Horas Extras
 
-                                                anocual += c.tranformacadeadouble(gato[i + 48]); //Rebajos NoImpo-1
-                                                anocual += c.tranformacadeadouble(gato[i + 41]); //Rebajos Retroctvos
+                                                anocual += c.tranformacadeadouble(pagos[i + 48]); //Rebajos NoImpo-1
+                                                anocual += c.tranformacadeadouble(pagos[i + 41]); //Rebajos Retroctvos
 
-                                                anocual += c.tranformacadeadouble(gato[i + 3]); //Retroactivo
-                                                anocual += c.tranformacadeadouble(gato[i + 4]); //OTROS1
-                                                anocual += c.tranformacadeadouble(gato[i + 5]); //OTROS2
-                                                anocual += c.tranformacadeadouble(gato[i + 24]); //Anticipo Sueldo
-                                                anocual += c.tranformacadeadouble(gato[i + 25]); //Anticipo Comisiones
-                                                anocual += c.tranformacadeadouble(gato[i + 26]); //Anticipo Otros
+                                                anocual += c.tranformacadeadouble(pagos[i + 3]); //Retroactivo
+                                                anocual += c.tranformacadeadouble(pagos[i + 4]); //OTROS1
+                                                anocual += c.tranformacadeadouble(pagos[i + 5]); //OTROS2
+                                                anocual += c.tranformacadeadouble(pagos[i + 24]); //Anticipo Sueldo
+                                                anocual += c.tranformacadeadouble(pagos[i + 25]); //Anticipo Comisiones
+                                                anocual += c.tranformacadeadouble(pagos[i + 26]); //Anticipo Otros
 
                                             }
 
