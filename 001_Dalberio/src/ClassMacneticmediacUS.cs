@@ -4056,17 +4056,17 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           AddTSinformato(formttexto("",1));
           // An unmatched description writes a space and also clears codigorempleo for any addW2RW
           // that follows.
-          string gato="";
-          if (data[52] == "A = Agriculture Form 943") { gato = "A"; }
-          if (data[52] == "H = Household Schedule H") { gato = "H"; }
-          if (data[52] == "M = Military Form 941") { gato = "M"; }
-          if (data[52] == "X = Railroad CT-1") { gato = "X"; }
-          if (data[52] == "F = Regular Form 944") { gato = "F"; }
-          if (data[52] == "R = Regular (All others) Form 941") { gato = "R"; }
-          if (data[52] == "Q = Medicare Qualified Government") { gato = "Q"; }
-          AddTSinformato(formttexto(gato,1));
-          codigorempleo=gato;
-          gato = "";
+          string tipoempleo="";
+          if (data[52] == "A = Agriculture Form 943") { tipoempleo = "A"; }
+          if (data[52] == "H = Household Schedule H") { tipoempleo = "H"; }
+          if (data[52] == "M = Military Form 941") { tipoempleo = "M"; }
+          if (data[52] == "X = Railroad CT-1") { tipoempleo = "X"; }
+          if (data[52] == "F = Regular Form 944") { tipoempleo = "F"; }
+          if (data[52] == "R = Regular (All others) Form 941") { tipoempleo = "R"; }
+          if (data[52] == "Q = Medicare Qualified Government") { tipoempleo = "Q"; }
+          AddTSinformato(formttexto(tipoempleo,1));
+          codigorempleo=tipoempleo;
+          tipoempleo = "";
 
           
           AddTSinformato(formttexto("",1));
