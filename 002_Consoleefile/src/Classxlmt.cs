@@ -803,10 +803,10 @@ namespace Consoleefile
                     // The signature date is built by joining CompanyData[141], [142] and [143]
                     // with hyphens (slots holding "15", "01" and "16" give "15-01-16") and
                     // converting that string together with the year. The converted string fills
-                    // both SignatureDt and JuratDisclosureCd, and stays in f afterwards.
+                    // SignatureDt and stays in f afterwards.
                     f = fc.fConviertedd_mm_YYaCCYY_MM_DDE(CompanyData[141] + "-" + CompanyData[142] + "-" + CompanyData[143], Ano);
                     xmlWriter.WriteElementString("SignatureDt", f);
-                    xmlWriter.WriteElementString("JuratDisclosureCd", f);
+                    xmlWriter.WriteElementString("JuratDisclosureCd", "ONLINE FILER");
 
                     xmlWriter.WriteEndElement();
                 }
@@ -931,12 +931,12 @@ namespace Consoleefile
                 xmlWriter.WriteElementString("EIN", f);
                 xmlWriter.WriteStartElement("BusinessName");
                 xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
-                xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
+                xmlWriter.WriteElementString("BusinessNameLine2Txt", f);
 
                 xmlWriter.WriteEndElement();
                 xmlWriter.WriteStartElement("TradeName");
                 xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
-                xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
+                xmlWriter.WriteElementString("BusinessNameLine2Txt", f);
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteElementString("BusinessNameControlTxt", f);
@@ -1569,10 +1569,10 @@ namespace Consoleefile
 
                     xmlWriter.WriteElementString("OnlineFilerPIN", CompanyData[44]);
                     // The signature date uses the company slots 141 to 143 for every quarter, not
-                    // a per-quarter date, and the converted string also fills JuratDisclosureCd.
+                    // a per-quarter date.
                     f = fc.fConviertedd_mm_YYaCCYY_MM_DDE(CompanyData[141] + "-" + CompanyData[142] + "-" + CompanyData[143], Ano);
                     xmlWriter.WriteElementString("SignatureDt", f);
-                    xmlWriter.WriteElementString("JuratDisclosureCd", f);
+                    xmlWriter.WriteElementString("JuratDisclosureCd", "ONLINE FILER");
 
                     xmlWriter.WriteEndElement();
                 }
@@ -1681,12 +1681,12 @@ namespace Consoleefile
                 xmlWriter.WriteElementString("EIN", f);
                 xmlWriter.WriteStartElement("BusinessName");
                 xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
-                xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
+                xmlWriter.WriteElementString("BusinessNameLine2Txt", f);
 
                 xmlWriter.WriteEndElement();
                 xmlWriter.WriteStartElement("TradeName");
                 xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
-                xmlWriter.WriteElementString("BusinessNameLine1Txt", f);
+                xmlWriter.WriteElementString("BusinessNameLine2Txt", f);
                 xmlWriter.WriteEndElement();
 
                 xmlWriter.WriteElementString("BusinessNameControlTxt", f);

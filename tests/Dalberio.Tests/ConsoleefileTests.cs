@@ -28,6 +28,8 @@ namespace Dalberio.Tests
             string xml = Path.Combine(dir, "f940.xml");
             Assert.Equal(0, Consoleefile.Program.Main(new[] { "940", "ACME", "2016", xml, "1", dir }));
             Assert.Equal("12345.67", Elemento(xml, "WagesAmt").Value);
+            Assert.Equal("ONLINE FILER", Elemento(xml, "JuratDisclosureCd").Value);
+            Assert.DoesNotContain(XDocument.Load(xml).Descendants(), e => e.Elements().Count(n => n.Name.LocalName == "BusinessNameLine1Txt") > 1);
         }
 
         [Fact]
@@ -57,6 +59,7 @@ namespace Dalberio.Tests
             Assert.Equal(0, Consoleefile.Program.Main(new[] { "941", "ACME", "2016", xml, "2", dir }));
             Assert.Equal("5000.00", Elemento(xml, "SocialSecurityTaxCashWagesAmt").Value);
             Assert.Equal("620.00", Elemento(xml, "SocialSecurityTaxAmt").Value);
+            Assert.Equal("ONLINE FILER", Elemento(xml, "JuratDisclosureCd").Value);
             XElement grupo = Elemento(xml, "MonthlyScheduleDepositorGrp");
             Assert.DoesNotContain(grupo.Descendants(), e => e.Name.LocalName == "SeasonalEmployerInd");
             Assert.Equal("Y", Elemento(xml, "SeasonalEmployerInd").Value);
