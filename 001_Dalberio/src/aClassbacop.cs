@@ -230,7 +230,7 @@ namespace Dalberio
                     DirecionDatabases = c.Raiz(Servidor);
                     
                     String DirecionBacup = "";
-                    if (archivoydirecion.EndsWith("_2009"))
+                    if (archivoydirecion.EndsWith("BACKUP_DOMINA"))
                     { 
                         DirecionBacup = archivoydirecion;
                     }

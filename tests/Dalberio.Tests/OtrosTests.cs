@@ -172,6 +172,20 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void UnRespaldoSeRestauraDesdeSuCarpetaBackupDomina()
+        {
+            string dir = Semilla.Carpeta();
+            string respaldo = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(dir);
+            string record = Path.Combine(dir, "ACME/DATA3CERO/PEDRO");
+            string antes = File.ReadAllText(record);
+            Assert.True(fp.RespaldaDatos(respaldo));
+            File.WriteAllText(record, "cambiado");
+            Dialogos.Cierra(() => Assert.True(fp.RestauraDatos(Path.Combine(respaldo, "BACKUP_DOMINA"))));
+            Assert.Equal(antes, File.ReadAllText(record));
+        }
+
+        [Fact]
         public void UnaCompaniaExportadaSeImportaEnOtraCarpeta()
         {
             string dir = Semilla.Carpeta();
