@@ -313,6 +313,7 @@ namespace Dalberio
                 }
                 
             }
+            sr.Close();
             return true;
 		}	
 
@@ -373,6 +374,7 @@ namespace Dalberio
                     StreamReader Sr_A = File.OpenText(dircat[0] + slash + Companyid.Replace(" ", "_") + ".noc");
                     wrteDatalog.WriteLine(Companyid.Replace(" ", "_") + ".noc");
                     wrteDatalog.Write(Sr_A.ReadToEnd());
+                    Sr_A.Close();
                     wrteDatalog.WriteLine("");
                         
                 }
@@ -388,6 +390,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[1] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
                 }
@@ -402,6 +405,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[2] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                         
 						}
@@ -418,6 +422,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[3] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
 
@@ -433,6 +438,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[4] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
 
@@ -448,6 +454,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[5] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
 
@@ -463,6 +470,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[6] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
 
@@ -478,6 +486,7 @@ namespace Dalberio
                         StreamReader Sr_A = File.OpenText(dircat[7] + slash + InfoDesHere[i].Name);
                         wrteDatalog.WriteLine(InfoDesHere[i].Name);
                         wrteDatalog.Write(Sr_A.ReadToEnd());
+                        Sr_A.Close();
                         wrteDatalog.WriteLine("");
                     }
 

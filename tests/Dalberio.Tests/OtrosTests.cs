@@ -200,6 +200,20 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void UnaCompaniaExportadaSeImportaYSeExportaOtraVez()
+        {
+            string carpeta = Semilla.Carpeta();
+            FormPrincipal fp = ConPagados(Semilla.Carpeta());
+            string archivo = null;
+            Dialogos.Cierra(() =>
+            {
+                Assert.True(fp.ImportaCompania(fp.ExportaCompania(carpeta)));
+                archivo = fp.ExportaCompania(carpeta);
+            });
+            Assert.NotNull(archivo);
+        }
+
+        [Fact]
         public void UnaCompaniaExportadaDeNuevoNoTraeLoBorrado()
         {
             string dir = Semilla.Carpeta();
