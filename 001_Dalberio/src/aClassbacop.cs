@@ -123,7 +123,7 @@ namespace Dalberio
 
 
                 String DirecionDatabases = "";
-                if (TipoPlanilla == 2)
+                if (TipoPlanilla == 1 || TipoPlanilla == 2)
                 {
                     DirecionDatabases = DirecionData;
                 }
