@@ -39,7 +39,7 @@ namespace Dalberio
         }
 
         /// <summary>
-        /// D5: copies carpeta/BACKUP_DOMINA back into the data folder.
+        /// D5: copies carpeta/BACKUP_DOMINA, or carpeta itself when it is that folder, back into the data folder.
         /// </summary>
         internal bool RestauraDatos(string carpeta)
         {
