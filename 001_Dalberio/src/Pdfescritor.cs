@@ -13,6 +13,7 @@ using System;
 using System.Text;
 using System.IO;
 using System.Collections;
+using System.Globalization;
 
 namespace Dalberio
 {
@@ -190,7 +191,7 @@ namespace Dalberio
         temp = string.Format("/Contents {0} 0 R\r\n", (objectID + 1));
         FileStreamWrite(outFileStream, temp);
         totall += temp;  
-        temp = string.Format("\r\n/MediaBox [ 0 0 {0} {1} ]\r\n", AnchoPagina, LargoPagina);
+        temp = string.Format(CultureInfo.InvariantCulture, "\r\n/MediaBox [ 0 0 {0:0.####} {1:0.####} ]\r\n", AnchoPagina, LargoPagina);
         FileStreamWrite(outFileStream, temp);
         totall += temp;
         temp = (" >>\r\nendobj\r\n");
@@ -232,7 +233,7 @@ namespace Dalberio
         try
         {
             string temp = "";
-        temp = string.Format("BT\r\n/F0 {0} Tf\r\n", fontSize.ToString("G"));
+        temp = string.Format("BT\r\n/F0 {0} Tf\r\n", fontSize.ToString("0.####", CultureInfo.InvariantCulture));
         FileStreamWrite(outFileStream, temp);
         totall += temp;
                 return 0;
@@ -295,8 +296,9 @@ namespace Dalberio
                                 dem[3] = Math.Cos(rota);
                             }
 
-                            stmp2 = string.Format("{0} {1} {2} {3} {4} {5} Tm\r\n",
-                                dem[0], dem[1], dem[2], dem[3], lado.ToString("G"), altura.ToString("G"));
+                            // PDF numbers take a point and no exponent, whatever the culture.
+                            stmp2 = string.Format(CultureInfo.InvariantCulture, "{0:0.######} {1:0.######} {2:0.######} {3:0.######} {4:0.####} {5:0.####} Tm\r\n",
+                                dem[0], dem[1], dem[2], dem[3], lado, altura);
         FileStreamWrite(outFileStream, stmp2);
           temp += stmp2;
           // sr goes into a PDF literal string unchanged, so parentheses and accented letters must

@@ -395,6 +395,27 @@ namespace Dalberio.Tests
             }
         }
 
+        [Fact]
+        public void ElPdfDelReporteSaleEnteroConComaDecimal()
+        {
+            System.Globalization.CultureInfo antes = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteTerceros();
+                Refresca(f);
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+                try
+                {
+                    string texto = Pdf.Texto(fp.ReportePdf(f));
+                    Assert.Contains("787-555-0001", texto);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = antes;
+                }
+            }
+        }
+
         private static IEnumerable<Control> Todos(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
