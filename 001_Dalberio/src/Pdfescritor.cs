@@ -546,6 +546,13 @@ namespace Dalberio
                         cadenaentrada[i] = cadenaentrada[i].Replace("é", "\\351");
                         cadenaentrada[i] = cadenaentrada[i].Replace("á", "\\341");
                         cadenaentrada[i] = cadenaentrada[i].Replace("í", "\\355");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("ú", "\\372");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Á", "\\301");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("É", "\\311");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Í", "\\315");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Ó", "\\323");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("ü", "\\374");
+                        cadenaentrada[i] = cadenaentrada[i].Replace("Ü", "\\334");
                         // Parentheses are escaped because an unmatched one would end the literal
                         // string that PegaTextio writes.
                         cadenaentrada[i] = cadenaentrada[i].Replace("(", "\\(");
@@ -583,6 +590,13 @@ namespace Dalberio
             ent = ent.Replace("é", "\\351");
             ent = ent.Replace("á", "\\341");
             ent = ent.Replace("í", "\\355");
+            ent = ent.Replace("ú", "\\372");
+            ent = ent.Replace("Á", "\\301");
+            ent = ent.Replace("É", "\\311");
+            ent = ent.Replace("Í", "\\315");
+            ent = ent.Replace("Ó", "\\323");
+            ent = ent.Replace("ü", "\\374");
+            ent = ent.Replace("Ü", "\\334");
             ent =ent.Replace("(", "\\(");
             ent =ent.Replace(")", "\\)");
             ent = ent.Replace("í", "\\355");

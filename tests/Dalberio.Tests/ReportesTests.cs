@@ -396,11 +396,12 @@ namespace Dalberio.Tests
         }
 
         [Fact]
-        public void ElPdfDelReporteSaleEnteroConComaDecimal()
+        public void ElPdfDelReporteSaleEnteroConComaDecimalYConAcentos()
         {
             System.Globalization.CultureInfo antes = System.Threading.Thread.CurrentThread.CurrentCulture;
             using (FormPrincipal fp = Siembra())
             {
+                Semilla.Record(fp.Servidor, "ACME/DATA3CERO/PROV2", Semilla.Slots(30, 1, "Raúl, Mayagüez", 5, "987-65-4321"));
                 FormRepColist f = fp.ReporteTerceros();
                 Refresca(f);
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
@@ -408,6 +409,7 @@ namespace Dalberio.Tests
                 {
                     string texto = Pdf.Texto(fp.ReportePdf(f));
                     Assert.Contains("787-555-0001", texto);
+                    Assert.Contains("Raúl, Mayagüez", texto);
                 }
                 finally
                 {
