@@ -138,9 +138,8 @@ namespace Dalberio
 		public CheckBox ck34=new CheckBox();
 
 		/// <summary>
-		/// Set only by ck_CheckedChanged from ck31: 2 when checked, 1 when unchecked. ck31 starts
-		/// checked, yet this stays 1 until the first box event or the closing handler, so until
-		/// then the field and the box disagree.
+		/// Set only by ck_CheckedChanged from ck31: 1 (landscape) when checked, 2 (portrait) when
+		/// unchecked; the starting 1 already matches the switch's checked start.
 		/// </summary>
 		public int  Unolanscapedosregu=1;
 		/// <summary>
@@ -1013,16 +1012,16 @@ namespace Dalberio
 						UnoTitulodosnot=1;
 						break;
 				}
-				// Landscape switch, with the opposite encoding: checked gives 2, unchecked gives
-				// 1.
+				// Landscape switch: checked gives 1 (landscape), unchecked gives 2 (portrait),
+				// the values the reports test.
 				val = ck31.CheckState;
 				switch(val)
 				{
 					case CheckState.Unchecked:
-						Unolanscapedosregu=1;
+						Unolanscapedosregu=2;
 						break;
 					case CheckState.Checked:
-						Unolanscapedosregu=2;
+						Unolanscapedosregu=1;
 						break;
 				}
 				// ck311 and the boxes after it write slots 31 to 34, the same as their label

@@ -440,6 +440,25 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void ConLanscapeMarcadoEnSetupLaVistaPreviaSaleApaisada()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                FormRepColist f = fp.ReporteHistorial("168600");
+                Dialogos.Atiende(() => Boton(f, "SETUP").PerformClick(), o =>
+                {
+                    Assert.True(o.Controls.OfType<CheckBox>().Single(x => x.Text == "LANSCAPE").Checked);
+                    o.Close();
+                });
+                Refresca(f);
+                Boton(f, "PREVIEW").PerformClick();
+                // Mono's Landscape getter refuses without a printer; its field holds what the preview set.
+                PageSettings hoja = f.Controls.OfType<PrintPreviewControl>().Single().Document.DefaultPageSettings;
+                Assert.True((bool)typeof(PageSettings).GetField("landscape", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(hoja));
+            }
+        }
+
+        [Fact]
         public void HistorialMuestraElSeguroSocialDelPatronoCalculado()
         {
             using (FormPrincipal fp = Siembra())
