@@ -19,7 +19,7 @@ namespace Dalberio
 	/// <summary>
 	/// One instance carries one file at a time. salida, codigorempleo, the running totals and the
 	/// record counters are instance fields that every record method shares, and Nuevoarchivo clears
-	/// only some of them.
+	/// all but codigorempleo and errorpres.
 	/// </summary>
 	internal class ClassMacneticmediacUS
 	{  
@@ -1107,8 +1107,7 @@ namespace Dalberio
 
       /// <summary>
       /// This total and the RS totals below are filled by addW2RW and addStateRecordRS.
-      /// Nuevoarchivo does not reset any of them, so they keep growing for as long as the instance
-      /// lives.
+      /// Nuevoarchivo resets them.
       /// </summary>
       double Costofemployersponsoredhealthcoverage;
       double ReimbursedExpenses;
@@ -1320,7 +1319,7 @@ namespace Dalberio
       }
 		/// <summary>
 		/// Appends the RF final record of a correction file, carrying the number of E0 records that
-		/// Correctorw2Eo_E1_ee2 wrote since the instance was created. In Hacienda format the record
+		/// Correctorw2Eo_E1_ee2 wrote since the last Nuevoarchivo. In Hacienda format the record
 		/// is 2+9+539 = 550 characters, the width of the E0 to E3 records. No line break is added,
 		/// so it is the last text before the buffer is written.
 		/// </summary>
@@ -1335,7 +1334,6 @@ namespace Dalberio
 
           AddTSinformato("RF");
           // NumberdeE0 is zero-padded to 9 digits, so 25 corrected employees give 000000025.
-          // Nuevoarchivo does not reset this counter.
           AddTSinformato(formdnumericonodin(NumberdeE0.ToString(),9));
           resultado=salida.Length-antes.Length;
 
@@ -1389,9 +1387,9 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           salida+=dat;
       }
 		/// <summary>
-		/// Clears salida, the RW totals, the RO totals and the 480-6B comprobante count before a
-		/// new file. It does not clear the RS totals, the health coverage total, RcsNumberRecords,
-		/// RcWtotal, NumberdeE0, numerodecomprobantes4806SP, codigorempleo or errorpres.
+		/// Clears salida, the RW, RO and RS totals, the health coverage total, the RC correction
+		/// totals and counts, and the 480-6B and 480-6SP comprobante counts before a new file. It
+		/// does not clear codigorempleo or errorpres.
 		/// </summary>
 		protected internal  void Nuevoarchivo()
       {
@@ -1410,7 +1408,19 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           MedicareWagesandTipsRW=0;
           MedicareTaxWithheldRW=0;
           SocialSecurityTipsRW=0;
+          Costofemployersponsoredhealthcoverage=0;
+          ReimbursedExpenses=0;
+          CODAPLANS=0;
+          UncollectedSocialSecurityTaxonTips=0;
+          UncollectedMedicareTaxonTips=0;
+          CharitableContributionsdonaciones=0;
+          ContributionsSaveandDouble=0;
+          Salarioexentos=0;
+          RcsNumberRecords=new double[20];
+          RcWtotal=0;
+          NumberdeE0=0;
                       numerodecomprobantes4806b=0;
+          numerodecomprobantes4806SP=0;
           salida="";
       }
         /// <summary>
@@ -2884,8 +2894,7 @@ c1.trampa(1,ex.Message+".errror  creando d1");
           }
         /// <summary>
         /// Counts 480-6SP records written by formF4806SP. formF4806SPresumen writes the count.
-        /// Nuevoarchivo does not reset it, so it keeps counting across files built on the same
-        /// instance.
+        /// Nuevoarchivo resets it.
         /// </summary>
         private int numerodecomprobantes4806SP;
         /// <summary>
@@ -3153,8 +3162,8 @@ c1.trampa(1,ex.Message+".errror  creando d1");
                   kkl = "";
                   AddTSinformato(formttexto("",1));
                   AddTSinformato(formttexto(data[11],6));
-                  // numerodecomprobantes4806SP is zero-padded to 10 digits. Because Nuevoarchivo
-                  // leaves it alone, it includes every 480-6SP record written on this instance.
+                  // numerodecomprobantes4806SP is zero-padded to 10 digits; it counts the 480-6SP
+                  // records written since Nuevoarchivo.
                   AddTSinformato(formdnumericonodin(numerodecomprobantes4806SP.ToString(),10));
                   resultado=salida.Length-antes.Length;
                   AddTSinformato(formdinero(data[1], 15)); //no2
@@ -4103,13 +4112,13 @@ c1.trampa(1,ex.Message+".errror  creando d1");
       /// <summary>
       /// Running totals for the RC correction records, indexed by position. Slots 1 to 10 come from
       /// RCW pairs and are written by RCTtotalisadorRT, and slots 11 and 12 come from RCO and are
-      /// written by RCUtotalisadorRT. Slot 0 and slots 13 to 19 are not filled here. Nothing in
-      /// this class resets the array.
+      /// written by RCUtotalisadorRT. Slot 0 and slots 13 to 19 are not filled here. Nuevoarchivo
+      /// resets the array.
       /// </summary>
       double[] RcsNumberRecords = new double[20];
       /// <summary>
-      /// Number of employee blocks that RCW_Rco_Rcsw2 wrote. RCT, RCU and RCF write it, and it is
-      /// never reset here.
+      /// Number of employee blocks that RCW_Rco_Rcsw2 wrote. RCT, RCU and RCF write it, and
+      /// Nuevoarchivo resets it.
       /// </summary>
       private int RcWtotal;
         /// <summary>
@@ -4897,7 +4906,7 @@ c1.trampa(1,ex.Message+".errror  creando d1");
       }
         /// <summary>
         /// Counts E0 records written by Correctorw2Eo_E1_ee2. FinalRecordRFcorecion reads it.
-        /// Nuevoarchivo does not reset it.
+        /// Nuevoarchivo resets it.
         /// </summary>
         int NumberdeE0=0;
 	 
