@@ -223,7 +223,7 @@ namespace Dalberio
                StreamWriter enotado;
                enotado=new StreamWriter(DirecionvbC);
                enotado.Write(salida);
-               enotado.WriteLine(salida);
+               enotado.WriteLine();
                enotado.Flush();
                enotado.Close();
                }
