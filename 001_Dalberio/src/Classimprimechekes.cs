@@ -638,7 +638,7 @@ namespace Dalberio
                     tsecond = tsecond + (m * 1);
 
                     // Column 2 rows use the ChekedataNew label and code pairs 11/12 through 31/32.
-                    // Their amounts come from indexes 58, 59, 0, 56, 58, 74, 77, 78, 80, 81 and
+                    // Their amounts come from indexes 58, 59, 0, 56, 60, 74, 77, 78, 80, 81 and
                     // 82, in row order.
                     g.DrawString(ChekedataNew[11], fb, Brushes.Black, mPrintingPos_X + 300, tsecond);
                     g.DrawString(ChekedataNew[12], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
@@ -657,7 +657,7 @@ namespace Dalberio
                     g.DrawString(c.FormatNumeroComayCent(ChekedataNew[56], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                     g.DrawString(ChekedataNew[19], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                     g.DrawString(ChekedataNew[20], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
-                    g.DrawString(c.FormatNumeroComayCent(ChekedataNew[58], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
+                    g.DrawString(c.FormatNumeroComayCent(ChekedataNew[60], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                     g.DrawString(ChekedataNew[21], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                     g.DrawString(ChekedataNew[22], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
                     g.DrawString(c.FormatNumeroComayCent(ChekedataNew[74], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
@@ -926,7 +926,7 @@ namespace Dalberio
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[56], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                         g.DrawString(ChekedataNew[19], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[20], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
-                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[58], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[60], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                         g.DrawString(ChekedataNew[21], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[22], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[74], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
@@ -1250,7 +1250,7 @@ namespace Dalberio
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[56], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                         g.DrawString(ChekedataNew[19], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[20], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
-                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[58], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
+                        g.DrawString(c.FormatNumeroComayCent(ChekedataNew[60], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                         g.DrawString(ChekedataNew[21], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                         g.DrawString(ChekedataNew[22], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
                         g.DrawString(c.FormatNumeroComayCent(ChekedataNew[74], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
@@ -1513,7 +1513,7 @@ namespace Dalberio
                     g.DrawString(c.FormatNumeroComayCent(ChekedataNew[56], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                     g.DrawString(ChekedataNew[19], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                     g.DrawString(ChekedataNew[20], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
-                    g.DrawString(c.FormatNumeroComayCent(ChekedataNew[58], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
+                    g.DrawString(c.FormatNumeroComayCent(ChekedataNew[60], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
                     g.DrawString(ChekedataNew[21], fb, Brushes.Black, mPrintingPos_X + 300, tsecond = tsecond + m);
                     g.DrawString(ChekedataNew[22], fb, Brushes.Black, mPrintingPos_X + 420, tsecond, format);
                     g.DrawString(c.FormatNumeroComayCent(ChekedataNew[74], 9), fb, Brushes.Black, mPrintingPos_X + 465, tsecond, format);
