@@ -808,9 +808,9 @@ namespace Dalberio
         }
 
         /// <summary>
-        /// After a Yes answer, deletes a record whose key equals textBox1, clears the screen and
-        /// rebuilds the pickers through inyelcombo. A list too short for the removals makes
-        /// RemoveAt throw, and the error goes to c.trampa.
+        /// After a Yes answer, deletes the first record whose key equals textBox1, clears the
+        /// screen and rebuilds the pickers through inyelcombo. A list too short for the removals
+        /// makes RemoveAt throw, and the error goes to c.trampa.
         /// </summary>
         private void wakearelrecordexixtente()
         {
@@ -959,10 +959,11 @@ namespace Dalberio
                                 this.textBox28.Text = "";
                                 this.textBox41.Text = "";
                                 this.textBox55.Text = "";
-                                // inyelcombo runs after the list has already shrunk. Scanning then
-                                // resumes with k + 1, so the element that moved into position k is
-                                // not tested.
+                                // inyelcombo runs after the list has already shrunk. The scan
+                                // stops here, as textBox1 is now blank and would match later
+                                // records whose key is blank.
                                 inyelcombo();
+                                break;
                             }
                         }
                     }

@@ -87,6 +87,25 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void BorrarUnW2DejaElQueNoTieneSeguroSocial()
+        {
+            string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"), W2("987-65-4321", "ANA", "222222222"), W2("", "PEDRO", "333333333"));
+            using (FormPrincipal fp = Semilla.Principal(dir, "ACME", "2023"))
+            {
+                fp.Show();
+                FormProductorW2 w2 = null;
+                Responde(() => w2 = fp.AbreW2("168600"));
+                w2.comboBox1.SelectedIndex = 0;
+                Responde(() => w2.button7.PerformClick());
+                Assert.Equal(new[] { "987-65-4321", "" }, w2.comboBox1.Items.Cast<string>().ToArray());
+                Responde(() => w2.Close());
+                string lista = File.ReadAllText(Path.Combine(dir, "ACME", "PLAN", "W2out2023"));
+                Assert.DoesNotContain("JUAN", lista);
+                Assert.Contains("PEDRO", lista);
+            }
+        }
+
+        [Fact]
         public void ImprimeUnoYTodosConBorradorYPatronoEnBlancoSoloEnElPdf()
         {
             string dir = Carpeta(W2("123-45-6789", "JUAN", "111111111"), W2("987-65-4321", "ANA", "222222222"));
