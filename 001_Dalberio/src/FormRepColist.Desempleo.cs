@@ -373,12 +373,12 @@ namespace Dalberio
                                 tempporal = true;
                             }
                         }
-                        // When no employee record comes back, a 30-slot placeholder with empty
-                        // name, field 24 and social security lets the row-building code below
-                        // still read those slots.
+                        // When no employee record comes back, a placeholder of the record's 100
+                        // slots with empty name, field 24 and social security lets the
+                        // row-building code below still read those slots and field 48.
                         if (empl == null)
                         {
-                            empl = new string[30];
+                            empl = new string[100];
                             empl[1] = "";
                             empl[24] = "";
                             empl[26] = "";

@@ -242,6 +242,22 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void DesempleoSigueTrasUnEmpleadoSinRecordConPagosEnElTrimestre()
+        {
+            Semilla.Record(new aCautom().Raiz(""), "DATA/DESEMPLEO.amf", "", "7000");
+            using (FormPrincipal fp = Siembra())
+            {
+                // Listed as "0 0" but read as "0_0", so its record does not come back; its pay does.
+                Semilla.Record(fp.Servidor, "ACME/DATAEMP/0 0", Semilla.Slots(80));
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/0_0", Semilla.Slots(60, 0, "separador", 1, "05-01-2024", 2, "1000"));
+                fp.Trimestre = 2;
+                string[][] filas = Refresca(fp.ReporteDesempleo());
+                Assert.Equal(new[] { " ", "PEREZ ANA", "RIVERA JOSE", "DIAZ LUIS", "TOTALES" }, filas.Select(r => r[0]));
+                Assert.Equal("1,000.00", filas[0][3]);
+            }
+        }
+
+        [Fact]
         public void VistaPreviaDeImportacionYExportacionCSV()
         {
             using (FormPrincipal fp = Siembra())
