@@ -487,14 +487,15 @@ namespace Dalberio
 
                                         // With no recorded hours, hours are estimated as wages
                                         // over gg. A gg of zero gives NaN (when wages are zero) or
-                                        // Infinity, and R1 is then left as "NA".
+                                        // Infinity; R1 is then left as "NA" and the hours count
+                                        // as 0 in the total.
                                         T18 = sumaac / gg;
                                         int bnd = 0;
-                                        if (T18.ToString() == "NaN")
+                                        if (double.IsNaN(T18))
                                         {
                                             bnd++;
                                         }
-                                        if (T18.ToString() == "Infinity")
+                                        if (double.IsInfinity(T18))
                                         {
                                             bnd++;
                                         }
@@ -503,6 +504,10 @@ namespace Dalberio
                                             // The "EST" suffix marks the hours as estimated rather
                                             // than recorded.
                                             R1 = T18.ToString() + "EST";
+                                        }
+                                        else
+                                        {
+                                            T18 = 0;
                                         }
 
 

@@ -210,6 +210,21 @@ namespace Dalberio.Tests
         }
 
         [Fact]
+        public void BonoSinHorasNiDivisorNoDaniaElTotalDeHoras()
+        {
+            using (FormPrincipal fp = Siembra())
+            {
+                Semilla.Record(fp.Servidor, "ACME/COMPRO/BONOG", Semilla.Slots(20, 1, "5", 2, "6", 3, "10000", 5, "3", 6, "7000", 11, "0", 14, "1", 17, "0"));
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/1", Semilla.Slots(60, 0, "separador", 1, "02-15-2024", 39, "100", 51, "1400"));
+                // JOSE has wages but no hours and no hours divisor (slot 43).
+                Semilla.Record(fp.Servidor, "ACME/DATAEMP/2", Semilla.Slots(80, 1, "JOSE", 24, "RIVERA", 26, "123456782"));
+                Semilla.Record(fp.Servidor, "ACME/COMPROW2/2", Semilla.Slots(60, 0, "separador", 1, "04-15-2024", 39, "200"));
+                string[][] filas = Refresca(fp.ReporteBono());
+                Assert.Equal(new[] { "1400", "NA", "1,400.00" }, filas.Where(r => r[0] == "ANA" || r[0] == "JOSE" || r[0] == "TOTALES").Select(r => r[3]));
+            }
+        }
+
+        [Fact]
         public void VacacionesYCompanias()
         {
             using (FormPrincipal fp = Siembra())
