@@ -169,17 +169,7 @@ namespace Dalberio.Tests
             File.WriteAllText(record, "cambiado");
             Assert.True(fp.RestauraDatos(respaldo));
             Assert.Equal(antes, File.ReadAllText(record));
-        }
-
-        [Fact]
-        public void UnRespaldoSeRestauraDesdeSuCarpetaBackupDomina()
-        {
-            string dir = Semilla.Carpeta();
-            string respaldo = Semilla.Carpeta();
-            FormPrincipal fp = ConPagados(dir);
-            string record = Path.Combine(dir, "ACME/DATA3CERO/PEDRO");
-            string antes = File.ReadAllText(record);
-            Assert.True(fp.RespaldaDatos(respaldo));
+            // The BACKUP_DOMINA folder itself, when the user picks it, restores the same.
             File.WriteAllText(record, "cambiado");
             Dialogos.Cierra(() => Assert.True(fp.RestauraDatos(Path.Combine(respaldo, "BACKUP_DOMINA"))));
             Assert.Equal(antes, File.ReadAllText(record));
